@@ -58,7 +58,7 @@ namespace DirectoryTool
             public class SECURITY_ATTRIBUTES
             {
                 internal int nLength = 0;
-                public IntPtr? pSecurityDescriptor = null;
+                public IntPtr pSecurityDescriptor = IntPtr.Zero;
                 internal int bInheritHandle = 0;
                 public IntPtr lpSecurityDescriptor;
             }
@@ -221,10 +221,11 @@ namespace DirectoryTool
         public static void ShellFileCopy(string src, string dest, bool NoConfirm, bool Encripted, bool Decript)
         {
             EnsureDirExist(dest);
-            src = EnhancePathname(src);
-            dest= EnhancePathname(dest);
             if (!Encripted)
             {
+                // The encrypted copy goes through FileStream, which takes the plain paths.
+                src = EnhancePathname(src);
+                dest= EnhancePathname(dest);
                 // remove readonly attribute from destfile
                 string destfile = dest + '\0' + '\0';
                 ShellDll.FILE_ATTRIBUTES attr = NativeMethods.GetFileAttributes(destfile);

@@ -81,8 +81,8 @@ namespace DirectoryTool.Archive
             this.TableLayoutPanel3 = new System.Windows.Forms.TableLayoutPanel();
             this.cbArchiveDate = new System.Windows.Forms.ComboBox();
             this.Label1 = new System.Windows.Forms.Label();
-            this.DirTreeView2 = new DirectoryTool.General.DirTreeView();
-            this.DirTreeView1 = new DirectoryTool.General.DirTreeView();
+            this.DirTreeView2 = new DirTreeView();
+            this.DirTreeView1 = new DirTreeView();
             this.ListView1 = new System.Windows.Forms.ListView();
             this.HeaderName = new System.Windows.Forms.ColumnHeader();
             this.HeaderExtention = new System.Windows.Forms.ColumnHeader();
@@ -319,8 +319,8 @@ namespace DirectoryTool.Archive
             this.DirTreeView2.SelectedFolder = null;
             this.DirTreeView2.Size = new System.Drawing.Size(229, 300);
             this.DirTreeView2.TabIndex = 8;
-            this.DirTreeView2.DirTreeViewSourceValidChanged += new DirectoryTool.General.DirTreeView.DirTreeViewSourceValidChangedEventHandler(this.DirTreeView2_DirTreeViewSourceValidChanged);
-            this.DirTreeView2.DirTreeViewNodeSelected += new DirectoryTool.General.DirTreeView.DirTreeViewNodeSelectedEventHandler(this.DirTreeView2_DirTreeViewNodeSelected);
+            this.DirTreeView2.DirTreeViewSourceValidChanged += new DirTreeView.DirTreeViewSourceValidChangedEventHandler(this.DirTreeView2_DirTreeViewSourceValidChanged);
+            this.DirTreeView2.DirTreeViewNodeSelected += new DirTreeView.DirTreeViewNodeSelectedEventHandler(this.DirTreeView2_DirTreeViewNodeSelected);
             // 
             // DirTreeView1
             // 
@@ -337,8 +337,8 @@ namespace DirectoryTool.Archive
             this.DirTreeView1.SelectedFolder = null;
             this.DirTreeView1.Size = new System.Drawing.Size(229, 300);
             this.DirTreeView1.TabIndex = 9;
-            this.DirTreeView1.DirTreeViewSourceValidChanged += new DirectoryTool.General.DirTreeView.DirTreeViewSourceValidChangedEventHandler(this.DirTreeView1_DirTreeViewSourceValidChanged);
-            this.DirTreeView1.DirTreeViewNodeSelected += new DirectoryTool.General.DirTreeView.DirTreeViewNodeSelectedEventHandler(this.DirTreeView1_DirTreeViewNodeSelected);
+            this.DirTreeView1.DirTreeViewSourceValidChanged += new DirTreeView.DirTreeViewSourceValidChangedEventHandler(this.DirTreeView1_DirTreeViewSourceValidChanged);
+            this.DirTreeView1.DirTreeViewNodeSelected += new DirTreeView.DirTreeViewNodeSelectedEventHandler(this.DirTreeView1_DirTreeViewNodeSelected);
             // 
             // ListView1
             // 
@@ -610,21 +610,21 @@ namespace DirectoryTool.Archive
             if (!TabInitialised)
             {
                 TabInitialised = true;
-                ListView1.Columns[0].Width = System.Convert.ToInt32(DirectoryTool.General.ClsRegistry.RegReadValue(this.Name, "ColWidth" + System.Convert.ToString(Columns.Filename), "500"));
-                ListView1.Columns[1].Width = System.Convert.ToInt32(DirectoryTool.General.ClsRegistry.RegReadValue(this.Name, "ColWidth" + System.Convert.ToString(Columns.Extention), "100"));
-                ListView1.Columns[2].Width = System.Convert.ToInt32(DirectoryTool.General.ClsRegistry.RegReadValue(this.Name, "ColWidth" + System.Convert.ToString(Columns.DateFile1), "100"));
-                ListView1.Columns[3].Width = System.Convert.ToInt32(DirectoryTool.General.ClsRegistry.RegReadValue(this.Name, "ColWidth" + System.Convert.ToString(Columns.SizeFile1), "100"));
-                ListView1.Columns[4].Width = System.Convert.ToInt32(DirectoryTool.General.ClsRegistry.RegReadValue(this.Name, "ColWidth" + System.Convert.ToString(Columns.Message), "100"));
-                ListView1.Columns[5].Width = System.Convert.ToInt32(DirectoryTool.General.ClsRegistry.RegReadValue(this.Name, "ColWidth" + System.Convert.ToString(Columns.CopyResult), "100"));
+                ListView1.Columns[0].Width = System.Convert.ToInt32(ClsRegistry.RegReadValue(this.Name, "ColWidth" + System.Convert.ToString(Columns.Filename), "500"));
+                ListView1.Columns[1].Width = System.Convert.ToInt32(ClsRegistry.RegReadValue(this.Name, "ColWidth" + System.Convert.ToString(Columns.Extention), "100"));
+                ListView1.Columns[2].Width = System.Convert.ToInt32(ClsRegistry.RegReadValue(this.Name, "ColWidth" + System.Convert.ToString(Columns.DateFile1), "100"));
+                ListView1.Columns[3].Width = System.Convert.ToInt32(ClsRegistry.RegReadValue(this.Name, "ColWidth" + System.Convert.ToString(Columns.SizeFile1), "100"));
+                ListView1.Columns[4].Width = System.Convert.ToInt32(ClsRegistry.RegReadValue(this.Name, "ColWidth" + System.Convert.ToString(Columns.Message), "100"));
+                ListView1.Columns[5].Width = System.Convert.ToInt32(ClsRegistry.RegReadValue(this.Name, "ColWidth" + System.Convert.ToString(Columns.CopyResult), "100"));
                 RestoreHistory("History1_", DirTreeView1);
                 RestoreHistory("History2_", DirTreeView2);
                 // Computed before the folders are selected; the selection events call CheckBtns
                 // again as validity changes.
                 BtnScan.Enabled = Dir1Valid & Dir2Valid;
-                DirTreeView1.SelectFolder(System.Convert.ToString(DirectoryTool.General.ClsRegistry.RegReadValue(this.Name, "SourceDir", "C:\\")));
-                DirTreeView2.SelectFolder(System.Convert.ToString(DirectoryTool.General.ClsRegistry.RegReadValue(this.Name, "ArchiveDir", "C:\\")));
+                DirTreeView1.SelectFolder(System.Convert.ToString(ClsRegistry.RegReadValue(this.Name, "SourceDir", "C:\\")));
+                DirTreeView2.SelectFolder(System.Convert.ToString(ClsRegistry.RegReadValue(this.Name, "ArchiveDir", "C:\\")));
                 // Default index 4 maps to "1 Year" in the combo box and in ArchiveDate.
-                cbArchiveDate.SelectedIndex = System.Convert.ToInt32(DirectoryTool.General.ClsRegistry.RegReadValue(this.Name, "ArchiveDate", "4"));
+                cbArchiveDate.SelectedIndex = System.Convert.ToInt32(ClsRegistry.RegReadValue(this.Name, "ArchiveDate", "4"));
             }
         }
 
@@ -633,7 +633,7 @@ namespace DirectoryTool.Archive
             // History is read from index 10 down to 0 and empty values are skipped.
             for (int i = 10; i >= 0; i += -1)
             {
-                object Value = DirectoryTool.General.ClsRegistry.RegReadValue(this.Name, ValueName + i, "");
+                object Value = ClsRegistry.RegReadValue(this.Name, ValueName + i, "");
                 if (Value is object)
                 {
                     if (System.Convert.ToString(Value).Length > 0)
@@ -646,17 +646,17 @@ namespace DirectoryTool.Archive
         {
             if (TabInitialised)
             {
-                DirectoryTool.General.ClsRegistry.RegWriteValue(this.Name, "SourceDir", DirTreeView1.SelectedFolder);
-                DirectoryTool.General.ClsRegistry.RegWriteValue(this.Name, "ArchiveDir", DirTreeView2.SelectedFolder);
-                DirectoryTool.General.ClsRegistry.RegWriteValue(this.Name, "ColWidth" + System.Convert.ToString(Columns.Filename), ListView1.Columns[0].Width);
-                DirectoryTool.General.ClsRegistry.RegWriteValue(this.Name, "ColWidth" + System.Convert.ToString(Columns.Extention), ListView1.Columns[1].Width);
-                DirectoryTool.General.ClsRegistry.RegWriteValue(this.Name, "ColWidth" + System.Convert.ToString(Columns.DateFile1), ListView1.Columns[2].Width);
-                DirectoryTool.General.ClsRegistry.RegWriteValue(this.Name, "ColWidth" + System.Convert.ToString(Columns.SizeFile1), ListView1.Columns[3].Width);
-                DirectoryTool.General.ClsRegistry.RegWriteValue(this.Name, "ColWidth" + System.Convert.ToString(Columns.Message), ListView1.Columns[4].Width);
-                DirectoryTool.General.ClsRegistry.RegWriteValue(this.Name, "ColWidth" + System.Convert.ToString(Columns.CopyResult), ListView1.Columns[5].Width);
+                ClsRegistry.RegWriteValue(this.Name, "SourceDir", DirTreeView1.SelectedFolder);
+                ClsRegistry.RegWriteValue(this.Name, "ArchiveDir", DirTreeView2.SelectedFolder);
+                ClsRegistry.RegWriteValue(this.Name, "ColWidth" + System.Convert.ToString(Columns.Filename), ListView1.Columns[0].Width);
+                ClsRegistry.RegWriteValue(this.Name, "ColWidth" + System.Convert.ToString(Columns.Extention), ListView1.Columns[1].Width);
+                ClsRegistry.RegWriteValue(this.Name, "ColWidth" + System.Convert.ToString(Columns.DateFile1), ListView1.Columns[2].Width);
+                ClsRegistry.RegWriteValue(this.Name, "ColWidth" + System.Convert.ToString(Columns.SizeFile1), ListView1.Columns[3].Width);
+                ClsRegistry.RegWriteValue(this.Name, "ColWidth" + System.Convert.ToString(Columns.Message), ListView1.Columns[4].Width);
+                ClsRegistry.RegWriteValue(this.Name, "ColWidth" + System.Convert.ToString(Columns.CopyResult), ListView1.Columns[5].Width);
                 SaveHistory("History1_", DirTreeView1);
                 SaveHistory("History2_", DirTreeView2);
-                DirectoryTool.General.ClsRegistry.RegWriteValue(this.Name, "ArchiveDate", cbArchiveDate.SelectedIndex);
+                ClsRegistry.RegWriteValue(this.Name, "ArchiveDate", cbArchiveDate.SelectedIndex);
             }
         }
 
@@ -669,7 +669,7 @@ namespace DirectoryTool.Archive
                 {
                     // Entries are written with indices from 0 upward; no entries above the current
                     // count are removed.
-                    DirectoryTool.General.ClsRegistry.RegWriteValue(this.Name, ValueName + Conversions.ToString(l), hValue);
+                    ClsRegistry.RegWriteValue(this.Name, ValueName + Conversions.ToString(l), hValue);
                     l += 1;
                 }
             }
@@ -969,7 +969,7 @@ namespace DirectoryTool.Archive
             // true just above, so the loop ends only when the list is exhausted.
             while (i < DirList1.Filelist.Count & ContinueRun)
             {
-                var ClassFile1 = (DirectoryTool.General.ClsFile)DirList1.Filelist[i];
+                var ClassFile1 = (ClsFile)DirList1.Filelist[i];
                 // Strictly older than DateLimit; a file dated exactly at the cutoff is kept.
                 if (ClassFile1.GetFiledate() < DateLimit)
                     AddDiff(i, ref ClassFile1);
@@ -977,7 +977,7 @@ namespace DirectoryTool.Archive
             }
         }
 
-        private void AddDiff(int Index1, ref General.ClsFile aFile1)
+        private void AddDiff(int Index1, ref ClsFile aFile1)
         {
             var DirArchiveFile = new ArchiveFiles(aFile1);
             Differences += 1L;

@@ -139,7 +139,7 @@ namespace DirectoryTool.Archive
             // selected, progress ends at 25%.
             TotalCount = Archive.virtual_items.Count;
 
-            Archive.ArchiveFiles[] tmpvirtual_items = Archive.virtual_items.ToArray();
+            ArchiveFiles[] tmpvirtual_items = Archive.virtual_items.ToArray();
             for (int I = tmpvirtual_items.Length - 1; I >= 0; I += -1)
             {
                 ArchiveFiles aItem = tmpvirtual_items[I];
@@ -151,7 +151,7 @@ namespace DirectoryTool.Archive
             }
 
         }
-        private void ProcessFiles(ref Archive.ArchiveFiles ArchiveFile, int Index)
+        private void ProcessFiles(ref ArchiveFiles ArchiveFile, int Index)
         {
             ItemCount += 1;
             // Example: item 1 of 3 gives 33.33, which is 33. TotalCount is never zero here,

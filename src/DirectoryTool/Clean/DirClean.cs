@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -9,7 +10,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using DirectoryTool.Clean;
 using DirectoryTool.General;
-using DirectoryTool.General.SyncFiles;
+using static DirectoryTool.General.SyncFiles;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using static Microsoft.VisualBasic.FileSystem;
@@ -209,7 +210,7 @@ namespace DirectoryTool.Clean
                 // Column 2 is the delete image column; a null NullValue keeps empty rows from
                 // showing a default image.
                 DGV_Clean.Columns[2].DefaultCellStyle.NullValue = null; // Image untill set
-                DGV_Clean.Columns[2].CellTemplate = new DataGridViewImageCellBlank(false); // and set autosize off
+                DGV_Clean.Columns[2].CellTemplate = new DirectoryTool.Compare.DataGridViewImageCellBlank(false); // and set autosize off
             }
         }
 
@@ -491,7 +492,7 @@ namespace DirectoryTool.Clean
 
             using (var _ = new ShowCursor(Cursors.WaitCursor))
             {
-                foreach (var aClsFile in DirList.Filelist)
+                foreach (ClsFile aClsFile in DirList.Filelist)
                 {
                     i += 1;
                     var Status = TyCleaning.Unknown;

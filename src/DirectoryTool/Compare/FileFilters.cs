@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
-using System.Management.Automation;
 using System.Windows.Forms;
 
 namespace DirectoryTool.Compare;
@@ -97,8 +96,7 @@ public class FileFilters: IEnumerable
             foreach (string filter in FilterList)
             {
                 // Matching ignores case, so "thumbs.db" matches the pattern "Thumbs.db".
-                WildcardPattern filterPattern = new(filter, WildcardOptions.IgnoreCase);
-                containsFilter |= filterPattern.IsMatch(_fullFilename);
+                containsFilter |= _fullFilename.EqualsWildcard(filter, true);
                 if (containsFilter)
                     return false;
             }
@@ -121,8 +119,7 @@ public class FileFilters: IEnumerable
             {
                 foreach (string filter in FilterList)
                 {
-                    WildcardPattern filterPattern = new(filter, WildcardOptions.IgnoreCase);
-                    containsFilter |= filterPattern.IsMatch(dirName);
+                    containsFilter |= dirName.EqualsWildcard(filter, true);
                     if (containsFilter)
                         return false;
                 }

@@ -15,5 +15,13 @@ namespace DirectoryTool.General
         File1Larger = 6,
         File2Larger = 7,
         ContentDifferent = 8,
+        // Names used by ClsFile and DirClean for the members above.
+        Oth1Bigger = File2Larger,
+        Oth2Bigger = File1Larger,
+        FilesEqual = Equal,
+        Same = Equal,
+        FilesDifferent = ContentDifferent,
+        Added = File1Missing,
+        Deleted = File2Missing,
     }
 }

@@ -1,4 +1,3 @@
-using DirectoryTool.UIUtil;
 using System;
 using System.IO;
 using System.Management;

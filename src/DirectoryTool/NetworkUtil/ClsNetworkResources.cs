@@ -5,8 +5,6 @@ using System.IO;
 using System.Management;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using System.Management.Automation;
-using System.Management.Automation.Runspaces;
 
 namespace DirectoryTool.NetworkUtil
 {

@@ -4,13 +4,12 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
-using System.Management.Automation;
 using System.Security.Principal;
 using System.Windows.Forms;
 using System.Xml.XPath;
 using Microsoft.VisualBasic;
 
-using ModWinAPI;
+using static DirectoryTool.ModWinAPI;
 
 namespace DirectoryTool.Performance
 {

@@ -1,4 +1,3 @@
-using DirectoryTool.Common;
 using System;
 using System.Windows.Forms;
 

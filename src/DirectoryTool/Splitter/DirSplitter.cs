@@ -10,9 +10,7 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
-using DirectoryTool.FileCopy;
 using DirectoryTool.General;
-using DirectoryTool.Properties;
 
 
 namespace DirectoryTool.Splitter
@@ -105,7 +103,7 @@ namespace DirectoryTool.Splitter
             DirList.ProgressFinished += DirList1Finished;
             DirList.Clear();
             DirList.SetBusy();
-            DirList.ScanDir(SplitDir, bShowFiles: true,  bShowRecursive: true, bRecycle: false);
+            DirList.ScanDir(SplitDir, true, true, false);
 
 
             ModGlobal.MainForm.ShowMessage("Scanning files");

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using DirectoryTool.Global;
 using DirectoryTool.ShellDll;
 
 namespace DirectoryTool.Structure;

@@ -1,8 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using DirectoryTool.Classes;
-using static DirectoryTool.Classes.ClsScanStructure;
+using static DirectoryTool.Structure.ClsScanStructure;
 
 namespace DirectoryTool.Structure
 {

@@ -1,0 +1,10 @@
+// PLACEHOLDER until issue 5 lands: only the members its callers name, so that the program compiles.
+using System.Windows.Forms;
+namespace DirectoryTool.Touch
+{
+    public class DirTouch : UserControl, IBasicTab
+    {
+        public void OpenTab() { }
+        public void CloseTab() { }
+    }
+}
