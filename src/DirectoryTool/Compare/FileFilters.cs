@@ -48,9 +48,11 @@ public class FileFilters: IEnumerable
 
     public void Save(string tabName)
     {
-        if (ClsRegistry.KeyExists(tabName, "Filters"))
+        // The values live under tabName\_filtername, so that key is the one to clear; a fixed
+        // "Filters" left a deleted pattern of the other list to come back and wiped this one.
+        if (ClsRegistry.KeyExists(tabName, _filtername))
         {
-            ClsRegistry.RemoveValues(tabName, "Filters");
+            ClsRegistry.RemoveValues(tabName, _filtername);
         }
         // Values are numbered from 0 without gaps, which is the sequence Load expects.
         int filterCounter = 0;
