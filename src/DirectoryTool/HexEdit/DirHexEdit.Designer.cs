@@ -134,9 +134,11 @@ namespace DirectoryTool.HexEdit
             TableLayoutSearchBtns.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.33333F));
             TableLayoutSearchBtns.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.33333F));
             TableLayoutSearchBtns.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.33333F));
-            TableLayoutSearchBtns.Controls.Add(BtnContinue, 0, 0);
+            // The cells of the buttons' Locations: Mono puts two controls given the same cell on
+            // top of each other, which hid <Start> behind <Cont.>.
+            TableLayoutSearchBtns.Controls.Add(BtnContinue, 1, 0);
             TableLayoutSearchBtns.Controls.Add(BtnStart, 0, 0);
-            TableLayoutSearchBtns.Controls.Add(BtnCancel, 1, 0);
+            TableLayoutSearchBtns.Controls.Add(BtnCancel, 2, 0);
             TableLayoutSearchBtns.Location = new System.Drawing.Point(6, 51);
             TableLayoutSearchBtns.Name = "TableLayoutSearchBtns";
             TableLayoutSearchBtns.RowCount = 1;

@@ -183,6 +183,9 @@ namespace DirectoryTool.HexEdit
                     _ = mystream.Seek(entry.Position, SeekOrigin.Begin);
                     mystream.WriteByte(entry.Value);
                 }
+                // FileStream buffers the writes: without the flush they reached the file only at
+                // the next read outside the window or on closing.
+                mystream.Flush();
 
                 ChangeList.Clear();
             }
@@ -424,11 +427,12 @@ namespace DirectoryTool.HexEdit
             {
                 for (int i = 0, loopTo = SearchStr.Length - 1; i <= loopTo; i++)
                 {
-                    // The found text is mapped onto the grid, which has 32 cells per row. For
-                    // example, offset 70 becomes row 2, column 6.
-                    int ipos = System.Convert.ToInt32(SearchPosition) + 1 + i;
+                    // The found text is mapped onto the grid, which has 32 cells per row after the
+                    // address column. For example, offset 70 becomes row 2, column 7 (adding the 1
+                    // before dividing put the last byte of a row on the next row's address).
+                    int ipos = System.Convert.ToInt32(SearchPosition) + i;
                     int rp = ipos / 32;
-                    int ip = ipos % 32;
+                    int ip = ipos % 32 + 1;
                     if (i == 0)
                         GridViewAsc.DataGridView1.CurrentCell = GridViewAsc.DataGridView1.Rows[rp].Cells[ip];
                     GridViewAsc.DataGridView1.Rows[rp].Cells[ip].Selected = true;

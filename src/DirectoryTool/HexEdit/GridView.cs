@@ -229,8 +229,11 @@ namespace DirectoryTool.HexEdit
                     if (DataGridView1.Columns.Count > 0)
                     {
 
-                        // Breite Adresszeile
-                        DataGridView1.Columns[0].Width = AdressRowWidth;
+                        // Breite Adresszeile; a width below the column's MinimumWidth throws, so the
+                        // Asc grid's width 0 left its data columns unsized: it hides the column.
+                        DataGridView1.Columns[0].Visible = AdressRowWidth > 0;
+                        if (AdressRowWidth > 0)
+                            DataGridView1.Columns[0].Width = AdressRowWidth;
 
                         // Adressierungszeile rechtsbündig
 
