@@ -140,6 +140,11 @@ namespace DirectoryTool.HexEdit
                 // read buffer
                 _ = mystream.Seek(Blockbegin, SeekOrigin.Begin);
                 BlockEnd = mystream.Read(DataBuffer, 0, BufSize);
+                // The edits not saved yet are laid over the reread window: patched only into the
+                // window that was left, they went off the screen with it.
+                foreach (HexFileChange entry in ChangeList)
+                    if (entry.Position >= Blockbegin & entry.Position < Blockbegin + BlockEnd)
+                        DataBuffer[entry.Position - Blockbegin] = entry.Value;
             }
 
             tmp = position - Blockbegin;
