@@ -112,7 +112,8 @@ namespace DirectoryTool.Tests
             Select(tab, tab.DirTreeView1, dir.Path);
             Assert.Equal(3, tab.ListView1.Items.Count);
             var when = new DateTime(2001, 2, 3, 4, 5, 6);
-            tab.DateTimePicker1.Value = when;
+            // The picker shows whole seconds: what it keeps below them is not set.
+            tab.DateTimePicker1.Value = when.AddMilliseconds(104);
 
             tab.BtnTouch.PerformClick();
 

@@ -12,7 +12,6 @@ namespace DirectoryTool.Touch
     public partial class DirTouch : UserControl, IBasicTab
     {
         private bool TabInitialised = false;
-        private bool Dir1Valid;
         private string TouchDir;
 
         public DirTouch()
@@ -38,21 +37,18 @@ namespace DirectoryTool.Touch
 
         private void DirTreeView1_DirTreeViewSourceValidChanged(bool State)
         {
-            Dir1Valid = State;
             BtnTouch.Enabled = State;
         }
 
         /// <summary>
-        /// The validity event comes before this one, so only a valid folder is listed.
+        /// Lists the files of the selected node when it is a folder on disk.
         /// </summary>
         private void DirTreeView1_DirTreeViewNodeSelected(string SelPath, CShItem Item)
         {
             ListView1.Items.Clear();
-            if (Dir1Valid)
-            {
-                TouchDir = SelPath;
+            TouchDir = SelPath;
+            if (Directory.Exists(TouchDir))
                 FillList();
-            }
         }
 
         private void FillList()
@@ -80,7 +76,8 @@ namespace DirectoryTool.Touch
 
         private void BtnTouch_Click(object sender, EventArgs e)
         {
-            var TouchTime = DateTimePicker1.Value;
+            // The picker shows whole seconds; the milliseconds it keeps from its start are dropped.
+            var TouchTime = new DateTime(DateTimePicker1.Value.Ticks / TimeSpan.TicksPerSecond * TimeSpan.TicksPerSecond);
             int Touched = 0;
             using (new ShowCursor(Cursors.WaitCursor))
             {
