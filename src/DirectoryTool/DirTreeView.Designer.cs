@@ -73,7 +73,9 @@ namespace DirectoryTool
             TableLayoutPanelDirTreeView.RowCount = 3;
             TableLayoutPanelDirTreeView.RowStyles.Add(new System.Windows.Forms.RowStyle());
             TableLayoutPanelDirTreeView.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            TableLayoutPanelDirTreeView.RowStyles.Add(new System.Windows.Forms.RowStyle(SizeType.Absolute, 20.0f));
+            // Percent, not Absolute 20: Mono's table layout gives the free height to the last row that
+            // is not Absolute (the path row), which left the tree 20 pixels high.
+            TableLayoutPanelDirTreeView.RowStyles.Add(new System.Windows.Forms.RowStyle(SizeType.Percent, 100.0f));
             TableLayoutPanelDirTreeView.Size = new Size(618, 398);
             TableLayoutPanelDirTreeView.TabIndex = 6;
             // 
