@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DirectoryTool.Explorer;
 using Xunit;
 
 namespace DirectoryTool.Tests
@@ -12,7 +13,7 @@ namespace DirectoryTool.Tests
     {
         private static void Raise(Control control, string method, EventArgs e)
         {
-            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
         }
 
         private static T Inner<T>(Control control) => control.Controls.OfType<T>().Single();
@@ -109,6 +110,127 @@ namespace DirectoryTool.Tests
 
             Assert.Equal(dir[encoded], tree.DirTreeSelectedNode.Path);
             Assert.EndsWith("\\plain\\name", tree.DirTreeSelectedNode.ReadablePath);
+        }
+
+        /// <summary>The Explorer tab on a form, opened on folders a and b as the registry holds them.</summary>
+        private static TabExplorer OpenExplorer(Form form, string a, string b)
+        {
+            ClsRegistry.RegWriteValue("TabExplorer", "DirExplorer1", a);
+            ClsRegistry.RegWriteValue("TabExplorer", "DirExplorer2", b);
+            var tab = new TabExplorer { Dock = DockStyle.Fill };
+            form.Size = new System.Drawing.Size(1000, 700);
+            form.Controls.Add(tab);
+            form.Show();
+            tab.OpenTab();
+            return tab;
+        }
+
+        private static string[] Names(FileListControl panel) =>
+            panel.FileListView.Items.Cast<ListViewItem>().Select(i => i.Text + "." + i.SubItems[1].Text).ToArray();
+
+        private static object Field(object target, string name) =>
+            target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+
+        [Fact]
+        public void ExplorerListsTheChosenFoldersSortsByColumnAndRemembersThem()
+        {
+            using var a = new TempFolder();
+            using var b = new TempFolder();
+            a.File("small.txt", "x");
+            a.File("big.dat", "xxxxxxxx");
+            a.File("mid.log", "xxxx");
+            Directory.CreateDirectory(b["sub"]);
+            b.File("sub\\in.txt");
+            using var form = new Form();
+            var tab = OpenExplorer(form, a.Path, b.Path);
+
+            Assert.Equal(3, tab.FileListControl1.FileListView.Items.Count);
+            Assert.Empty(tab.FileListControl2.FileListView.Items);
+
+            var list = tab.FileListControl1.FileListView;
+            Raise(list, "OnColumnClick", new ColumnClickEventArgs((int)FileListControl.Columns.SizeFile));
+            Assert.Equal(new[] { "small.txt", "mid.log", "big.dat" }, Names(tab.FileListControl1));
+            Raise(list, "OnColumnClick", new ColumnClickEventArgs((int)FileListControl.Columns.SizeFile));
+            Assert.Equal(new[] { "big.dat", "mid.log", "small.txt" }, Names(tab.FileListControl1));
+            Raise(list, "OnColumnClick", new ColumnClickEventArgs((int)FileListControl.Columns.Extention));
+            Assert.Equal(new[] { "big.dat", "mid.log", "small.txt" }, Names(tab.FileListControl1));
+
+            tab.DirTreeView2.SelectFolder(b["sub"]);
+            Assert.Equal(new[] { "in.txt" }, Names(tab.FileListControl2));
+            tab.CloseTab();
+            Assert.Equal(a.Path, ClsRegistry.RegReadValue("TabExplorer", "DirExplorer1", ""));
+            Assert.Equal(b["sub"], ClsRegistry.RegReadValue("TabExplorer", "DirExplorer2", ""));
+        }
+
+        /// <summary>Drops the source panel's files on the target as a drag from the source carries them.</summary>
+        private static void Drop(FileListControl source, FileListControl target, int keyState, params string[] files)
+        {
+            var type = typeof(FileListControl).GetNestedType("FileListDropStruct", BindingFlags.NonPublic);
+            var payload = Activator.CreateInstance(type, source);
+            ((List<string>)type.GetProperty("Files").GetValue(payload)).AddRange(files);
+            var data = new DataObject();
+            data.SetData("DirToolExplorer." + source.Name, payload);
+            var e = new DragEventArgs(data, keyState, 0, 0, DragDropEffects.Copy | DragDropEffects.Move, DragDropEffects.None);
+            Raise(target.FileListView, "OnDragOver", e);
+            Raise(target.FileListView, "OnDragDrop", e);
+        }
+
+        [Fact]
+        public void ExplorerDropMovesWithoutAKeyOrShiftAndCopiesWithCtrl()
+        {
+            using var a = new TempFolder();
+            using var b = new TempFolder();
+            a.File("one.txt", "1");
+            a.File("two.txt", "2");
+            a.File("three.txt", "3");
+            using var form = new Form();
+            var tab = OpenExplorer(form, a.Path, b.Path);
+            var panel1 = tab.FileListControl1;
+            var panel2 = tab.FileListControl2;
+
+            Drop(panel1, panel2, 0, a["one.txt"]);
+            Drop(panel1, panel2, 4, a["two.txt"]);
+            Drop(panel1, panel2, 8, a["three.txt"]);
+
+            Assert.Equal(new[] { "three.txt" }, Directory.GetFiles(a.Path).Select(Path.GetFileName));
+            Assert.Equal(new[] { "one.txt", "three.txt", "two.txt" }, Directory.GetFiles(b.Path).Select(Path.GetFileName).OrderBy(n => n));
+            Assert.Equal(new[] { "three.txt" }, Names(panel1));
+            Assert.Equal(3, panel2.FileListView.Items.Count);
+            // A panel refuses its own files.
+            Drop(panel2, panel2, 0, b["one.txt"]);
+            Assert.True(File.Exists(b["one.txt"]));
+        }
+
+        [Fact]
+        public void ExplorerMenuExecutesThroughXdgOpenAndDeletes()
+        {
+            using var a = new TempFolder();
+            using var b = new TempFolder();
+            a.File("run.txt");
+            string log = a["xdg.log"];
+            string stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/bin"));
+            Environment.SetEnvironmentVariable("PATH", stubs + ":" + Environment.GetEnvironmentVariable("PATH"));
+            Environment.SetEnvironmentVariable("DIRTOOL_STUB_LOG", log.Replace('\\', '/'));
+            using var form = new Form();
+            var tab = OpenExplorer(form, a.Path, b.Path);
+            var list = tab.FileListControl1.FileListView;
+
+            void RightClick()
+            {
+                var at = list.Items[0].Bounds.Location + new System.Drawing.Size(5, 5);
+                Raise(list, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, at.X, at.Y, 0));
+                Raise(list, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, at.X, at.Y, 0));
+            }
+
+            RightClick();
+            ((ToolStripMenuItem)Field(tab.FileListControl1, "ExecuteToolStripMenuItem")).PerformClick();
+            Ui.WaitFor(() => File.Exists(log));
+            Assert.Equal("xdg-open " + a["run.txt"], File.ReadAllText(log).Trim());
+
+            RightClick();
+            ((ToolStripMenuItem)Field(tab.FileListControl1, "DeleteToolStripMenuItem")).PerformClick();
+            Assert.False(File.Exists(a["run.txt"]));
+            Assert.Equal(new[] { "xdg.log" }, Names(tab.FileListControl1));
         }
     }
 }

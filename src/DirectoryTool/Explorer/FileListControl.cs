@@ -357,6 +357,9 @@ namespace DirectoryTool.Explorer
             if (MouseIsDown == false) return;
             if (!(sender is ListView FileListview)) return;
 
+            // Under Mono the list still gets the mouse moves while the menu is open, and the flag
+            // left set started a drag that took the mouse from the menu.
+            MouseIsDown = false;
             MouseUpItem = FileListview.GetItemAt(e.X, e.Y);
             if (MouseUpItem == null) return;
 
@@ -369,6 +372,9 @@ namespace DirectoryTool.Explorer
             // whether or not a drag ran, so one press starts at most one drag.
             if (MouseIsDown)
             {
+                // Mono's drag loop hands mouse moves back to this panel, which started a second
+                // drag inside the first and lost the drop: the flag is cleared before the drag.
+                MouseIsDown = false;
                 var FileList = new FileListDropStruct(this);
                 foreach (ListViewItem item in FileListView.SelectedItems)
                 {
@@ -411,6 +417,20 @@ namespace DirectoryTool.Explorer
             return result;
         }
 
+        /// <summary>
+        /// The key state of a drag. Mono passes none (KeyState is always 0), which made every drop
+        /// a move, so Shift and Ctrl are added from ModifierKeys.
+        /// </summary>
+        private static int DragKeyState(DragEventArgs e)
+        {
+            int KeyState = e.KeyState;
+            if ((ModifierKeys & Keys.Shift) == Keys.Shift)
+                KeyState |= (int)KeyStates.ShiftKey;
+            if ((ModifierKeys & Keys.Control) == Keys.Control)
+                KeyState |= (int)KeyStates.CtrlKey;
+            return KeyState;
+        }
+
         private void FileListView_DragOver(object sender, DragEventArgs e)
         {
             var FormatsOk = CheckValidFormat(e.Data.GetFormats());
@@ -419,9 +439,9 @@ namespace DirectoryTool.Explorer
                 // Shift forces a move and Ctrl forces a copy; with neither key held the default is
                 // a move. This order must match FileListView_DragDrop so the effect shown equals
                 // the action taken.
-                if ((e.KeyState & (int)KeyStates.ShiftKey) == (int)KeyStates.ShiftKey & (e.AllowedEffect & DragDropEffects.Move) == DragDropEffects.Move)
+                if ((DragKeyState(e) & (int)KeyStates.ShiftKey) == (int)KeyStates.ShiftKey & (e.AllowedEffect & DragDropEffects.Move) == DragDropEffects.Move)
                     e.Effect = DragDropEffects.Move;
-                else if ((e.KeyState & (int)KeyStates.CtrlKey) == (int)KeyStates.CtrlKey & (e.AllowedEffect & DragDropEffects.Copy) == DragDropEffects.Copy)
+                else if ((DragKeyState(e) & (int)KeyStates.CtrlKey) == (int)KeyStates.CtrlKey & (e.AllowedEffect & DragDropEffects.Copy) == DragDropEffects.Copy)
                     e.Effect = DragDropEffects.Copy;
                 else if ((e.AllowedEffect & DragDropEffects.Move) == DragDropEffects.Move)
                     e.Effect = DragDropEffects.Move;
@@ -439,9 +459,9 @@ namespace DirectoryTool.Explorer
             {
                 // Same key precedence as FileListView_DragOver; the second argument is true only
                 // for a copy.
-                if ((e.KeyState & (int)KeyStates.ShiftKey) == (int)KeyStates.ShiftKey & (e.AllowedEffect & DragDropEffects.Move) == DragDropEffects.Move)
+                if ((DragKeyState(e) & (int)KeyStates.ShiftKey) == (int)KeyStates.ShiftKey & (e.AllowedEffect & DragDropEffects.Move) == DragDropEffects.Move)
                     ProcessMoveOrCopyFileList((DataObject)e.Data, false);
-                else if ((e.KeyState & (int)KeyStates.CtrlKey) == (int)KeyStates.CtrlKey & (e.AllowedEffect & DragDropEffects.Copy) == DragDropEffects.Copy)
+                else if ((DragKeyState(e) & (int)KeyStates.CtrlKey) == (int)KeyStates.CtrlKey & (e.AllowedEffect & DragDropEffects.Copy) == DragDropEffects.Copy)
                     ProcessMoveOrCopyFileList((DataObject)e.Data, true);
                 else if ((e.AllowedEffect & DragDropEffects.Move) == DragDropEffects.Move)
                     ProcessMoveOrCopyFileList((DataObject)e.Data, false);
@@ -529,6 +549,13 @@ namespace DirectoryTool.Explorer
                 {
                     MyProcess.StartInfo.FileName = fullfilename;
                     MyProcess.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
+                    // Mono 6.8 finds xdg-open for a file that is not a program but never starts it
+                    // (it throws "Access denied"), so on Linux the file is handed to xdg-open.
+                    if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    {
+                        MyProcess.StartInfo.FileName = "xdg-open";
+                        MyProcess.StartInfo.Arguments = "\"" + fullfilename + "\"";
+                    }
                     MyProcess.Start();
                 }
                 catch (Exception exc)
