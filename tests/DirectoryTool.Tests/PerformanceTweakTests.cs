@@ -51,7 +51,9 @@ namespace DirectoryTool.Tests
         public void AnalyseRunsWinsatThenShowsTheNewAssessmentAndAnOlderOneOnClick()
         {
             Directory.CreateDirectory(DataStore);
-            string old = DataStore + @"\2001-02-03 04.05.06.789 Formal.Assessment (Recent).WinSAT.xml";
+            // Earlier on the same day: the newest is told by the time, not only the date.
+            string day = DateTime.Now.ToString("yyyy-MM-dd");
+            string old = DataStore + @"\" + day + " 00.00.00.000 Formal.Assessment (Recent).WinSAT.xml";
             File.WriteAllText(old, Assessment("3.4", "Old CPU"));
             var before = Directory.GetFiles(DataStore);
             try
@@ -70,7 +72,7 @@ namespace DirectoryTool.Tests
                 Assert.Equal("CPU: " + xml.Descendants("ProcessorName").Single().Value, tab.BarGraphCPU.Title);
                 Assert.Equal("Disk: " + xml.Descendants("Vendor").Single().Value + " " + xml.Descendants("Model").Single().Value, tab.BarGraphDisk.Title);
 
-                tab.ListBoxFiles.SelectedIndex = tab.ListBoxFiles.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "2001-02-03 04.05.06");
+                tab.ListBoxFiles.SelectedIndex = tab.ListBoxFiles.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == day + " 00.00.00");
                 Assert.Equal(34f, tab.BarGraphCPU.Value, 3);
                 Assert.Equal("CPU: Old CPU", tab.BarGraphCPU.Title);
                 tab.FindForm().Close();

@@ -191,16 +191,17 @@ namespace DirectoryTool.Performance
 
         /// <summary>
         /// An empty current always counts as older, so the first file found gets selected. The
-        /// dates are the first 10 characters of each file name, compared ordinally. This orders
-        /// reports by time only while that prefix is fixed-width and year-first.
+        /// times are the first 23 characters of each file name ("yyyy-MM-dd HH.mm.ss.fff"),
+        /// compared ordinally. The first 10 alone, the date, left a second run on the same day
+        /// unselected.
         /// </summary>
         public bool DateNewer(string current, string test)
         {
             if (current == string.Empty) return true;
             else
             {
-                var CurrentDate = Path.GetFileName(current).Substring(0, 10);
-                var TestDate = Path.GetFileName(test).Substring(0, 10);
+                var CurrentDate = Path.GetFileName(current).Substring(0, 23);
+                var TestDate = Path.GetFileName(test).Substring(0, 23);
                 return Strings.StrComp(CurrentDate, TestDate, CompareMethod.Binary) < 0;
             }
         }
