@@ -136,6 +136,8 @@ namespace DirectoryTool.Tests
             var tab = OnForm(new WindowsTweak());
             var boxes = tab.Controls.Find("TweakOptionsPanel", true).Single().Controls.OfType<CheckBox>().ToList();
 
+            // A box already in the target state is not written again: start from all unchecked.
+            tab.BtnDefaults.PerformClick();
             tab.BtnRemove.PerformClick();
             Assert.All(boxes, b => Assert.True(b.Checked));
             using (var k = Machine(RegistryHive.LocalMachine, @"SOFTWARE\Wow6432Node\Classes\" + FastAccess))
