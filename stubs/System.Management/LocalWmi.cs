@@ -379,7 +379,7 @@ namespace System.Management
                 bool Removable = Read(Block + "/removable") == "1";
                 Result.Add(New("Win32_DiskDrive",
                     "BytesPerSector", uint.TryParse(Read(Block + "/queue/logical_block_size"), out uint Sector) ? Sector : (uint?)null,
-                    "Caption", Model,
+                    "Caption", Model ?? Device,
                     "DeviceID", Device,
                     "Index", Index++,
                     "InterfaceType", Bus.Contains("/usb") ? "USB" : Bus.Contains("/ata") ? "IDE" : "SCSI",
@@ -390,7 +390,7 @@ namespace System.Management
                     "SerialNumber", Read(Block + "/device/serial") ?? Read(Block + "/serial"),
                     "Signature", null,
                     "Size", ulong.TryParse(Read(Block + "/size"), out ulong Sectors) ? Sectors * 512 : (ulong?)null,
-                    "Status", State == "running" ? "OK" : null));
+                    "Status", State == null ? "Unknown" : State == "running" ? "OK" : "Error"));
             }
             return Result;
         }

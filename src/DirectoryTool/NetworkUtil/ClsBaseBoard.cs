@@ -90,10 +90,11 @@ namespace DirectoryTool.NetworkUtil
             }
 
             // Before enumeration, a "dummy" child gives the node an expand arrow. Expanding it
-            // later triggers ExpandNode.
+            // later triggers ExpandNode. Only one dummy: ShowNode runs for each address a scan
+            // finds, and only the kept dummy is removed on expansion.
             if (!Enumerated)
             {
-                Dummynode = BoardNode.Nodes.Add("dummy");
+                Dummynode ??= BoardNode.Nodes.Add("dummy");
                 Dummynode.Tag = null;
             }
             else

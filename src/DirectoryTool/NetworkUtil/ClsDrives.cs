@@ -94,8 +94,10 @@ namespace DirectoryTool.NetworkUtil
                 ParentNode.Nodes.Add(DrivesNode);
 
             }
+            // Only one dummy: ShowNode runs for each address a scan finds, and only the kept dummy is
+            // removed on expansion.
             if (!Enumerated)
-                Dummynode = DrivesNode.Nodes.Add("dummy");
+                Dummynode ??= DrivesNode.Nodes.Add("dummy");
             else
             {
                 if (Dummynode != null)

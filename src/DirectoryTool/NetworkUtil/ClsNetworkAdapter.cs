@@ -27,7 +27,7 @@ namespace DirectoryTool.NetworkUtil
         readonly private string MACID;
         private TreeNode AdapterNode;
         private bool Enumerated;
-        readonly private ClsTwoStringCollection TwoStringCollection = new ClsTwoStringCollection();
+        private ClsTwoStringCollection TwoStringCollection = new ClsTwoStringCollection();
         ManagementObject MyManagementObject = null;
         private TreeNode DummyNode;
 
@@ -58,6 +58,9 @@ namespace DirectoryTool.NetworkUtil
                 return;
             // Enumerated is set before reading, so a failure part way through is not retried.
             Enumerated = true;
+            // After a rescan the new object's values replace the ones shown, instead of being added
+            // under them again.
+            TwoStringCollection = new ClsTwoStringCollection();
 
             using (new ShowCursor(Cursors.WaitCursor))
             {
@@ -107,6 +110,7 @@ namespace DirectoryTool.NetworkUtil
                     DummyNode.Remove();
                 }
                 // AdapterNode must already exist; ShowNode with subnodes creates it.
+                AdapterNode.Nodes.Clear();
                 TwoStringCollection.ShowNode(AdapterNode);
             }
         }

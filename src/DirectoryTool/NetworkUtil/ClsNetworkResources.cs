@@ -649,9 +649,9 @@ namespace DirectoryTool.NetworkUtil
                 ParentNode.Nodes.Add(DisksNode);
             }
 
-            // Every call while not yet enumerated adds another "dummy" child, and only the last
-            // one is remembered for removal.
-            if (!Enumerated) Dummynode = DisksNode.Nodes.Add("dummy");
+            // Only one dummy: ShowNode runs for each address a scan finds, and only the kept dummy is
+            // removed on expansion.
+            if (!Enumerated) Dummynode ??= DisksNode.Nodes.Add("dummy");
 
             else
             {
@@ -769,7 +769,8 @@ namespace DirectoryTool.NetworkUtil
                 ParentNode.Nodes.Add(SharesNode);
             }
 
-            if (!Enumerated) Dummynode =  SharesNode.Nodes.Add("dummy");
+            // Only one dummy, as for the disks.
+            if (!Enumerated) Dummynode ??=  SharesNode.Nodes.Add("dummy");
 
             else
             {

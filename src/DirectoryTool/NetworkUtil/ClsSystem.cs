@@ -338,11 +338,11 @@ namespace DirectoryTool.NetworkUtil
                 ParentNode.Nodes.Add(SystemNode);
             }
 
-            // Each call made before enumeration adds another dummy child, but only the last one is
-            // kept in Dummynode and later removed.
+            // Only one dummy: ShowNode runs for each address a scan finds, and only the kept dummy is
+            // removed on expansion.
             if (!Enumerated)
             {
-                Dummynode = SystemNode.Nodes.Add("dummy");
+                Dummynode ??= SystemNode.Nodes.Add("dummy");
                 Dummynode.Tag = null;
             }
             else

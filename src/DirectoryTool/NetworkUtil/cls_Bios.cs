@@ -103,8 +103,9 @@ namespace DirectoryTool.NetworkUtil
             }
 
             // The placeholder child makes the tree draw an expand arrow before any data has been
-            // fetched.
-            if (!Enumerated) Dummynode = BiosNode.Nodes.Add("dummy");
+            // fetched. Only one dummy: ShowNode runs for each address a scan finds, and only the kept
+            // dummy is removed on expansion.
+            if (!Enumerated) Dummynode ??= BiosNode.Nodes.Add("dummy");
             else
             {
                 // Entered only once after enumeration: the dummy is removed and the real children
