@@ -26,18 +26,6 @@ namespace DirectoryTool.Tests
             return tab;
         }
 
-        // Until the folder tree lands, the tab's own handlers stand for the tree's events.
-        private static void Select(Control tab, DirTreeView tree, string folder)
-        {
-            tree.SelectFolder(folder);
-            Invoke(tab, "DirTreeView1_DirTreeViewSourceValidChanged", true);
-            if (tab is DirTouch)
-                Invoke(tab, "DirTreeView1_DirTreeViewNodeSelected", folder, null);
-        }
-
-        private static void Invoke(object o, string method, params object[] args) =>
-            o.GetType().GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(o, args);
-
         /// <summary>
         /// Answers the next message box with its OK (first) button, from inside its modal loop.
         /// </summary>
@@ -94,7 +82,7 @@ namespace DirectoryTool.Tests
             fs.Dir.File("sub\\deeper\\b.txt");
             File.SetAttributes(fs.Dir["sub\\deeper\\b.txt"], FileAttributes.ReadOnly);
             var tab = Show<DiskClear>(out form);
-            Select(tab, tab.DirTreeView1, fs.Dir.Path);
+            tab.DirTreeView1.SelectFolder(fs.Dir.Path);
             AcceptNextMessageBox();
             tab.BtnClear.PerformClick();
             Assert.True(tab.BackgroundWorkerClear.IsBusy);
@@ -109,7 +97,7 @@ namespace DirectoryTool.Tests
             dir.File("b.txt");
             dir.File("c.txt");
             var tab = Show<DirTouch>(out var form);
-            Select(tab, tab.DirTreeView1, dir.Path);
+            tab.DirTreeView1.SelectFolder(dir.Path);
             Assert.Equal(3, tab.ListView1.Items.Count);
             var when = new DateTime(2001, 2, 3, 4, 5, 6);
             // The picker shows whole seconds: what it keeps below them is not set.
