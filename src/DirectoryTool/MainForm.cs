@@ -101,6 +101,7 @@ namespace DirectoryTool
                         // Index 5 is TabPageHexEdit, the sixth page added to TabControl1.
                         // Reordering the pages breaks this.
                         TabControl1.SelectedIndex = 5;
+                        OpenTab();
                         DirHexEdit.LoadFile(Interaction.Command());
                         OpenAsHex = true;
                     }
@@ -111,16 +112,14 @@ namespace DirectoryTool
                     object LastTab = ClsRegistry.RegReadValue("Main", "LastTab", 0);
                     if (LastTab != null)
                     {
-                        // Setting a different index raises Selecting, which calls OpenTab. If the
-                        // saved index is already selected, no event fires.
                         if (Convert.ToInt32(LastTab) != TabControl1.SelectedIndex)
                         {
                             TabControl1.SelectedIndex = Convert.ToInt32(LastTab);
                         }
 
-                        // Bei Paneltausch öffnet sich das AfterSelect nicht
-                        if (TabControl1.SelectedIndex == 0)
-                            OpenTab();
+                        // While the tab control is hidden no Selecting is raised, so the restored
+                        // tab is opened here.
+                        OpenTab();
                     }
                 }
                 // The tabs are shown only after the start tab is chosen, so the default tab never
