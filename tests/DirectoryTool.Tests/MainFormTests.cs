@@ -15,11 +15,15 @@ namespace DirectoryTool.Tests
         [Fact]
         public void StartShowsAllTabsReadyAndAdmin()
         {
-            MainForm form = Ui.Main;
-            Assert.Equal(17, form.TabControl1.TabCount);
-            Assert.Equal("Ready", form.ToolStripStatusMsg.Text);
-            // The tests run as root, which is the administrator here.
-            Assert.EndsWith(" - [Admin]", form.Text);
+            MainForm main = Ui.Main;
+            using (var form = new MainForm())
+            {
+                Assert.Equal(17, form.TabControl1.TabCount);
+                Assert.Equal("Ready", form.ToolStripStatusMsg.Text);
+                // The tests run as root, which is the administrator here.
+                Assert.EndsWith(" - [Admin]", form.Text);
+            }
+            ModGlobal.MainForm = main;
         }
 
         [Fact]
@@ -96,6 +100,8 @@ namespace DirectoryTool.Tests
                 ProgramRun.Xdotool("key --window " + dialog + " Return");
                 Ui.WaitFor(() => File.Exists(Path.Combine(run.Temp, "DirToolNetSetup.exe")) && new FileInfo(Path.Combine(run.Temp, "DirToolNetSetup.exe")).Length > 0);
                 Assert.Equal("installer", File.ReadAllText(Path.Combine(run.Temp, "DirToolNetSetup.exe")));
+                Ui.WaitFor(() => File.Exists(Path.Combine(run.Home, "stubs.log")));
+                Assert.Contains("xdg-open " + Path.Combine(run.Temp, "DirToolNetSetup.exe"), File.ReadAllText(Path.Combine(run.Home, "stubs.log")));
                 Assert.Contains("TabPageCompare|1", File.ReadAllText(Path.Combine(run.Home, "server", "DirToolNet", "statistics.log")));
             }
             finally

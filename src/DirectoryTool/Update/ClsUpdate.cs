@@ -46,7 +46,7 @@ namespace DirectoryTool.Update
         /// <summary>
         /// On Yes the installer is downloaded into the temp folder and started.
         /// </summary>
-        private void Offer(string url, string installer, Version newest)
+        private void Offer(string url, string installerName, Version newest)
         {
             using (var dlg = new UpdateDialog())
             {
@@ -59,10 +59,15 @@ namespace DirectoryTool.Update
 
             try
             {
-                string file = Path.Combine(Path.GetTempPath(), installer);
+                string file = Path.Combine(Path.GetTempPath(), installerName);
                 using (var client = new WebClient())
                     client.DownloadFile(url, file);
-                Process.Start(file);
+                var installer = new ProcessStartInfo(file);
+                // Mono 6.8 starts no file that is not a program itself, so on Linux the
+                // installer is handed to xdg-open.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    installer = new ProcessStartInfo("xdg-open", "\"" + file + "\"");
+                Process.Start(installer);
             }
             catch (Exception ex)
             {
