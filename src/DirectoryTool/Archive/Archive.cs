@@ -1021,7 +1021,11 @@ namespace DirectoryTool.Archive
 
         public static void ArchiveFile(ref ArchiveFiles ArchiveFile, int Index, ArchiveMode Mode)
         {
-            string filename = ArchiveFile.RetrieveName() + "." + ArchiveFile.RetrieveExtention();
+            string filename = ArchiveFile.RetrieveName();
+            // A file without extension gets no dot: behind the \\?\ prefix "notes." is not "notes",
+            // and such a file could be neither archived nor deleted.
+            if (ArchiveFile.RetrieveExtention().Length > 0)
+                filename += "." + ArchiveFile.RetrieveExtention();
             string SourceFile = SourceDir;
             // A trailing backslash is added only when missing, so a drive root such as "C:\" is
             // not doubled.
@@ -1128,6 +1132,14 @@ namespace DirectoryTool.Archive
                         {
                             myProcess.StartInfo.FileName = FileToExecute;
                             myProcess.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
+                            // Mono 6.8 finds xdg-open for a file that is not a program but
+                            // never starts it (it throws "Access denied"), so on Linux the file
+                            // is handed to xdg-open.
+                            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                            {
+                                myProcess.StartInfo.FileName = "xdg-open";
+                                myProcess.StartInfo.Arguments = "\"" + FileToExecute + "\"";
+                            }
                             myProcess.Start();
                         }
                         catch (Exception ex)
@@ -1376,14 +1388,15 @@ namespace DirectoryTool.Archive
             int EndIndex = e.EndIndex;
             // The range end is widened by one unless it is already the last item.
             if (EndIndex < virtual_items.Count - 1) EndIndex += 1;
+            // Each item takes the list's own state: Mono raises the deselection of the whole
+            // range after the selection of the clicked item, which unmarked it and left
+            // TotalSelected at 0, so the row menu's Archive and Delete did nothing.
             for (int i = e.StartIndex; i <= EndIndex; i++)
             {
                 var oObject = itemArray[i];
-                oObject.ListSelected = e.IsSelected;
-                // TotalSelected never goes below zero; deselects beyond zero are ignored.
-                if (e.IsSelected) { TotalSelected += 1L; }
-                else if (TotalSelected > 0L) { TotalSelected -= 1L; }
+                oObject.ListSelected = ListView1.SelectedIndices.Contains(i);
             }
+            TotalSelected = ListView1.SelectedIndices.Count;
         }
 
         private void ListView1_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e)
@@ -1455,7 +1468,9 @@ namespace DirectoryTool.Archive
         private void ListView1_DrawSubItem(object sender, DrawListViewSubItemEventArgs e)
         {
             e.DrawDefault = true;
-            if (e.ColumnIndex == 4)
+            // Set once: Mono repaints the item on every set, so setting it at each paint kept the
+            // list repainting without end, and the row menu was never painted.
+            if (e.ColumnIndex == 4 && e.SubItem.ForeColor != Color.DarkGreen)
                 e.SubItem.ForeColor = Color.DarkGreen;
         }
     }
