@@ -3,13 +3,13 @@ using System.IO;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
-using System.Text;
 using System.Windows.Forms;
 using DirectoryTool.Archive;
 using DirectoryTool.Crypto;
 using DirectoryTool.HexEdit;
 using Microsoft.Win32;
 using Xunit;
+using ArchiveTab = DirectoryTool.Archive.Archive;
 
 namespace DirectoryTool.Tests
 {
@@ -43,7 +43,7 @@ namespace DirectoryTool.Tests
             }
         }
 
-        /// <summary>A click as the user gives it (a CheckBox toggles, then raises Click), on a hidden window.</summary>
+        /// <summary>A click as the user gives it: a CheckBox toggles, then raises Click.</summary>
         private static void Click(Control control)
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, [EventArgs.Empty]);
@@ -158,6 +158,143 @@ namespace DirectoryTool.Tests
 
             Click(about.cb_ExplorerExtention);
             Assert.Null(Registry.LocalMachine.OpenSubKey(HexEditKey));
+        }
+
+        /// <summary>
+        /// The Archive tab on a shown form, opened on the two folders and the age index as the
+        /// registry holds them (given here, or left by the last CloseTab).
+        /// </summary>
+        private static ArchiveTab ShowArchive(Form form, string source, string archive, int age)
+        {
+            _ = Ui.Main;
+            if (source is not null)
+            {
+                ClsRegistry.RegWriteValue("Archive", "SourceDir", source);
+                ClsRegistry.RegWriteValue("Archive", "ArchiveDir", archive);
+                ClsRegistry.RegWriteValue("Archive", "ArchiveDate", age);
+            }
+            var tab = new ArchiveTab { Dock = DockStyle.Fill };
+            form.Size = new Size(1600, 800);
+            form.Controls.Add(tab);
+            form.Show();
+            tab.OpenTab();
+            Ui.WaitFor(() => tab.BtnScan.Enabled);
+            return tab;
+        }
+
+        /// <summary>Scan, and the listed files (sub path and name without extension).</summary>
+        private static string Scan(ArchiveTab tab)
+        {
+            tab.BtnScan.PerformClick();
+            Ui.WaitFor(() => !tab.BtnCancel.Enabled);
+            Assert.Equal(ArchiveTab.virtual_items.Count, tab.ListView1.VirtualListSize);
+            return string.Join(" ", ArchiveTab.virtual_items.Select(f => f.RetrieveName()).OrderBy(n => n));
+        }
+
+        private static string Aged(TempFolder dir, string name, DateTime date)
+        {
+            File.SetLastWriteTime(dir.File(name), date);
+            return dir[name];
+        }
+
+        [Fact]
+        public void ArchiveListsOldFilesAndMovesThemKeepingTheirSubfolders()
+        {
+            using var src = new TempFolder();
+            using var arc = new TempFolder();
+            Aged(src, "old.txt", DateTime.Now.AddYears(-2));
+            Aged(src, "sub\\deeper\\notes", DateTime.Now.AddYears(-3));
+            Aged(src, "sub\\recent.txt", DateTime.Now.AddMonths(-11));
+            src.File("new.txt");
+            using var form = new Form();
+            var tab = ShowArchive(form, src.Path, arc.Path, 4);
+
+            Assert.Equal("old sub\\deeper\\notes", Scan(tab));
+            Assert.True(tab.BtnArchive.Enabled);
+            tab.BtnArchive.PerformClick();
+            Ui.WaitFor(() => tab.ListView1.VirtualListSize == 0);
+
+            Assert.True(File.Exists(arc["old.txt"]));
+            Assert.True(File.Exists(arc["sub\\deeper\\notes"]));
+            Assert.False(File.Exists(src["old.txt"]) || File.Exists(src["sub\\deeper\\notes"]));
+            Assert.True(File.Exists(src["sub\\recent.txt"]) && File.Exists(src["new.txt"]));
+            Assert.Empty(ArchiveTab.virtual_items);
+
+            // The folders, their histories and the age stay with the tab.
+            tab.cbArchiveDate.SelectedIndex = 5;
+            tab.CloseTab();
+            using var form2 = new Form();
+            var again = ShowArchive(form2, null, null, 0);
+            Assert.Equal(src.Path, again.DirTreeView1.SelectedFolder);
+            Assert.Equal(arc.Path, again.DirTreeView2.SelectedFolder);
+            Assert.Equal(5, again.cbArchiveDate.SelectedIndex);
+            Assert.Contains(src.Path, again.DirTreeView1.History.Cast<object>().Select(h => h.ToString()));
+        }
+
+        [Fact]
+        public void ArchiveAgeIsCutOffAtTheChosenNumberOfMonths()
+        {
+            using var src = new TempFolder();
+            using var arc = new TempFolder();
+            var now = DateTime.Now;
+            Aged(src, "month-in.txt", now.AddMonths(-1).AddDays(-1));
+            Aged(src, "month-out.txt", now.AddMonths(-1).AddDays(1));
+            Aged(src, "years-in.txt", now.AddMonths(-60).AddDays(-1));
+            Aged(src, "years-out.txt", now.AddMonths(-60).AddDays(1));
+            using var form = new Form();
+            var tab = ShowArchive(form, src.Path, arc.Path, 0);
+            Assert.Equal("month-in years-in years-out", Scan(tab));
+            tab.cbArchiveDate.SelectedIndex = 7;
+            Assert.Equal("years-in", Scan(tab));
+        }
+
+        [Fact]
+        public void ArchiveRowMenuSortsDeletesExecutesAndExplores()
+        {
+            using var src = new TempFolder();
+            using var arc = new TempFolder();
+            Aged(src, "a-big.txt", DateTime.Now.AddYears(-2));
+            File.WriteAllText(src["a-big.txt"], new string('x', 300));
+            File.SetLastWriteTime(src["a-big.txt"], DateTime.Now.AddYears(-2));
+            Aged(src, "b-small.txt", DateTime.Now.AddYears(-2));
+            Aged(src, "c-mid.txt", DateTime.Now.AddYears(-2));
+            File.WriteAllText(src["c-mid.txt"], new string('x', 30));
+            File.SetLastWriteTime(src["c-mid.txt"], DateTime.Now.AddYears(-2));
+            string log = src["stubs.log"].Replace('\\', '/');
+            Environment.SetEnvironmentVariable("DIRTOOL_STUB_LOG", log);
+            using var form = new Form();
+            var tab = ShowArchive(form, src.Path, arc.Path, 4);
+            Scan(tab);
+
+            string Order() => string.Join(" ", ArchiveTab.virtual_items.Select(f => f.RetrieveName()));
+            var onColumnClick = typeof(ListView).GetMethod("OnColumnClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            onColumnClick.Invoke(tab.ListView1, [new ColumnClickEventArgs(3)]);
+            Assert.Equal("b-small c-mid a-big", Order());
+            onColumnClick.Invoke(tab.ListView1, [new ColumnClickEventArgs(3)]);
+            Assert.Equal("a-big c-mid b-small", Order());
+
+            // The middle row (c-mid) clicked in Mono's rows control: the list raises the selection
+            // of the row, then the deselection of the whole range.
+            tab.ListView1.Focus();
+            var rows = (Control)typeof(ListView).GetField("item_control", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tab.ListView1);
+            var at = tab.ListView1.Items[1].Bounds.Location - (Size)rows.Location + new Size(5, 5);
+            foreach (string raise in new[] { "OnMouseDown", "OnMouseUp" })
+                rows.GetType().GetMethod(raise, BindingFlags.NonPublic | BindingFlags.Instance, null, [typeof(MouseEventArgs)], null)
+                    .Invoke(rows, [new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0)]);
+            Assert.Equal(new[] { 1 }, tab.ListView1.SelectedIndices.Cast<int>());
+
+            tab.cmdExcecute.PerformClick();
+            Ui.WaitFor(() => File.Exists(log));
+            tab.CmdExplorer.PerformClick();
+            Ui.WaitFor(() => File.ReadAllLines(log).Length == 2);
+            Environment.SetEnvironmentVariable("DIRTOOL_STUB_LOG", null);
+            Assert.Equal(new[] { "xdg-open " + src["c-mid.txt"], "explorer.exe /select," + src["c-mid.txt"] }, File.ReadAllLines(log));
+
+            tab.CmdDelete.PerformClick();
+            Ui.WaitFor(() => ArchiveTab.virtual_items.Count == 2);
+            Assert.False(File.Exists(src["c-mid.txt"]));
+            Assert.True(File.Exists(src["a-big.txt"]) && File.Exists(src["b-small.txt"]));
+            Assert.Equal("a-big b-small", Order());
         }
 
         [Fact]
