@@ -372,12 +372,16 @@ namespace DirectoryTool.Clean
 
         private void DGV_Clean_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.ColumnIndex == 0)
+            // The delete images sit in column 2 (column 0 is the hidden ID), so a click on them
+            // was never seen here when this tested column 0.
+            if (e.ColumnIndex == dgv_ImageCol)
             {
                 // The last grid row is the new-row placeholder and cannot be removed, so it is
                 // skipped.
                 if (e.RowIndex < DGV_Clean.Rows.Count - 1)
-                    DGV_Clean.Rows.Remove(DGV_Clean.Rows[e.RowIndex]);
+                    // Deleted through the bound view: under Mono removing the grid row left the
+                    // selector in the table, so it was still used and saved.
+                    SelectordataSet.Tables[0].DefaultView.Delete(e.RowIndex);
             }
         }
 

@@ -1,0 +1,83 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DirectoryTool.Clean;
+using DirectoryTool.Splitter;
+using Xunit;
+
+namespace DirectoryTool.Tests
+{
+    public class StructureCleanSplitLocTests
+    {
+        /// <summary>The tab's own private handler, as its button or menu item calls it.</summary>
+        private static void Handler(object tab, string name, EventArgs e = null)
+        {
+            tab.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tab, new object[] { null, e ?? EventArgs.Empty });
+        }
+
+        private static string[] CleanNames() => DirClean.virtual_items.Select(c => c.RetrieveName() + (c.RetrieveExtention() == "" ? "" : "." + c.RetrieveExtention())).OrderBy(n => n, StringComparer.Ordinal).ToArray();
+
+        private static DirClean OpenClean(string folder)
+        {
+            var clean = Ui.Main.DirClean;
+            ClsRegistry.RemoveValues(clean.Name, "Selectors");
+            clean.OpenTab();
+            clean.DirTreeView1.SelectedFolder = folder;
+            return clean;
+        }
+
+        private static void CleanScan(DirClean clean)
+        {
+            Handler(clean, "BtnScan_Click");
+            Ui.WaitFor(() => clean.BtnScan.Enabled);
+        }
+
+        [Fact]
+        public void CleanScanListsWasteAndEmptyFoldersAndCleanDeletesThem()
+        {
+            using var dir = new TempFolder();
+            dir.File("a.bak");
+            dir.File("keep.txt");
+            dir.File("sub\\~draft.doc");
+            dir.File("sub\\Thumbs.db");
+            Directory.CreateDirectory(dir["empty"]);
+            var clean = OpenClean(dir.Path);
+            clean.cb_EmptyDirs.Checked = true;
+
+            CleanScan(clean);
+            Assert.Equal(new[] { "a.bak", "empty", "sub\\Thumbs.db", "sub\\~draft.doc" }, CleanNames());
+            Assert.Equal(4, clean.ListView1.VirtualListSize);
+
+            Handler(clean, "BtnClean_Click");
+            Ui.WaitFor(() => !clean.BtnCancel.Enabled);
+            Assert.Empty(DirClean.virtual_items);
+            Assert.Equal(new[] { "keep.txt", "sub" }, Directory.GetFileSystemEntries(dir.Path).Select(Path.GetFileName).OrderBy(n => n));
+            Assert.Empty(Directory.GetFileSystemEntries(dir["sub"]));
+        }
+
+        [Fact]
+        public void CleanPatternsAreEditedInTheGridAndMatchByNameAndExtension()
+        {
+            using var dir = new TempFolder();
+            foreach (string f in new[] { "x.BAK", "bak.txt", "~a.txt", "a~.txt", "mytmpfile.log", "thumbs.DB", "junk", "a.b.c", "old.old" })
+                dir.File(f);
+            var clean = OpenClean(dir.Path);
+            clean.cb_EmptyDirs.Checked = false;
+            var table = (System.Data.DataTable)clean.DGV_Clean.DataSource;
+            Assert.Equal(new[] { "*.bak", "~*.*", "*.tmp", "*.old", "Thumbs.db" }, table.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Selector"]));
+            foreach (string pattern in new[] { "*tmp*.*", "junk", "a.b.c" })
+                table.Rows.Add(null, pattern);
+            // A click on the delete column of the "*.old" row removes it.
+            int row = table.Rows.IndexOf(table.Rows.Cast<System.Data.DataRow>().Single(r => (string)r["Selector"] == "*.old"));
+            Handler(clean, "DGV_Clean_CellMouseClick", new DataGridViewCellMouseEventArgs(clean.Del.Index, row, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
+            Assert.DoesNotContain("*.old", table.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Selector"]));
+
+            CleanScan(clean);
+            // "*" only counts at the start or end of a part, case is ignored, and a pattern that
+            // does not split into name and extension on its one dot matches nothing.
+            Assert.Equal(new[] { "mytmpfile.log", "thumbs.DB", "x.BAK", "~a.txt" }, CleanNames());
+        }
+    }
+}
