@@ -79,5 +79,68 @@ namespace DirectoryTool.Tests
             // does not split into name and extension on its one dot matches nothing.
             Assert.Equal(new[] { "mytmpfile.log", "thumbs.DB", "x.BAK", "~a.txt" }, CleanNames());
         }
+
+        private static DirSplitter ScanSplit(string folder)
+        {
+            var split = Ui.Main.DirSplitter;
+            split.DirTreeView1.SelectedFolder = folder;
+            Handler(split, "BtnScan_Click");
+            Ui.WaitFor(() => split.BtnScan.Enabled);
+            return split;
+        }
+
+        private static string[] Entries(string folder) => Directory.GetFiles(folder.Replace('\\', '/'), "*", SearchOption.AllDirectories).Select(f => f.Substring(folder.Length + 1).Replace('/', '\\')).OrderBy(n => n, StringComparer.Ordinal).ToArray();
+
+        [Fact]
+        public void SplitterSplitTidiesTheNamesOfTheMediaFiles()
+        {
+            using var dir = new TempFolder();
+            foreach (string f in new[] { "01 - Song_One [LIVE].mp3", "cd1\\02 Two (Remastered).WAV", "It's 3 (Disc 1).mp4", "Clean.flv", "notes.txt" })
+                dir.File(f);
+            var split = ScanSplit(dir.Path);
+            Assert.Equal(4, DirSplitter.virtual_items.Count);
+            Assert.Equal(4, split.ListView1.VirtualListSize);
+
+            Handler(split, "BtnSplit_Click");
+            Ui.WaitFor(() => !split.BtnCancel.Enabled);
+            Assert.Equal(new[] { "Clean.flv", "It\u00b4s 3.mp4", "Song One.mp3", "cd1\\Two.WAV", "notes.txt" }, Entries(dir.Path));
+            Assert.Empty(DirSplitter.virtual_items);
+        }
+
+        [Fact]
+        public void SplitterMergeMovesTheFilesIntoTheFolderWithTheirSubfolderInTheName()
+        {
+            using var dir = new TempFolder();
+            foreach (string f in new[] { "Pop\\Old\\Song.mp3", "Rock\\Hit.mpg", "Rock\\cover.jpg" })
+                dir.File(f);
+            var split = ScanSplit(dir.Path);
+
+            Handler(split, "BtnMerge_Click");
+            Ui.WaitFor(() => !split.BtnCancel.Enabled);
+            Assert.Equal(new[] { "PopOld-Song.mp3", "Rock-Hit.mpg", "Rock\\cover.jpg" }, Entries(dir.Path));
+            Assert.Empty(DirSplitter.virtual_items);
+            Assert.True(split.BtnScan.Enabled);
+        }
+
+        [Fact]
+        public void LocAnalyseCountsFilesLinesClassesNamespacesAndModules()
+        {
+            using var dir = new TempFolder();
+            dir.File("a.cs", "using System;\nusing static System.Math;\nnamespace Demo\n{\n    // a comment\n    public class Foo\n    {\n\n\tusing (var s = new MemoryStream()) { }\n    }\n}\n");
+            dir.File("vb\\b.vb", "Imports System.IO\n' vb comment\nNamespace Demo\nPublic Class Bar\nEnd Class\nEnd Namespace\n");
+            dir.File("c.xaml", "<Window>\n  <!-- note -->\n\n</Window>\n");
+            dir.File("notes.txt", "not source");
+            var loc = Ui.Main.LoC;
+            loc.DirTreeView1.SelectedFolder = dir.Path;
+
+            Handler(loc, "BtnAnalyse_Click");
+            Ui.WaitFor(() => loc.BtnAnalyse.Enabled);
+            var rows = loc.ListViewResult.Items.Cast<ListViewItem>().Select(i => i.Text + "=" + (i.SubItems.Count > 1 ? i.SubItems[1].Text : "")).ToArray();
+            // A line is squeezed of blanks and upper-cased; "End Class" counts as a class too, a
+            // "using (" statement is code, not a module.
+            Assert.Equal(new[] { "Analysed files=3", "Lines of code (LoC)=14", "Lines of comment=2", "Lines of white space=2", "Number of classes=3",
+                "xaml files=1", "Lines of xaml=2", "Lines of xaml comment=1", "Number of namespaces=1", "- 'DEMO'=",
+                "Imported modules=3", "- 'STATIC SYSTEM.MATH'=", "- 'SYSTEM'=", "- 'SYSTEM.IO'=" }, rows);
+        }
     }
 }

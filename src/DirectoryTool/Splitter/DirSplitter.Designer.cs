@@ -85,6 +85,10 @@ namespace DirectoryTool.Splitter
             SplitContainer1 = new global::System.Windows.Forms.SplitContainer();
             BackgroundWorkerMerger = new global::System.ComponentModel.BackgroundWorker();
             BackgroundWorkerMerger.DoWork += new global::System.ComponentModel.DoWorkEventHandler(BackgroundWorkerMerger_DoWork);
+            // Without a completion handler a merge never ended (list left empty, Cancel left on):
+            // this raises ProgressCleanFinished, which BackgroundWorkerMerger_DoWork hooks to
+            // Merger_RunWorkerCompleted.
+            BackgroundWorkerMerger.RunWorkerCompleted += new global::System.ComponentModel.RunWorkerCompletedEventHandler(BackgroundWorkerSplitter_RunWorkerCompleted);
             DirTreeView1 = new DirTreeView();
             DataGridViewImageColumn1 = new global::System.Windows.Forms.DataGridViewImageColumn();
             ((global::System.ComponentModel.ISupportInitialize)FileSystemWatcher1).BeginInit();
