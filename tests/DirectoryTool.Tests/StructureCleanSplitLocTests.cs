@@ -57,6 +57,66 @@ namespace DirectoryTool.Tests
             Assert.Empty(Directory.GetFileSystemEntries(dir["sub"]));
         }
 
+        /// <summary>
+        /// stubs/bin first on PATH, as the start command puts it, and a log of its own for the
+        /// calls of its programs.
+        /// </summary>
+        private static string StubLog(TempFolder dir)
+        {
+            var root = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!Directory.Exists(Path.Combine(root.FullName, "stubs", "bin")))
+                root = root.Parent;
+            string bin = Path.Combine(root.FullName, "stubs", "bin");
+            if (!Environment.GetEnvironmentVariable("PATH").StartsWith(bin))
+                Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
+            string log = dir.Path + "/stubs.log";
+            Environment.SetEnvironmentVariable("DIRTOOL_STUB_LOG", log);
+            return log;
+        }
+
+        [Fact]
+        public void CleanRowsSortByColumnAndTheirMenuExploresAndDeletes()
+        {
+            using var dir = new TempFolder();
+            using var logs = new TempFolder();
+            string log = StubLog(logs);
+            dir.File("y.bak", "12345");
+            dir.File("k.bak", "1");
+            dir.File("m.tmp", "123");
+            var clean = OpenClean(dir.Path);
+            CleanScan(clean);
+
+            // A click on the size column sorts ascending, a second one descending.
+            Handler(clean, "ListView1_ColumnClick", new ColumnClickEventArgs(3));
+            Handler(clean, "ListView1_ColumnClick", new ColumnClickEventArgs(3));
+            Assert.Equal(new[] { "y", "m", "k" }, DirClean.virtual_items.Select(c => c.RetrieveName()));
+            Assert.NotEqual(IntPtr.Zero, clean.ListView1.Handle);
+            clean.ListView1.SelectedIndices.Add(0);
+            Assert.Equal("y", clean.ListView1.Items[0].Text);
+
+            Handler(clean, "CmdExplorer_Click");
+            Ui.WaitFor(() => File.Exists(log));
+            Assert.Contains("/select," + dir["y.bak"], File.ReadAllText(log));
+            Handler(clean, "CmdDelete_Click");
+            Assert.False(File.Exists(dir["y.bak"]));
+            Assert.Equal(new[] { "m", "k" }, DirClean.virtual_items.Select(c => c.RetrieveName()));
+            Assert.Equal(2, clean.ListView1.VirtualListSize);
+        }
+
+        [Fact]
+        public void CleanCancelStopsTheScan()
+        {
+            using var dir = new TempFolder();
+            dir.File("a.bak");
+            var clean = OpenClean(dir.Path);
+
+            Handler(clean, "BtnScan_Click");
+            Handler(clean, "BtnCancel_Click");
+            Ui.WaitFor(() => ModGlobal.MainForm.ToolStripStatusMsg.Text == "Scanning files aborted");
+            Assert.Empty(DirClean.virtual_items);
+            Assert.True(clean.BtnScan.Enabled);
+        }
+
         [Fact]
         public void CleanPatternsAreEditedInTheGridAndMatchByNameAndExtension()
         {
