@@ -202,5 +202,30 @@ namespace DirectoryTool.Tests
                 "xaml files=1", "Lines of xaml=2", "Lines of xaml comment=1", "Number of namespaces=1", "- 'DEMO'=",
                 "Imported modules=3", "- 'STATIC SYSTEM.MATH'=", "- 'SYSTEM'=", "- 'SYSTEM.IO'=" }, rows);
         }
+
+        [Fact]
+        public void InfoButtonsOpenTheAboutDialogsOfTheirTabs()
+        {
+            var seen = new System.Collections.Generic.List<string>();
+            using var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Name.StartsWith("About") && f.Visible).ToArray())
+                {
+                    string shown = f.Name + ": " + f.Text + ": " + f.Controls.Find("TextBoxDescription", true).Single().Text.Split('\n')[2].Trim();
+                    if (!seen.Contains(shown))
+                        seen.Add(shown);
+                    f.Close();
+                }
+            };
+            timer.Start();
+            foreach (Control tab in new Control[] { Ui.Main.DirStructure, Ui.Main.DirClean, Ui.Main.DirSplitter, Ui.Main.LoC })
+                Handler(tab, "BtnInfo_Click");
+            Ui.WaitFor(() => seen.Count == 4);
+            Assert.Equal("AboutStructure: Info DirectoryTool DOT.NET: This tool can be used to scan & analyse folders structures.", seen[0]);
+            Assert.Equal("AboutClean: Info DirectoryTool DOT.NET: This cleaning tool can be used to clean folders structures.", seen[1]);
+            Assert.Equal("AboutSplit: Info DirectoryTool DOT.NET: This splitter tool tidies up collections of media files.", seen[2]);
+            Assert.StartsWith("AboutLinesOfCode: Info DirectoryTool DOT.NET", seen[3]);
+        }
     }
 }
