@@ -17,6 +17,87 @@ namespace DirectoryTool.Tests
             tab.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tab, new object[] { null, e ?? EventArgs.Empty });
         }
 
+        private static DirectoryTool.Structure.DirStructure ScanStructure(string folder, bool byCount)
+        {
+            var st = Ui.Main.DirStructure;
+            st.DirTreeView1.SelectFolder(folder);
+            ((RadioButton)typeof(DirectoryTool.Structure.DirStructure).GetField(byCount ? "rb_StructureModeAmount" : "rb_StructureModeSize", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(st)).Checked = true;
+            Handler(st, "BtnScan_Click");
+            return st;
+        }
+
+        private static string[] Labels(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().Select(n => n.Text.Substring(0, n.Text.IndexOf(" [ "))).ToArray();
+
+        [Fact]
+        public void StructureScanSortsTheTreeBySizeOrByFileCount()
+        {
+            using var dir = new TempFolder();
+            dir.File("big.bin", new string('x', 5000));
+            dir.File("sub\\a.txt", "12");
+            dir.File("sub\\b.txt", "123");
+            dir.File("s2\\z.txt", new string('x', 3000));
+
+            var st = ScanStructure(dir.Path, false);
+            Ui.WaitFor(() => !st.BtnCancel.Enabled);
+            var root = Assert.Single(st.TreeView1.Nodes.Cast<TreeNode>());
+            Assert.StartsWith("[8,005 bytes]", root.Text);
+            Assert.Equal(new[] { "[5,000 bytes] (4.88 kilobyte) big.bin", "[3,000 bytes] (2.93 kilobyte) s2", "[5 bytes] (5.00 byte) sub" }, Labels(root.Nodes));
+            Assert.Equal(new[] { "[3 bytes] (3.00 byte) b.txt", "[2 bytes] (2.00 byte) a.txt" }, Labels(root.Nodes[2].Nodes));
+
+            st = ScanStructure(dir.Path, true);
+            Ui.WaitFor(() => !st.BtnCancel.Enabled);
+            root = st.TreeView1.Nodes[0];
+            Assert.StartsWith("[4 files]", root.Text);
+            Assert.Equal(new[] { "[2 files] sub", "[1 files] s2", "big.bin" }, Labels(root.Nodes));
+        }
+
+        [Fact]
+        public void StructureCancelLeavesTheTreeEmpty()
+        {
+            using var dir = new TempFolder();
+            dir.File("a.txt");
+            var st = ScanStructure(dir.Path, false);
+            Handler(st, "BtnCancel_Click");
+            Ui.WaitFor(() => !st.BtnCancel.Enabled);
+            Assert.Empty(st.TreeView1.Nodes);
+            Assert.Equal("Canceled", ModGlobal.MainForm.ToolStripStatusMsg.Text);
+        }
+
+        [Fact]
+        public void StructureNodeMenuExploresAndDeletesAfterConfirmation()
+        {
+            using var dir = new TempFolder();
+            using var logs = new TempFolder();
+            string log = StubLog(logs);
+            dir.File("sub\\deep\\k.txt", "123");
+            dir.File("m.txt");
+            var st = ScanStructure(dir.Path, false);
+            Ui.WaitFor(() => !st.BtnCancel.Enabled);
+            var sub = st.TreeView1.Nodes[0].Nodes[0];
+            st.TreeView1.SelectedNode = sub.Nodes[0].Nodes[0];
+            Handler(st, "ContextMenuStrip1_ItemClicked", new ToolStripItemClickedEventArgs(st.CmdExplorer));
+            Ui.WaitFor(() => File.Exists(log));
+            Assert.Equal("explorer.exe " + dir["sub\\deep\\"], File.ReadAllText(log).Trim());
+
+            // The confirmation is answered with OK.
+            string question = null;
+            using var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Text == "Confimation required").ToArray())
+                {
+                    question = string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text));
+                    f.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            st.TreeView1.SelectedNode = sub;
+            Handler(st, "ContextMenuStrip1_ItemClicked", new ToolStripItemClickedEventArgs(st.CmdDelete));
+            Assert.False(Directory.Exists(dir["sub"]));
+            Assert.True(File.Exists(dir["m.txt"]));
+            Assert.Single(st.TreeView1.Nodes[0].Nodes);
+        }
+
         private static string[] CleanNames() => DirClean.virtual_items.Select(c => c.RetrieveName() + (c.RetrieveExtention() == "" ? "" : "." + c.RetrieveExtention())).OrderBy(n => n, StringComparer.Ordinal).ToArray();
 
         private static DirClean OpenClean(string folder)
