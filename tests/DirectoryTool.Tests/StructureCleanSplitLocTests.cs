@@ -20,6 +20,8 @@ namespace DirectoryTool.Tests
         private static DirectoryTool.Structure.DirStructure ScanStructure(string folder, bool byCount)
         {
             var st = Ui.Main.DirStructure;
+            // The scanner reports back through the tab's Invoke, which needs its handle.
+            Assert.NotEqual(IntPtr.Zero, st.Handle);
             st.DirTreeView1.SelectFolder(folder);
             ((RadioButton)typeof(DirectoryTool.Structure.DirStructure).GetField(byCount ? "rb_StructureModeAmount" : "rb_StructureModeSize", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(st)).Checked = true;
             Handler(st, "BtnScan_Click");
@@ -77,7 +79,7 @@ namespace DirectoryTool.Tests
             st.TreeView1.SelectedNode = sub.Nodes[0].Nodes[0];
             Handler(st, "ContextMenuStrip1_ItemClicked", new ToolStripItemClickedEventArgs(st.CmdExplorer));
             Ui.WaitFor(() => File.Exists(log));
-            Assert.Equal("explorer.exe " + dir["sub\\deep\\"], File.ReadAllText(log).Trim());
+            Assert.Equal("explorer.exe " + dir["sub\\deep"], File.ReadAllText(log).Trim());
 
             // The confirmation is answered with OK.
             string question = null;

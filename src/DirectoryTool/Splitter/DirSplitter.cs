@@ -763,7 +763,9 @@ namespace DirectoryTool.Splitter
                         {
                             string FilepathAndName = aItem.FullfilepathAndName();
                             Proc.StartInfo.FileName = "explorer.exe";
-                            Proc.StartInfo.Arguments = FilepathAndName;
+                            // Quoted, as Mono splits arguments by shell rules and dropped the
+                            // backslashes of an unquoted path.
+                            Proc.StartInfo.Arguments = "\"" + FilepathAndName + "\"";
                             Proc.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
                             Proc.Start();
                         }

@@ -293,7 +293,10 @@ namespace DirectoryTool.Structure
                     using (System.Diagnostics.Process Process1 = new System.Diagnostics.Process())
                     {
                         Process1.StartInfo.FileName = "explorer.exe";
-                        Process1.StartInfo.Arguments = f;
+                        // Quoted and without the trailing backslash, as Mono splits arguments by
+                        // shell rules: unquoted, the backslashes were dropped, and a file's folder
+                        // ("C:\Data\") failed as an unfinished escape.
+                        Process1.StartInfo.Arguments = "\"" + f.TrimEnd('\\') + "\"";
                         Process1.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
                         Process1.Start();
                     }
