@@ -1,0 +1,209 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using DirectoryTool.SFTP;
+using Xunit;
+
+namespace DirectoryTool.Tests
+{
+    /// <summary>
+    /// Debian's OpenSSH server on 127.0.0.1 at a port of its own, with its own host key and a
+    /// non-root user that logs in by password (created if missing), and a fresh folder of that
+    /// user's for the tests. Stopped when the tests are done.
+    /// </summary>
+    public sealed class SshServer : IDisposable
+    {
+        public const string User = "dtsftp", Password = "dt-sftp-9";
+        public readonly int Port;
+        public readonly string Folder = "/home/" + User + "/dt-" + Guid.NewGuid().ToString("N");
+        private readonly TempFolder dir = new TempFolder();
+        private readonly Process sshd;
+
+        public SshServer()
+        {
+            Run("/bin/sh", $"-c \"id {User} >/dev/null 2>&1 || useradd -m -s /bin/sh {User}; echo {User}:{Password} | chpasswd; mkdir -p /run/sshd {Folder}; chown {User} {Folder}\"");
+            Run("ssh-keygen", $"-q -t ed25519 -N \"\" -f {dir.Path}/host_key");
+            File.WriteAllLines(dir.Path + "/sshd_config", new[] { "ListenAddress 127.0.0.1", $"HostKey {dir.Path}/host_key", $"PidFile {dir.Path}/sshd.pid",
+                "PasswordAuthentication yes", "KbdInteractiveAuthentication no", "UsePAM no", "AllowUsers " + User, "Subsystem sftp internal-sftp" });
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            Port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            sshd = Process.Start(new ProcessStartInfo("/usr/sbin/sshd", $"-D -f {dir.Path}/sshd_config -p {Port}") { UseShellExecute = false });
+            Ui.WaitFor(() => { try { new TcpClient("127.0.0.1", Port).Close(); return true; } catch (SocketException) { return false; } }, 10000);
+        }
+
+        private static void Run(string file, string arguments)
+        {
+            using var p = Process.Start(new ProcessStartInfo(file, arguments) { UseShellExecute = false });
+            p.WaitForExit();
+            Assert.Equal(0, p.ExitCode);
+        }
+
+        public void Dispose()
+        {
+            sshd.Kill();
+            sshd.WaitForExit();
+            Directory.Delete(Folder, true);
+            dir.Dispose();
+        }
+    }
+
+    public class FtpTests : IClassFixture<SshServer>
+    {
+        private readonly SshServer server;
+
+        public FtpTests(SshServer server)
+        {
+            this.server = server;
+        }
+
+        /// <summary>
+        /// The sFTP tab on a shown form, opened as MainForm opens it, with its registry section reset.
+        /// </summary>
+        private static FTP OpenFtp(string localDir = "/")
+        {
+            _ = Ui.Main;
+            var form = new Form { Size = new Size(1900, 900) };
+            var ftp = new FTP { Dock = DockStyle.Fill };
+            form.Controls.Add(ftp);
+            form.Show();
+            ClsRegistry.RegWriteValue(ftp.Name, "Store", false);
+            foreach (string value in new[] { "Url", "Username", "Password" })
+                ClsRegistry.RegWriteValue(ftp.Name, value, value == "Url" ? "url" : value);
+            ClsRegistry.RegWriteValue(ftp.Name, "Path", "/");
+            ClsRegistry.RegWriteValue(ftp.Name, "LocalDir", localDir);
+            ftp.OpenTab();
+            return ftp;
+        }
+
+        private void LogIn(FTP ftp, string url, string password = SshServer.Password)
+        {
+            ftp.tbUrl.Text = url;
+            ftp.tbUsername.Text = SshServer.User;
+            ftp.tbPassword.Text = password;
+            ftp.BtnLogIn.PerformClick();
+        }
+
+        /// <summary>
+        /// Runs the action, closing the message box it opens; returns that box's caption (null if none).
+        /// </summary>
+        private static string Answer(Action action)
+        {
+            string caption = null;
+            using var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    caption = f.Text;
+                    f.Close();
+                }
+            };
+            timer.Start();
+            action();
+            timer.Stop();
+            return caption;
+        }
+
+        private static void DoubleClick(ListView list, string name)
+        {
+            var item = list.Items.Cast<ListViewItem>().First(i => i.Text == name);
+            var handler = list.Parent.GetType().GetMethod(list.Name + "_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            handler.Invoke(list.Parent, new object[] { list, new MouseEventArgs(MouseButtons.Left, 2, item.Bounds.X + 5, item.Bounds.Y + 5, 0) });
+        }
+
+        [Fact]
+        public void LogInShowsTheUsersFolderAndAWrongPasswordStaysDisconnected()
+        {
+            File.WriteAllText(server.Folder + "/login.txt", "x");
+            var ftp = OpenFtp();
+            LogIn(ftp, $"sftp://127.0.0.1:{server.Port}{server.Folder}");
+            Assert.True(ftp.SFTPFile1.Connected);
+            Assert.Equal(Color.DarkGreen, ftp.LedConnected.BackColor);
+            Assert.Equal(server.Folder, ftp.SFTPFile1.Path);
+            Assert.Contains("login.txt", ftp.SFTPFile1.FileListView.Items.Cast<ListViewItem>().Select(i => i.Text));
+
+            ftp.BtnLogIn.PerformClick();
+            Assert.False(ftp.SFTPFile1.Connected);
+            Assert.Equal(Color.Red, ftp.LedConnected.BackColor);
+            Assert.Equal("Error connecting to the sFTP server", Answer(() => LogIn(ftp, $"127.0.0.1:{server.Port}", "wrong")));
+            Assert.False(ftp.SFTPFile1.Connected);
+            Assert.Empty(ftp.SFTPFile1.FileListView.Items);
+            ftp.FindForm().Dispose();
+        }
+
+        [Fact]
+        public void RemoteListHasFoldersFirstAndDoubleClickEntersAndLeavesThem()
+        {
+            Directory.CreateDirectory(server.Folder + "/zfolder");
+            File.WriteAllText(server.Folder + "/zfolder/inner.txt", "x");
+            File.WriteAllText(server.Folder + "/afile.txt", "x");
+            var ftp = OpenFtp();
+            LogIn(ftp, $"127.0.0.1:{server.Port}");
+            ftp.SFTPFile1.Path = server.Folder;
+            var names = ftp.SFTPFile1.FileListView.Items.Cast<ListViewItem>().Select(i => i.Text).ToList();
+            Assert.True(names.IndexOf("zfolder") < names.IndexOf("afile.txt"));
+            Assert.DoesNotContain(".", names);
+
+            DoubleClick(ftp.SFTPFile1.FileListView, "zfolder");
+            Assert.Equal(server.Folder + "/zfolder", ftp.SFTPFile1.Path);
+            Assert.Equal(new[] { "..", "inner.txt" }, ftp.SFTPFile1.FileListView.Items.Cast<ListViewItem>().Select(i => i.Text));
+            DoubleClick(ftp.SFTPFile1.FileListView, "..");
+            Assert.Equal(server.Folder, ftp.SFTPFile1.Path);
+            ftp.FindForm().Dispose();
+        }
+
+        [Fact]
+        public void EveryMemberCopesWithNotConnected()
+        {
+            using var dir = new TempFolder();
+            var remote = new FTPFile { Path = "/" };
+            remote.UpdateList();
+            remote.Disconnect();
+            string temp = null;
+            Assert.False(remote.UploadFile(dir.File("a.txt"), "/tmp/a.txt"));
+            Assert.False(remote.DownloadFile(null, ref temp));
+            Assert.Empty(remote.SelectedFiles);
+            Assert.False(remote.Connected);
+        }
+
+        [Fact]
+        public void SavedCredentialsAreStoredEncryptedAndRestoredByTheNextOpenTab()
+        {
+            var ftp = OpenFtp();
+            ftp.tbUrl.Text = $"127.0.0.1:{server.Port}";
+            ftp.tbUsername.Text = SshServer.User;
+            ftp.tbPassword.Text = SshServer.Password;
+            Assert.Equal("sFTP credentials storage", Answer(() => ftp.cb_Store.Checked = true));
+            ftp.CloseTab();
+            ftp.FindForm().Dispose();
+            Assert.NotEqual(SshServer.Password, ClsRegistry.RegReadValue("FTP", "Password", ""));
+
+            var next = new FTP();
+            next.OpenTab();
+            Assert.True(next.cb_Store.Checked);
+            Assert.Equal($"127.0.0.1:{server.Port}", next.tbUrl.Text);
+            Assert.Equal(SshServer.User, next.tbUsername.Text);
+            Assert.Equal(SshServer.Password, next.tbPassword.Text);
+            next.Dispose();
+        }
+
+        [Fact]
+        public void InfoOpensAboutFTP()
+        {
+            var ftp = OpenFtp();
+            ftp.BtnInfo.PerformClick();
+            var about = Application.OpenForms.OfType<AboutFTP>().Single();
+            Assert.Contains("sFTP", about.TextBoxDescription.Text);
+            about.Close();
+            ftp.FindForm().Dispose();
+        }
+    }
+}
