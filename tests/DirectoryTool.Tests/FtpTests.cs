@@ -135,6 +135,7 @@ namespace DirectoryTool.Tests
             Assert.Equal(Color.Red, ftp.LedConnected.BackColor);
             Assert.Equal("Error connecting to the sFTP server", Answer(() => LogIn(ftp, $"127.0.0.1:{server.Port}", "wrong")));
             Assert.False(ftp.SFTPFile1.Connected);
+            Assert.Equal(Color.Red, ftp.LedConnected.BackColor);
             Assert.Empty(ftp.SFTPFile1.FileListView.Items);
             ftp.FindForm().Dispose();
         }

@@ -693,8 +693,8 @@ namespace DirectoryTool.SFTP
 
 		private void BtnLogIn_Click(object sender, EventArgs e)
 		{
-			// The button toggles the connection. remoteDirValid and the LED follow the action
-			// taken, not a confirmed connection state.
+			// The button toggles the connection. After Connect, remoteDirValid and the LED follow
+			// the connection state, so a failed log in (e.g. a wrong password) stays red.
 			if (SFTPFile1.Connected)
 			{
 				SFTPFile1.Disconnect();
@@ -705,9 +705,9 @@ namespace DirectoryTool.SFTP
 			else
 			{
 				SFTPFile1.Connect();
-				remoteDirValid = true;
+				remoteDirValid = SFTPFile1.Connected;
 				CheckBtns();
-				LedConnected.BackColor = Color.DarkGreen;
+				LedConnected.BackColor = remoteDirValid ? Color.DarkGreen : Color.Red;
 			}
 		}
 
