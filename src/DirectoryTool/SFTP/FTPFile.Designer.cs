@@ -11,8 +11,9 @@ namespace DirectoryTool.SFTP
             {
                 if (disposing)
                 {
-                    // An open session is closed with the control.
+                    // An open session is closed with the control, and its temporary file removed.
                     Disconnect();
+                    System.IO.File.Delete(TempFile);
                     if (components != null)
                         components.Dispose();
                 }

@@ -21,6 +21,8 @@ namespace DirectoryTool.SFTP
 
         private SftpClient Client;
         private string RemotePath;
+        // One temporary file serves every download: the caller copies it away at once.
+        private readonly string TempFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName());
 
         public FTPFile()
         {
@@ -155,7 +157,7 @@ namespace DirectoryTool.SFTP
         }
 
         /// <summary>
-        /// Downloads the remote file into a new temporary file, whose name is returned in destinationFile
+        /// Downloads the remote file into the control's temporary file, whose name is returned in destinationFile
         /// </summary>
         public bool DownloadFile(SftpFile file, ref string destinationFile)
         {
@@ -164,7 +166,7 @@ namespace DirectoryTool.SFTP
 
             try
             {
-                destinationFile = System.IO.Path.GetTempFileName();
+                destinationFile = TempFile;
                 using (var Target = File.Create(destinationFile))
                     Client.DownloadFile(file.FullName, Target);
                 return true;
