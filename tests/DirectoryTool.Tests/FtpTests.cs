@@ -74,11 +74,9 @@ namespace DirectoryTool.Tests
             var ftp = new FTP { Dock = DockStyle.Fill };
             form.Controls.Add(ftp);
             form.Show();
-            ClsRegistry.RegWriteValue(ftp.Name, "Store", false);
-            foreach (string value in new[] { "Url", "Username", "Password" })
-                ClsRegistry.RegWriteValue(ftp.Name, value, value == "Url" ? "url" : value);
-            ClsRegistry.RegWriteValue(ftp.Name, "Path", "/");
-            ClsRegistry.RegWriteValue(ftp.Name, "LocalDir", localDir);
+            // The values that mean "nothing stored".
+            foreach (var (name, value) in new[] { ("Store", "False"), ("Url", "url"), ("Username", "Username"), ("Password", "Password"), ("Path", "/"), ("LocalDir", localDir) })
+                ClsRegistry.RegWriteValue(ftp.Name, name, value);
             ftp.OpenTab();
             return ftp;
         }
@@ -112,11 +110,84 @@ namespace DirectoryTool.Tests
             return caption;
         }
 
-        private static void DoubleClick(ListView list, string name)
+        /// <summary>
+        /// A double-click on the named item, through the owner's own handler.
+        /// </summary>
+        private static void DoubleClick(Control owner, ListView list, string name)
         {
-            var item = list.Items.Cast<ListViewItem>().First(i => i.Text == name);
-            var handler = list.Parent.GetType().GetMethod(list.Name + "_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
-            handler.Invoke(list.Parent, new object[] { list, new MouseEventArgs(MouseButtons.Left, 2, item.Bounds.X + 5, item.Bounds.Y + 5, 0) });
+            var item = Select(list, name).First();
+            var handler = owner.GetType().GetMethod(list.Name + "_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            handler.Invoke(owner, new object[] { list, new MouseEventArgs(MouseButtons.Left, 2, item.Bounds.X + 5, item.Bounds.Y + 5, 0) });
+        }
+
+        private static ListViewItem[] Select(ListView list, params string[] names)
+        {
+            var items = list.Items.Cast<ListViewItem>().Where(i => names.Contains(i.Text)).ToArray();
+            Assert.Equal(names.Length, items.Length);
+            foreach (var item in items)
+                item.Selected = true;
+            return items;
+        }
+
+        private static string[] Names(ListView list) => list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+
+        /// <summary>
+        /// The tab opened on a local folder, once its local list shows the named entry.
+        /// </summary>
+        private static FTP OpenFtpOn(string localDir, string shows)
+        {
+            var ftp = OpenFtp(localDir);
+            Ui.WaitFor(() => Names(ftp.LvLocalFiles).Contains(shows));
+            return ftp;
+        }
+
+        [Fact]
+        public void UploadCopiesTheSelectedLocalFilesIntoTheRemoteFolder()
+        {
+            using var dir = new TempFolder();
+            dir.File("up1.txt", "one");
+            dir.File("up2.bin", "two");
+            var ftp = OpenFtpOn(dir.Path, "up2.bin");
+            LogIn(ftp, $"sftp://127.0.0.1:{server.Port}{server.Folder}");
+            Select(ftp.LvLocalFiles, "up1.txt", "up2.bin");
+            ftp.BtnUpload.PerformClick();
+            Assert.Subset(Names(ftp.SFTPFile1.FileListView).ToHashSet(), new[] { "up1.txt", "up2.bin" }.ToHashSet());
+            Assert.Equal("one", File.ReadAllText(server.Folder + "/up1.txt"));
+            Assert.Equal("two", File.ReadAllText(server.Folder + "/up2.bin"));
+            ftp.FindForm().Dispose();
+        }
+
+        [Fact]
+        public void DownloadCopiesTheSelectedRemoteFilesIntoTheLocalFolder()
+        {
+            using var dir = new TempFolder();
+            dir.File("here.txt");
+            var bytes = Enumerable.Range(0, 70000).Select(i => (byte)(i * 7)).ToArray();
+            File.WriteAllBytes(server.Folder + "/down.bin", bytes);
+            var ftp = OpenFtpOn(dir.Path, "here.txt");
+            LogIn(ftp, $"sftp://127.0.0.1:{server.Port}{server.Folder}");
+            Select(ftp.SFTPFile1.FileListView, "down.bin");
+            ftp.BtnDownload.PerformClick();
+            Ui.WaitFor(() => Names(ftp.LvLocalFiles).Contains("down.bin"));
+            Assert.Equal(bytes, File.ReadAllBytes(dir["down.bin"]));
+            ftp.FindForm().Dispose();
+        }
+
+        [Fact]
+        public void LocalListEntersAFolderByDoubleClickAndDeletesAFile()
+        {
+            using var dir = new TempFolder();
+            dir.File("sub\\inner.txt");
+            dir.File("gone.txt");
+            var ftp = OpenFtpOn(dir.Path, "gone.txt");
+            Select(ftp.LvLocalFiles, "gone.txt");
+            ftp.CmdDelete.PerformClick();
+            Assert.False(File.Exists(dir["gone.txt"]));
+            Ui.WaitFor(() => !Names(ftp.LvLocalFiles).Contains("gone.txt") && Names(ftp.LvLocalFiles).Contains("sub"));
+
+            DoubleClick(ftp, ftp.LvLocalFiles, "sub");
+            Ui.WaitFor(() => Names(ftp.LvLocalFiles).Contains("inner.txt"));
+            ftp.FindForm().Dispose();
         }
 
         [Fact]
@@ -128,7 +199,7 @@ namespace DirectoryTool.Tests
             Assert.True(ftp.SFTPFile1.Connected);
             Assert.Equal(Color.DarkGreen, ftp.LedConnected.BackColor);
             Assert.Equal(server.Folder, ftp.SFTPFile1.Path);
-            Assert.Contains("login.txt", ftp.SFTPFile1.FileListView.Items.Cast<ListViewItem>().Select(i => i.Text));
+            Assert.Contains("login.txt", Names(ftp.SFTPFile1.FileListView));
 
             ftp.BtnLogIn.PerformClick();
             Assert.False(ftp.SFTPFile1.Connected);
@@ -149,14 +220,14 @@ namespace DirectoryTool.Tests
             var ftp = OpenFtp();
             LogIn(ftp, $"127.0.0.1:{server.Port}");
             ftp.SFTPFile1.Path = server.Folder;
-            var names = ftp.SFTPFile1.FileListView.Items.Cast<ListViewItem>().Select(i => i.Text).ToList();
+            var names = Names(ftp.SFTPFile1.FileListView).ToList();
             Assert.True(names.IndexOf("zfolder") < names.IndexOf("afile.txt"));
             Assert.DoesNotContain(".", names);
 
-            DoubleClick(ftp.SFTPFile1.FileListView, "zfolder");
+            DoubleClick(ftp.SFTPFile1, ftp.SFTPFile1.FileListView, "zfolder");
             Assert.Equal(server.Folder + "/zfolder", ftp.SFTPFile1.Path);
-            Assert.Equal(new[] { "..", "inner.txt" }, ftp.SFTPFile1.FileListView.Items.Cast<ListViewItem>().Select(i => i.Text));
-            DoubleClick(ftp.SFTPFile1.FileListView, "..");
+            Assert.Equal(new[] { "..", "inner.txt" }, Names(ftp.SFTPFile1.FileListView));
+            DoubleClick(ftp.SFTPFile1, ftp.SFTPFile1.FileListView, "..");
             Assert.Equal(server.Folder, ftp.SFTPFile1.Path);
             ftp.FindForm().Dispose();
         }
