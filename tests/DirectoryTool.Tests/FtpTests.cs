@@ -191,6 +191,20 @@ namespace DirectoryTool.Tests
         }
 
         [Fact]
+        public void AFolderSelectedWhileTheLastScanRunsIsListed()
+        {
+            using var dir = new TempFolder();
+            dir.File("a\\first.txt");
+            dir.File("b\\second.txt");
+            var ftp = OpenFtpOn(dir.Path, "a");
+            ftp.DirTreeView1.SelectFolder(dir["a"]);
+            ftp.DirTreeView1.SelectFolder(dir["b"]);
+            Ui.WaitFor(() => Names(ftp.LvLocalFiles).Contains("second.txt"));
+            Assert.DoesNotContain("first.txt", Names(ftp.LvLocalFiles));
+            ftp.FindForm().Dispose();
+        }
+
+        [Fact]
         public void LogInShowsTheUsersFolderAndAWrongPasswordStaysDisconnected()
         {
             File.WriteAllText(server.Folder + "/login.txt", "x");

@@ -770,7 +770,11 @@ namespace DirectoryTool.SFTP
 			// The progress bar is reset before the list is cleared and the new scan starts.
 			ModGlobal.MainForm.ShowProgress(0);
 			BaseLocalDir = Item.Path;
-			LocalDirList.Clear();
+			// A scan still running keeps its list's worker busy, and a second ScanDir on it throws
+			// (e.g. on the second click of a double-click in the tree): that scan is cancelled and
+			// a new list, hooked up by the setter, scans the folder.
+			LocalDirList.CancelScan();
+			LocalDirList = new ReadFileList();
 			LocalDirList.SetBusy();
 			LocalDirList.ScanDir(BaseLocalDir, true, false, false);
 			ModGlobal.MainForm.ShowMessage("Scanning local files");
