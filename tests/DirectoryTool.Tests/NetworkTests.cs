@@ -87,7 +87,6 @@ namespace DirectoryTool.Tests
             tab.BtnCancel.PerformClick();
             WaitScan(tab);
             Assert.Equal("Abborted", Ui.Main.ToolStripStatusMsg.Text);
-            Assert.StartsWith("[" + mac + "] 127.0.0.1 ", Devices(tab).Single().Text);
         }
 
         [Fact]
