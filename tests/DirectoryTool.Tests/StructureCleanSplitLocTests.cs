@@ -11,6 +11,15 @@ namespace DirectoryTool.Tests
 {
     public class StructureCleanSplitLocTests
     {
+        /// <summary>
+        /// The workers' events come back through the message loop, as in the program, not on the
+        /// thread pool (xunit's own context), so that a Cancel comes before the scan's end.
+        /// </summary>
+        public StructureCleanSplitLocTests()
+        {
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        }
+
         /// <summary>The tab's own private handler, as its button or menu item calls it.</summary>
         private static void Handler(object tab, string name, EventArgs e = null)
         {
@@ -22,6 +31,9 @@ namespace DirectoryTool.Tests
             var st = Ui.Main.DirStructure;
             // The scanner reports back through the tab's Invoke, which needs its handle.
             Assert.NotEqual(IntPtr.Zero, st.Handle);
+            // The tree reads a folder's subfolders once; the parent is read again for a new folder.
+            st.DirTreeView1.SelectFolder(Path.GetDirectoryName(folder));
+            st.DirTreeView1.DirTreeCtrlBase.RefreshCurrentNode();
             st.DirTreeView1.SelectFolder(folder);
             ((RadioButton)typeof(DirectoryTool.Structure.DirStructure).GetField(byCount ? "rb_StructureModeAmount" : "rb_StructureModeSize", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(st)).Checked = true;
             Handler(st, "BtnScan_Click");
