@@ -92,6 +92,8 @@ namespace DirectoryTool.Tests
             Handler(st, "ContextMenuStrip1_ItemClicked", new ToolStripItemClickedEventArgs(st.CmdExplorer));
             Ui.WaitFor(() => File.Exists(log));
             Assert.Equal("explorer.exe " + dir["sub\\deep"], File.ReadAllText(log).Trim());
+            Handler(st, "ContextMenuStrip1_ItemClicked", new ToolStripItemClickedEventArgs(st.cmdExcecute));
+            Ui.WaitFor(() => File.ReadAllText(log).Contains("xdg-open " + dir["sub\\deep\\k.txt"]));
 
             // The confirmation is answered with OK.
             string question = null;
