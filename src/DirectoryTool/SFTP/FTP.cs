@@ -693,8 +693,8 @@ namespace DirectoryTool.SFTP
 
 		private void BtnLogIn_Click(object sender, EventArgs e)
 		{
-			// The button toggles the connection. remoteDirValid and the LED follow the action
-			// taken, not a confirmed connection state.
+			// The button toggles the connection. After Connect, remoteDirValid and the LED follow
+			// the connection state, so a failed log in (e.g. a wrong password) stays red.
 			if (SFTPFile1.Connected)
 			{
 				SFTPFile1.Disconnect();
@@ -705,9 +705,9 @@ namespace DirectoryTool.SFTP
 			else
 			{
 				SFTPFile1.Connect();
-				remoteDirValid = true;
+				remoteDirValid = SFTPFile1.Connected;
 				CheckBtns();
-				LedConnected.BackColor = Color.DarkGreen;
+				LedConnected.BackColor = remoteDirValid ? Color.DarkGreen : Color.Red;
 			}
 		}
 
@@ -770,7 +770,11 @@ namespace DirectoryTool.SFTP
 			// The progress bar is reset before the list is cleared and the new scan starts.
 			ModGlobal.MainForm.ShowProgress(0);
 			BaseLocalDir = Item.Path;
-			LocalDirList.Clear();
+			// A scan still running keeps its list's worker busy, and a second ScanDir on it throws
+			// (e.g. on the second click of a double-click in the tree): that scan is cancelled and
+			// a new list, hooked up by the setter, scans the folder.
+			LocalDirList.CancelScan();
+			LocalDirList = new ReadFileList();
 			LocalDirList.SetBusy();
 			LocalDirList.ScanDir(BaseLocalDir, true, false, false);
 			ModGlobal.MainForm.ShowMessage("Scanning local files");
