@@ -269,6 +269,14 @@ namespace DirectoryTool.Structure
                             Process1.StartInfo.FileName = f;
                             Process1.StartInfo.Arguments = "";
                             Process1.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
+                            // Mono 6.8 finds xdg-open for a file that is not a program but never
+                            // starts it (it throws "Access denied"), so on Linux the file is
+                            // handed to xdg-open.
+                            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                            {
+                                Process1.StartInfo.FileName = "xdg-open";
+                                Process1.StartInfo.Arguments = "\"" + f + "\"";
+                            }
                             Process1.Start();
                         }
                     }
@@ -293,7 +301,10 @@ namespace DirectoryTool.Structure
                     using (System.Diagnostics.Process Process1 = new System.Diagnostics.Process())
                     {
                         Process1.StartInfo.FileName = "explorer.exe";
-                        Process1.StartInfo.Arguments = f;
+                        // Quoted and without the trailing backslash, as Mono splits arguments by
+                        // shell rules: unquoted, the backslashes were dropped, and a file's folder
+                        // ("C:\Data\") failed as an unfinished escape.
+                        Process1.StartInfo.Arguments = "\"" + f.TrimEnd('\\') + "\"";
                         Process1.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
                         Process1.Start();
                     }
