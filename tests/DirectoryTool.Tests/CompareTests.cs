@@ -34,7 +34,8 @@ namespace DirectoryTool.Tests
         {
             tab.DirTreeView1.SelectFolder(dir1);
             tab.DirTreeView2.SelectFolder(dir2);
-            typeof(DirCompare).GetMethod("BtnScan_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tab, new object[] { null, EventArgs.Empty }); // TEMP until issue 3
+            Ui.WaitFor(() => tab.BtnScan.Enabled);
+            tab.BtnScan.PerformClick();
             Ui.WaitFor(() => tab.BtnScan.Enabled && !tab.BtnCancel.Enabled);
         }
 

@@ -143,7 +143,9 @@ namespace DirectoryTool.General
                     try
                     {
                         var file1 = atwoFiles.GetFile(2).FullfilepathAndName();
-                        var file2 = ModFileOperations.ConCatPath(DirCompare.BaseDir1, CShItem.DecodePath(atwoFiles.GetFile(2).ToString(), atwoFiles.Encripted));
+                        // ToString is already the readable (decoded) name; decoding it again
+                        // gave the copy in folder 1 a scrambled name.
+                        var file2 = ModFileOperations.ConCatPath(DirCompare.BaseDir1, atwoFiles.GetFile(2).ToString());
                         if (IsOpenFile(file1, ref Result) == false)
                         {
                             Result = EnsureFolderExists(file2);
