@@ -140,7 +140,9 @@ namespace DirectoryTool.Compare
             }
             ErrorMessage = DirectoryTool.General.SyncFiles.Synconizefiles(ref MyTwocomparedFiles, Syncmode);
             MyOwner.ShowSyncResult(ref MyTwocomparedFiles, ref MyListIndex, Syncmode, ref ErrorMessage);
-            this.Hide();
+            // Close ends ShowDialog as Hide does on Windows; under Mono a hidden modal dialog
+            // left the main window disabled.
+            this.Close();
         }
 
         private void BtnErase_Click(System.Object sender, System.EventArgs e)
@@ -158,7 +160,9 @@ namespace DirectoryTool.Compare
             }
             ErrorMessage = DirectoryTool.General.SyncFiles.Synconizefiles(ref MyTwocomparedFiles, Syncmode);
             MyOwner.ShowSyncResult(ref MyTwocomparedFiles, ref MyListIndex, Syncmode, ref ErrorMessage);
-            this.Hide();
+            // Close ends ShowDialog as Hide does on Windows; under Mono a hidden modal dialog
+            // left the main window disabled.
+            this.Close();
         }
 
         private void BtnOverwrite_Click(System.Object sender, System.EventArgs e)
