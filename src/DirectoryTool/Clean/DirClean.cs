@@ -1023,7 +1023,8 @@ namespace DirectoryTool.Clean
             // Draw the standard header background.
             e.DrawDefault = true;  // otherwise it will draw no backcolor
             // Column 4 is the status column; its colour comes from the item's StateImageIndex read
-            // as a TyCompared value.
+            // as a TyCompared value. It is set only when it differs: Mono repaints the item on
+            // every set, which kept the list repainting without end and the row menu unpainted.
             if (e.ColumnIndex == 4)
             {
                 var Action = (TyCompared)e.Item.StateImageIndex;
@@ -1031,20 +1032,23 @@ namespace DirectoryTool.Clean
                 {
                     case TyCompared.Same:
                         {
-                            e.SubItem.ForeColor = Color.DarkGreen;
+                            if (e.SubItem.ForeColor != Color.DarkGreen)
+                                e.SubItem.ForeColor = Color.DarkGreen;
                             break;
                         }
 
                     case TyCompared.Added:
                     case TyCompared.Deleted:
                         {
-                            e.SubItem.ForeColor = Color.Firebrick;
+                            if (e.SubItem.ForeColor != Color.Firebrick)
+                                e.SubItem.ForeColor = Color.Firebrick;
                             break;
                         }
 
                     default:
                         {
-                            e.SubItem.ForeColor = Color.DarkGray;
+                            if (e.SubItem.ForeColor != Color.DarkGray)
+                                e.SubItem.ForeColor = Color.DarkGray;
                             break;
                         }
                 }

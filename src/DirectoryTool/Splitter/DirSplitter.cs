@@ -659,7 +659,7 @@ namespace DirectoryTool.Splitter
             {
 
                 // The state image index is read as a TyCompared value to pick the colour of the
-                // message column.
+                // message column, set only when it differs (Mono repaints the item on every set).
                 var aAction = (TyCompared)(e.Item.StateImageIndex);
                 switch (aAction)
                 {
@@ -667,7 +667,8 @@ namespace DirectoryTool.Splitter
                     case TyCompared.File1Newer:
                     case TyCompared.File1Larger:
                         {
-                            e.SubItem.ForeColor = Color.DarkGreen;
+                            if (e.SubItem.ForeColor != Color.DarkGreen)
+                                e.SubItem.ForeColor = Color.DarkGreen;
                             break;
                         }
 
@@ -675,13 +676,15 @@ namespace DirectoryTool.Splitter
                     case TyCompared.File2Newer:
                     case TyCompared.File2Larger:
                         {
-                            e.SubItem.ForeColor = Color.Firebrick;
+                            if (e.SubItem.ForeColor != Color.Firebrick)
+                                e.SubItem.ForeColor = Color.Firebrick;
                             break;
                         }
 
                     default:
                         {
-                            e.SubItem.ForeColor = Color.DarkGray;
+                            if (e.SubItem.ForeColor != Color.DarkGray)
+                                e.SubItem.ForeColor = Color.DarkGray;
                             break;
                         }
                 }
