@@ -54,10 +54,10 @@ namespace DirectoryTool.FlatTabControl
             if (ImageList != null && page.ImageIndex >= 0 && page.ImageIndex < ImageList.Images.Count)
             {
                 Image image = ImageList.Images[page.ImageIndex];
-                g.DrawImage(image, rect.X + 4, rect.Y + (rect.Height - image.Height) / 2, image.Width, image.Height);
-                textRect = new Rectangle(rect.X + image.Width + 4, rect.Y, rect.Width - image.Width - 4, rect.Height);
+                g.DrawImage(image, rect.X + 2, rect.Y + (rect.Height - image.Height) / 2, image.Width, image.Height);
+                textRect = new Rectangle(rect.X + image.Width + 2, rect.Y, rect.Width - image.Width - 2, rect.Height);
             }
-            TextRenderer.DrawText(g, page.Text, Font, textRect, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+            TextRenderer.DrawText(g, page.Text, Font, textRect, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoPadding | TextFormatFlags.NoClipping);
         }
     }
 }
