@@ -236,12 +236,12 @@ namespace DirectoryTool
                     break;
                 string Name = aPath.Substring(Pos, End - Pos);
                 LoadChildren(Node, false);
-                TreeNode Found = null;
-                foreach (TreeNode Child in Node.Nodes)
+                TreeNode Found = FindChild(Node, Name);
+                // A folder made after its parent was read: the parent is read again.
+                if (Found is null)
                 {
-                    var ChildItem = (CShItem)Child.Tag;
-                    if (ChildItem.Name == Name || Found is null && string.Equals(ChildItem.Name, Name, StringComparison.OrdinalIgnoreCase))
-                        Found = Child;
+                    LoadChildren(Node, true);
+                    Found = FindChild(Node, Name);
                 }
                 // A hidden folder has no node while ShowHiddenFolders is off.
                 if (Found is null)
@@ -259,6 +259,21 @@ namespace DirectoryTool
             else
                 TreeView1.SelectedNode = Node;
             Node.EnsureVisible();
+        }
+
+        /// <summary>
+        /// The subfolder of that name, the one of the same case first.
+        /// </summary>
+        private static TreeNode FindChild(TreeNode Node, string Name)
+        {
+            TreeNode Found = null;
+            foreach (TreeNode Child in Node.Nodes)
+            {
+                var ChildItem = (CShItem)Child.Tag;
+                if (ChildItem.Name == Name || Found is null && string.Equals(ChildItem.Name, Name, StringComparison.OrdinalIgnoreCase))
+                    Found = Child;
+            }
+            return Found;
         }
 
         public void EnsureSelectedNodeVisisble()

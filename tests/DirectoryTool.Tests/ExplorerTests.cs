@@ -66,6 +66,11 @@ namespace DirectoryTool.Tests
             Inner<TreeView>(tree.DirTreeCtrlBase).SelectedNode = node.Nodes[0];
             Assert.Equal(dir["sub\\inner"], selected.Last());
             Assert.Equal(dir["sub\\inner"], tree.SelectedFolder);
+
+            // A folder made after its parent was read is still found.
+            Directory.CreateDirectory(dir["sub\\later"]);
+            tree.SelectFolder(dir["sub\\later"]);
+            Assert.Equal(dir["sub\\later"], tree.SelectedFolder);
         }
 
         [Fact]

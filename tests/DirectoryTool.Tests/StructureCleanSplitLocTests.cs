@@ -31,9 +31,6 @@ namespace DirectoryTool.Tests
             var st = Ui.Main.DirStructure;
             // The scanner reports back through the tab's Invoke, which needs its handle.
             Assert.NotEqual(IntPtr.Zero, st.Handle);
-            // The tree reads a folder's subfolders once; the parent is read again for a new folder.
-            st.DirTreeView1.SelectFolder(Path.GetDirectoryName(folder));
-            st.DirTreeView1.DirTreeCtrlBase.RefreshCurrentNode();
             st.DirTreeView1.SelectFolder(folder);
             ((RadioButton)typeof(DirectoryTool.Structure.DirStructure).GetField(byCount ? "rb_StructureModeAmount" : "rb_StructureModeSize", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(st)).Checked = true;
             Handler(st, "BtnScan_Click");
