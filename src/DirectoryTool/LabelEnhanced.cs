@@ -11,14 +11,17 @@ namespace DirectoryTool
     public class LabelEnhanced : UserControl
     {
         /// <summary>
-        /// The folders added, each once.
+        /// The folders added, each once, the latest first (Archive keeps the first eleven and reads
+        /// them back from the oldest on).
         /// </summary>
         public class EnhancedObjectCollection : List<string>
         {
             public new void Add(string item)
             {
-                if (!string.IsNullOrEmpty(item) && !Contains(item))
-                    base.Add(item);
+                if (string.IsNullOrEmpty(item))
+                    return;
+                Remove(item);
+                Insert(0, item);
             }
         }
 

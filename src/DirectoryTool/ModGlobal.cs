@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
@@ -28,6 +29,19 @@ namespace DirectoryTool
 			// shows "152". Zero shows "0".
 			if (size == 0d) sizeFormated = size.ToString("#,##0"); else if (size < 10d) sizeFormated = size.ToString("#,##0.00");else if (size < 100d) sizeFormated = size.ToString("#,##0.0"); else sizeFormated = size.ToString("#,##0");
 			return sizeFormated + " " + suffix;
+		}
+
+		/// <summary>
+		/// Mono 6.8 finds xdg-open for a file that is not a program but never starts it (it throws
+		/// "Access denied"), so on Linux the file a start info names is handed to xdg-open.
+		/// </summary>
+		public static void OpenWithDefaultProgram(ProcessStartInfo StartInfo)
+		{
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+			{
+				StartInfo.Arguments = "\"" + StartInfo.FileName + "\"";
+				StartInfo.FileName = "xdg-open";
+			}
 		}
 
 		public class NativeMethods

@@ -1132,14 +1132,7 @@ namespace DirectoryTool.Archive
                         {
                             myProcess.StartInfo.FileName = FileToExecute;
                             myProcess.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
-                            // Mono 6.8 finds xdg-open for a file that is not a program but
-                            // never starts it (it throws "Access denied"), so on Linux the file
-                            // is handed to xdg-open.
-                            if (Environment.OSVersion.Platform == PlatformID.Unix)
-                            {
-                                myProcess.StartInfo.FileName = "xdg-open";
-                                myProcess.StartInfo.Arguments = "\"" + FileToExecute + "\"";
-                            }
+                            ModGlobal.OpenWithDefaultProgram(myProcess.StartInfo);
                             myProcess.Start();
                         }
                         catch (Exception ex)

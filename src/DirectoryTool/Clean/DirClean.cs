@@ -1119,14 +1119,7 @@ namespace DirectoryTool.Clean
                                 // application through the shell.
                                 OpenWith.StartInfo.FileName = FSrc;
                                 OpenWith.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
-                                // Mono 6.8 finds xdg-open for a file that is not a program but
-                                // never starts it (it throws "Access denied"), so on Linux the
-                                // file is handed to xdg-open.
-                                if (Environment.OSVersion.Platform == PlatformID.Unix)
-                                {
-                                    OpenWith.StartInfo.FileName = "xdg-open";
-                                    OpenWith.StartInfo.Arguments = "\"" + FSrc + "\"";
-                                }
+                                ModGlobal.OpenWithDefaultProgram(OpenWith.StartInfo);
                                 OpenWith.Start();
                             }
                             catch (Exception ee)

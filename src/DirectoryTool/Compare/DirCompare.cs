@@ -370,7 +370,9 @@ namespace DirectoryTool.Compare
 
         private void CmdExcecute_Click(object sender, EventArgs e)
         {
-            StartProcess(SelectedFile(), "", "Error starting application");
+            var Info = new ProcessStartInfo(SelectedFile());
+            ModGlobal.OpenWithDefaultProgram(Info);
+            StartProcess(Info.FileName, Info.Arguments, "Error starting application");
         }
 
         private void CmdExplorer_Click(object sender, EventArgs e)

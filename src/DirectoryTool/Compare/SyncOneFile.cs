@@ -246,6 +246,7 @@ namespace DirectoryTool.Compare
                 {
                     myProcess.StartInfo.FileName = MyFilePath;
                     myProcess.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
+                    ModGlobal.OpenWithDefaultProgram(myProcess.StartInfo);
                     myProcess.Start();
                 } // wird benötigt um das übergebene File zu öffnen
             }

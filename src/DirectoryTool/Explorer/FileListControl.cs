@@ -549,13 +549,7 @@ namespace DirectoryTool.Explorer
                 {
                     MyProcess.StartInfo.FileName = fullfilename;
                     MyProcess.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
-                    // Mono 6.8 finds xdg-open for a file that is not a program but never starts it
-                    // (it throws "Access denied"), so on Linux the file is handed to xdg-open.
-                    if (Environment.OSVersion.Platform == PlatformID.Unix)
-                    {
-                        MyProcess.StartInfo.FileName = "xdg-open";
-                        MyProcess.StartInfo.Arguments = "\"" + fullfilename + "\"";
-                    }
+                    ModGlobal.OpenWithDefaultProgram(MyProcess.StartInfo);
                     MyProcess.Start();
                 }
                 catch (Exception exc)

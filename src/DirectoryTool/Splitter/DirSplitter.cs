@@ -740,14 +740,7 @@ namespace DirectoryTool.Splitter
                         {
                             Proc.StartInfo.FileName = FilepathAndName;
                             Proc.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
-                            // Mono 6.8 finds xdg-open for a file that is not a program but never
-                            // starts it (it throws "Access denied"), so on Linux the file is
-                            // handed to xdg-open.
-                            if (Environment.OSVersion.Platform == PlatformID.Unix)
-                            {
-                                Proc.StartInfo.FileName = "xdg-open";
-                                Proc.StartInfo.Arguments = "\"" + FilepathAndName + "\"";
-                            }
+                            ModGlobal.OpenWithDefaultProgram(Proc.StartInfo);
                             Proc.Start();
                         }
                     }

@@ -269,14 +269,7 @@ namespace DirectoryTool.Structure
                             Process1.StartInfo.FileName = f;
                             Process1.StartInfo.Arguments = "";
                             Process1.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
-                            // Mono 6.8 finds xdg-open for a file that is not a program but never
-                            // starts it (it throws "Access denied"), so on Linux the file is
-                            // handed to xdg-open.
-                            if (Environment.OSVersion.Platform == PlatformID.Unix)
-                            {
-                                Process1.StartInfo.FileName = "xdg-open";
-                                Process1.StartInfo.Arguments = "\"" + f + "\"";
-                            }
+                            ModGlobal.OpenWithDefaultProgram(Process1.StartInfo);
                             Process1.Start();
                         }
                     }

@@ -63,10 +63,7 @@ namespace DirectoryTool.Update
                 using (var client = new WebClient())
                     client.DownloadFile(url, file);
                 var installer = new ProcessStartInfo(file);
-                // Mono 6.8 starts no file that is not a program itself, so on Linux the
-                // installer is handed to xdg-open.
-                if (Environment.OSVersion.Platform == PlatformID.Unix)
-                    installer = new ProcessStartInfo("xdg-open", "\"" + file + "\"");
+                ModGlobal.OpenWithDefaultProgram(installer);
                 Process.Start(installer);
             }
             catch (Exception ex)
