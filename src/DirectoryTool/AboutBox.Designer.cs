@@ -1,7 +1,7 @@
-namespace DirectoryTool.Archive
+namespace DirectoryTool
 {
     [global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
-    public sealed partial class AboutArchive : System.Windows.Forms.Form
+    public partial class AboutBox : System.Windows.Forms.Form
     {
 
         // UserControl overrides dispose to clean up the component list.
@@ -30,7 +30,7 @@ namespace DirectoryTool.Archive
         [System.Diagnostics.DebuggerStepThrough()]
         private void InitializeComponent()
         {
-            var resources = new System.ComponentModel.ComponentResourceManager(typeof(AboutArchive));
+            var resources = new System.ComponentModel.ComponentResourceManager(typeof(AboutBox));
             TableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
             LogoPictureBox = new System.Windows.Forms.PictureBox();
             LabelProductName = new System.Windows.Forms.Label();
@@ -216,7 +216,7 @@ namespace DirectoryTool.Archive
             LinkLabelEmail.Text = "info@vendor.example";
             LinkLabelEmail.LinkClicked += LinkLabelEmail_LinkClicked;
             // 
-            // AboutArchive
+            // AboutBox
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(9f, 20f);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -228,12 +228,12 @@ namespace DirectoryTool.Archive
             Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
             MaximizeBox = false;
             MinimizeBox = false;
-            Name = "AboutArchive";
+            Name = "AboutBox";
             Padding = new System.Windows.Forms.Padding(14);
             ShowInTaskbar = false;
             StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            Text = "AboutArchive";
-            Load += AboutArchive_Load;
+            Text = "AboutBox";
+            Load += AboutBox_Load;
             TableLayoutPanel.ResumeLayout(false);
             TableLayoutPanel.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)LogoPictureBox).EndInit();
