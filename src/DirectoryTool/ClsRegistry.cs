@@ -36,6 +36,12 @@ namespace DirectoryTool
             }
         }
 
+        public static void RegDeleteValue(string section, string valueName)
+        {
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(BaseKey + @"\" + section))
+                key.DeleteValue(valueName, false);
+        }
+
         public static bool KeyExists(string section, string key)
         {
             using (RegistryKey subKey = Registry.CurrentUser.OpenSubKey(BaseKey + @"\" + section + @"\" + key))

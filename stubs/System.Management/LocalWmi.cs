@@ -418,13 +418,13 @@ namespace System.Management
                         Result.Add(New("Win32_Share",
                             "AccessMask", null,
                             "AllowMaximum", AllowMaximum,
-                            "Caption", Comment,
-                            "Description", Comment,
+                            "Caption", Comment ?? "",
+                            "Description", Comment ?? "",
                             "InstallDate", null,
                             "MaximumAllowed", AllowMaximum ? (uint?)null : uint.Parse(Max),
                             "Name", Section,
                             "Path", SharePath,
-                            "Status", null,
+                            "Status", "OK",
                             "Type", Printable ? 1u : 0u));
                     }
                     Section = Line.Substring(1, Line.Length - 2).Trim();

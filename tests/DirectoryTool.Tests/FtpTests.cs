@@ -278,7 +278,11 @@ namespace DirectoryTool.Tests
             Assert.Equal($"127.0.0.1:{server.Port}", next.tbUrl.Text);
             Assert.Equal(SshServer.User, next.tbUsername.Text);
             Assert.Equal(SshServer.Password, next.tbPassword.Text);
+            // Unticked, Save removes them on closing.
+            Assert.Equal("sFTP credentials storage", Answer(() => next.cb_Store.Checked = false));
+            next.CloseTab();
             next.Dispose();
+            Assert.All(new[] { "Url", "Username", "Password", "Path" }, v => Assert.Null(ClsRegistry.RegReadValue("FTP", v, null)));
         }
 
         [Fact]

@@ -93,8 +93,22 @@ namespace DirectoryTool.Tests
         public void ExpandingTheHardwareNodesShowsWhatThisMachineHolds()
         {
             TreeNode device = Expanded(Scan(NewTab()));
-            foreach (string name in new[] { "Bios", "MainBoard", "Computer-system", "Shares", "Drives", "Disks" })
-                Expanded(Child(device, name));
+            // A share of Samba's without a comment, limited to 5 users; the machine's own file is kept.
+            const string conf = "/etc/samba/smb.conf";
+            Directory.CreateDirectory("/etc/samba");
+            string own = File.Exists(conf) ? File.ReadAllText(conf) : null;
+            File.WriteAllText(conf, "[dt]\npath = /tmp\nmax connections = 5\n");
+            try
+            {
+                foreach (string name in new[] { "Bios", "MainBoard", "Computer-system", "Shares", "Drives", "Disks" })
+                    Expanded(Child(device, name));
+            }
+            finally
+            {
+                if (own is null) File.Delete(conf); else File.WriteAllText(conf, own);
+            }
+            Assert.Equal(new[] { "AllowMaximum=False", "Caption=", "Description=", "MaximumAllowed=5", "Path=/tmp", "Status=OK", "Type=Disk Drive" },
+                Texts(Child(Child(device, "Shares"), "dt")).OrderBy(t => t));
             // One dummy each, however often the scan showed the device, and gone once expanded.
             Assert.DoesNotContain(device.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()), n => n.Text == "dummy");
             Assert.Contains("Name=" + Environment.MachineName, Texts(Child(device, "Computer-system")));
@@ -148,9 +162,9 @@ namespace DirectoryTool.Tests
             {
                 tab.TreeView1.SelectedNode = node;
                 node.BeginEdit();
-                // What the user types goes into the tree's edit box (Mono reports it as hidden).
-                var box = tab.TreeView1.Controls.OfType<TextBox>().FirstOrDefault();
-                if (box != null)
+                // What the user types goes into the tree's edit box, shown only while an edit runs.
+                var box = tab.TreeView1.Controls.OfType<TextBox>().First();
+                if (box.Visible)
                     box.Text = text;
                 node.EndEdit(false);
                 Application.DoEvents();

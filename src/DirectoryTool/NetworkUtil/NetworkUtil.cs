@@ -494,15 +494,13 @@ namespace DirectoryTool.NetworkUtil
     }
 
     /// <summary>
-    /// Editing is refused by default and allowed only on description nodes (image 6).
+    /// Editing is allowed only on description nodes (image 6); every other node's edit is cancelled.
     /// </summary>
     private void TreeView1_BeforeLabelEdit(object sender, NodeLabelEditEventArgs e)
     {
-      // erstmal blockieren
-      e.CancelEdit = true;
       TreeNode TN = TreeView1.SelectedNode;
-      if (TN.ImageIndex == 6)
-        e.CancelEdit = false;  // Nur bei den Beschreibungen ist die Bearbeitung zunaechst erlaubt.
+      if (TN.ImageIndex != 6)
+        e.CancelEdit = true;  // Nur bei den Beschreibungen ist die Bearbeitung erlaubt.
     }
 
     private void TreeView1_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)

@@ -631,8 +631,8 @@ namespace DirectoryTool.SFTP
 			{
 				ClsRegistry.RegWriteValue(Name, "LocalDir", DirTreeView1.SelectedFolder);
 				ClsRegistry.RegWriteValue(Name, "Store", cb_Store.Checked);
-				// When Save is cleared, the credentials and path are not written here; only
-				// LocalDir and Store are.
+				// When Save is cleared, the credentials and path are removed, so that OpenTab finds
+				// its "nothing stored" defaults.
 				if (cb_Store.Checked)
 				{
 					ClsRegistry.RegWriteValue(Name, "Url", crypt.EncryptString(tbUrl.Text));
@@ -640,6 +640,9 @@ namespace DirectoryTool.SFTP
 					ClsRegistry.RegWriteValue(Name, "Password", crypt.EncryptString(tbPassword.Text));
 					ClsRegistry.RegWriteValue(Name, "Path", SFTPFile1.Path);
 				}
+				else
+					foreach (string ValueName in new[] { "Url", "Username", "Password", "Path" })
+						ClsRegistry.RegDeleteValue(Name, ValueName);
 			}
 		}
 
