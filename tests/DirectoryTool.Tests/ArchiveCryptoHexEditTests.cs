@@ -270,31 +270,32 @@ namespace DirectoryTool.Tests
             var onColumnClick = typeof(ListView).GetMethod("OnColumnClick", BindingFlags.NonPublic | BindingFlags.Instance);
             onColumnClick.Invoke(tab.ListView1, [new ColumnClickEventArgs(3)]);
             Assert.Equal("b-small c-mid a-big", Order());
-            onColumnClick.Invoke(tab.ListView1, [new ColumnClickEventArgs(3)]);
-            Assert.Equal("a-big c-mid b-small", Order());
 
-            // The middle row (c-mid) clicked in Mono's rows control: the list raises the selection
+            // The first row (b-small) clicked in Mono's rows control: the list raises the selection
             // of the row, then the deselection of the whole range.
             tab.ListView1.Focus();
             var rows = (Control)typeof(ListView).GetField("item_control", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tab.ListView1);
-            var at = tab.ListView1.Items[1].Bounds.Location - (Size)rows.Location + new Size(5, 5);
+            var at = tab.ListView1.Items[0].Bounds.Location - (Size)rows.Location + new Size(5, 5);
             foreach (string raise in new[] { "OnMouseDown", "OnMouseUp" })
                 rows.GetType().GetMethod(raise, BindingFlags.NonPublic | BindingFlags.Instance, null, [typeof(MouseEventArgs)], null)
                     .Invoke(rows, [new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0)]);
-            Assert.Equal(new[] { 1 }, tab.ListView1.SelectedIndices.Cast<int>());
+            // Sorted again, the list keeps row 0 selected: a-big is now the selected file.
+            onColumnClick.Invoke(tab.ListView1, [new ColumnClickEventArgs(3)]);
+            Assert.Equal("a-big c-mid b-small", Order());
+            Assert.Equal(new[] { 0 }, tab.ListView1.SelectedIndices.Cast<int>());
 
             tab.cmdExcecute.PerformClick();
             Ui.WaitFor(() => File.Exists(log));
             tab.CmdExplorer.PerformClick();
             Ui.WaitFor(() => File.ReadAllLines(log).Length == 2);
             Environment.SetEnvironmentVariable("DIRTOOL_STUB_LOG", null);
-            Assert.Equal(new[] { "xdg-open " + src["c-mid.txt"], "explorer.exe /select," + src["c-mid.txt"] }, File.ReadAllLines(log));
+            Assert.Equal(new[] { "xdg-open " + src["a-big.txt"], "explorer.exe /select," + src["a-big.txt"] }, File.ReadAllLines(log));
 
             tab.CmdDelete.PerformClick();
             Ui.WaitFor(() => ArchiveTab.virtual_items.Count == 2);
-            Assert.False(File.Exists(src["c-mid.txt"]));
-            Assert.True(File.Exists(src["a-big.txt"]) && File.Exists(src["b-small.txt"]));
-            Assert.Equal("a-big b-small", Order());
+            Assert.False(File.Exists(src["a-big.txt"]));
+            Assert.True(File.Exists(src["c-mid.txt"]) && File.Exists(src["b-small.txt"]));
+            Assert.Equal("c-mid b-small", Order());
         }
 
         [Fact]

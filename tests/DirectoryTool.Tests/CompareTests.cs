@@ -108,7 +108,7 @@ namespace DirectoryTool.Tests
             using var d2 = new TempFolder();
             MakePairs(d1, d2);
             d1.File("old.bak");
-            d2.File("obj\\build.txt");
+            d2.File("sub\\obj\\build.txt");
             var tab = Tab<DirCompare>();
             tab.DGV_FileFilter.Rows.Add("*.bak");
             tab.DGV_DirFilter.Rows.Add("obj");
@@ -133,6 +133,14 @@ namespace DirectoryTool.Tests
             MakePairs(d1, d2);
             var tab = Tab<DirCompare>();
             Scan(tab, d1.Path, d2.Path);
+            string log = d2["stubs.log"].Replace('\\', '/');
+            Environment.SetEnvironmentVariable("DIRTOOL_STUB_LOG", log);
+            tab.ListView1.SelectedIndices.Add(tab.virtual_items.FindIndex(p => p.RetrieveReadableName() == "newer1"));
+            WhenShown<SyncOneFile>(d => { d.BtnExplorer.PerformClick(); d.Close(); });
+            tab.CmdSyncFile.PerformClick();
+            Ui.WaitFor(() => File.Exists(log) && File.ReadAllLines(log).Length == 2);
+            Environment.SetEnvironmentVariable("DIRTOOL_STUB_LOG", null);
+            Assert.Equal(new[] { d1["newer1.txt"], d2["newer1.txt"] }.Select(f => "explorer.exe /select," + f).OrderBy(l => l), File.ReadAllLines(log).OrderBy(l => l));
 
             SyncOne(tab, "only1", d => d.BtnCopy);
             Assert.Equal("one", File.ReadAllText(d2["only1.txt"]));

@@ -1237,6 +1237,9 @@ namespace DirectoryTool.Archive
             cmpFileListViewComparer.SortColumn = (Columns)e.Column;
             // Sort the items with the comparer.
             virtual_items.Sort(cmpFileListViewComparer);
+            // The list keeps its selected positions, so the files now in them are the selected ones.
+            foreach (var item in virtual_items) item.ListSelected = false;
+            foreach (int i in ListView1.SelectedIndices) virtual_items[i].ListSelected = true;
             // Sorting reorders virtual_items, so every cached index now names a different file;
             // the cache is cleared before repainting.
             DeleteListViewCache();

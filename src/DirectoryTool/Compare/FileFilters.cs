@@ -114,7 +114,7 @@ public class FileFilters: IEnumerable
     {
         _fullFilename = Path.GetDirectoryName(twoFiles.RetrieveName())!;
         bool containsFilter = false;
-        string[] dirNames = _fullFilename.Split('\\');
+        string[] dirNames = _fullFilename.Split('\\', '/');
         using (new ShowCursor(Cursors.WaitCursor))
         {
             foreach (string dirName in dirNames)

@@ -336,7 +336,7 @@ namespace DirectoryTool.Compare
                     {
                         var ToBePassed = File.FullfilepathAndName();
                         myProcess.StartInfo.FileName = "explorer.exe";
-                        myProcess.StartInfo.Arguments = " /select," + ToBePassed;
+                        myProcess.StartInfo.Arguments = " /select,\"" + ToBePassed + "\"";
                         myProcess.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
                         myProcess.Start();
                     } // wird benötigt um das übergebene File zu öffnen
@@ -355,7 +355,7 @@ namespace DirectoryTool.Compare
                     {
                         var ToBePassed = File.FullfilepathAndName();
                         myProcess.StartInfo.FileName = "explorer.exe";
-                        myProcess.StartInfo.Arguments = " /select," + ToBePassed;
+                        myProcess.StartInfo.Arguments = " /select,\"" + ToBePassed + "\"";
                         myProcess.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
                         myProcess.Start();
                     } // wird benötigt um das übergebene File zu öffnen
