@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Linq;
 using DirectoryTool.Crypto;
 
 namespace DirectoryTool
@@ -76,13 +78,17 @@ namespace DirectoryTool
         public string DisplayName { get; }
 
         /// <summary>
-        /// The root of the item's drive, as DriveInfo accepts it ("C:\", "/", or "\\server\share").
+        /// The root of the item's drive ("C:\" or "\\server\share"); on Linux the mount that holds
+        /// the item: the longest mount point in /proc/mounts that its path starts with.
         /// </summary>
         public string VolumeName
         {
             get
             {
-                return System.IO.Path.GetPathRoot(Path.Replace('\\', System.IO.Path.DirectorySeparatorChar));
+                string Root = Path.Replace('\\', System.IO.Path.DirectorySeparatorChar);
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    return File.ReadAllLines("/proc/mounts").Select(l => l.Split(' ')[1]).Where(m => (Root + "/").StartsWith(m.TrimEnd('/') + "/")).OrderBy(m => m.Length).LastOrDefault();
+                return System.IO.Path.GetPathRoot(Root);
             }
         }
 

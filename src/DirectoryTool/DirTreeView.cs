@@ -165,8 +165,8 @@ namespace DirectoryTool
 
         /// <summary>
         /// Runs on every tree selection: shows the item's icon and path, walks up to the nearest
-        /// disk, network drive, link or file-system ancestor to fill the drive label and disk
-        /// usage, then raises the events.
+        /// disk, network drive, link or file-system ancestor to fill the drive label and, from the
+        /// item's own drive (on Linux its mount), the disk usage, then raises the events.
         /// </summary>
         private void DirTreeCtrl1_ExpTreeNodeSelected(string SelPath, CShItem Item)
         {
@@ -212,7 +212,7 @@ namespace DirectoryTool
                 if (Wrk.IsDisk | Wrk.IsNetworkDrive | Wrk.IsLink | Wrk.IsFileSystem)
                 {
                     Label1.Text = Wrk.DisplayName;
-                    DiskUtillisation1.DriveName = Wrk.VolumeName;
+                    DiskUtillisation1.DriveName = Item.VolumeName;
                     SourceValid = true;
                 }
                 else if (Wrk.IsNetWorkPath)

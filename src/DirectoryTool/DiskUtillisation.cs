@@ -193,9 +193,10 @@ namespace DirectoryTool
         {
             try
             {
-                // UNC shares are not supported by DriveInfo, so the Win32 free space query is
+                // UNC shares are not supported by DriveInfo, nor, under Mono, a Linux mount of no
+                // /dev device (it measures "/" for a tmpfs), so the Win32 free space query is
                 // used. It measures the space available to the caller, not the total free space.
-                if (_DriveName.StartsWith("\\\\"))
+                if (_DriveName.StartsWith("\\\\") || _DriveName.StartsWith("/"))
                 {
                     if (ModGlobal.NativeMethods.GetDiskFreeSpaceEx(_DriveName, out ulong FreeBytesAvailable, out long TotalNumberOfBytes, out ulong TotalNumberOfFreeBytes))
                     {

@@ -33,13 +33,14 @@ namespace DirectoryTool
 
 		/// <summary>
 		/// Mono 6.8 finds xdg-open for a file that is not a program but never starts it (it throws
-		/// "Access denied"), so on Linux the file a start info names is handed to xdg-open.
+		/// "Access denied"), so on Linux the file a start info names is handed to xdg-open, with "/"
+		/// for the "\" the tabs join paths with: MONO_IOMAP maps them for Mono only.
 		/// </summary>
 		public static void OpenWithDefaultProgram(ProcessStartInfo StartInfo)
 		{
 			if (Environment.OSVersion.Platform == PlatformID.Unix)
 			{
-				StartInfo.Arguments = "\"" + StartInfo.FileName + "\"";
+				StartInfo.Arguments = "\"" + StartInfo.FileName.Replace('\\', '/') + "\"";
 				StartInfo.FileName = "xdg-open";
 			}
 		}

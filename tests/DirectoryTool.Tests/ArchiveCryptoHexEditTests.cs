@@ -288,7 +288,7 @@ namespace DirectoryTool.Tests
             tab.CmdExplorer.PerformClick();
             Ui.WaitFor(() => File.ReadAllLines(log).Length == 2);
             Environment.SetEnvironmentVariable("DIRTOOL_STUB_LOG", null);
-            Assert.Equal(new[] { "xdg-open " + src["c-mid.txt"], "explorer.exe /select," + src["c-mid.txt"] }, File.ReadAllLines(log));
+            Assert.Equal(new[] { "xdg-open " + src.Path + "/c-mid.txt", "explorer.exe /select," + src["c-mid.txt"] }, File.ReadAllLines(log));
 
             tab.CmdDelete.PerformClick();
             Ui.WaitFor(() => ArchiveTab.virtual_items.Count == 2);

@@ -71,6 +71,12 @@ namespace DirectoryTool.Tests
             Directory.CreateDirectory(dir["sub\\later"]);
             tree.SelectFolder(dir["sub\\later"]);
             Assert.Equal(dir["sub\\later"], tree.SelectedFolder);
+
+            // The usage is that of the mount that holds the folder.
+            using var fs = new TouchClearAsciiTests.Tmpfs();
+            tree.SelectFolder(fs.Dir.Path);
+            Assert.Equal(fs.Dir.Path, tree.DiskUtillisation1.DriveName);
+            Assert.Equal("4.00 megabyte", tree.DiskUtillisation1.lblSize.Text);
         }
 
         [Fact]
@@ -136,6 +142,13 @@ namespace DirectoryTool.Tests
         private static object Field(object target, string name) =>
             target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
 
+        private static void Click(ListView list, MouseButtons button)
+        {
+            var at = list.Items[0].Bounds.Location + new System.Drawing.Size(5, 5);
+            Raise(list, "OnMouseDown", new MouseEventArgs(button, 1, at.X, at.Y, 0));
+            Raise(list, "OnMouseUp", new MouseEventArgs(button, 1, at.X, at.Y, 0));
+        }
+
         [Fact]
         public void ExplorerListsTheChosenFoldersSortsByColumnAndRemembersThem()
         {
@@ -146,6 +159,7 @@ namespace DirectoryTool.Tests
             a.File("mid.log", "xxxx");
             Directory.CreateDirectory(b["sub"]);
             b.File("sub\\in.txt");
+            b.File("sub\\an.doc", "xx");
             using var form = new Form();
             var tab = OpenExplorer(form, a.Path, b.Path);
 
@@ -160,8 +174,12 @@ namespace DirectoryTool.Tests
             Raise(list, "OnColumnClick", new ColumnClickEventArgs((int)FileListControl.Columns.Extention));
             Assert.Equal(new[] { "big.dat", "mid.log", "small.txt" }, Names(tab.FileListControl1));
 
+            // A sorted list is read again whole (an error box is closed).
+            using var timer = new Timer { Interval = 100, Enabled = true };
+            timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Error enumerating files")?.Close();
+            Raise(tab.FileListControl2.FileListView, "OnColumnClick", new ColumnClickEventArgs((int)FileListControl.Columns.SizeFile));
             tab.DirTreeView2.SelectFolder(b["sub"]);
-            Assert.Equal(new[] { "in.txt" }, Names(tab.FileListControl2));
+            Assert.Equal(new[] { "in.txt", "an.doc" }, Names(tab.FileListControl2));
             tab.CloseTab();
             Assert.Equal(a.Path, ClsRegistry.RegReadValue("TabExplorer", "DirExplorer1", ""));
             Assert.Equal(b["sub"], ClsRegistry.RegReadValue("TabExplorer", "DirExplorer2", ""));
@@ -192,6 +210,9 @@ namespace DirectoryTool.Tests
             var tab = OpenExplorer(form, a.Path, b.Path);
             var panel1 = tab.FileListControl1;
             var panel2 = tab.FileListControl2;
+            // A plain click leaves no drag pending.
+            Click(panel1.FileListView, MouseButtons.Left);
+            Assert.False((bool)Field(panel1, "MouseIsDown"));
 
             Drop(panel1, panel2, 0, a["one.txt"]);
             Drop(panel1, panel2, 4, a["two.txt"]);
@@ -220,19 +241,12 @@ namespace DirectoryTool.Tests
             var tab = OpenExplorer(form, a.Path, b.Path);
             var list = tab.FileListControl1.FileListView;
 
-            void RightClick()
-            {
-                var at = list.Items[0].Bounds.Location + new System.Drawing.Size(5, 5);
-                Raise(list, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, at.X, at.Y, 0));
-                Raise(list, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, at.X, at.Y, 0));
-            }
-
-            RightClick();
+            Click(list, MouseButtons.Right);
             ((ToolStripMenuItem)Field(tab.FileListControl1, "ExecuteToolStripMenuItem")).PerformClick();
             Ui.WaitFor(() => File.Exists(log));
-            Assert.Equal("xdg-open " + a["run.txt"], File.ReadAllText(log).Trim());
+            Assert.Equal("xdg-open " + a.Path + "/run.txt", File.ReadAllText(log).Trim());
 
-            RightClick();
+            Click(list, MouseButtons.Right);
             ((ToolStripMenuItem)Field(tab.FileListControl1, "DeleteToolStripMenuItem")).PerformClick();
             Assert.False(File.Exists(a["run.txt"]));
             Assert.Equal(new[] { "xdg.log" }, Names(tab.FileListControl1));

@@ -47,6 +47,8 @@ namespace DirectoryTool.Tests
             dir.File("sub\\a.txt", "12");
             dir.File("sub\\b.txt", "123");
             dir.File("s2\\z.txt", new string('x', 3000));
+            // Without a folder chosen Scan is disabled.
+            Assert.False(new DirectoryTool.Structure.DirStructure().BtnScan.Enabled);
 
             var st = ScanStructure(dir.Path, false);
             Ui.WaitFor(() => !st.BtnCancel.Enabled);
@@ -90,7 +92,14 @@ namespace DirectoryTool.Tests
             Ui.WaitFor(() => File.Exists(log));
             Assert.Equal("explorer.exe " + dir["sub\\deep"], File.ReadAllText(log).Trim());
             Handler(st, "ContextMenuStrip1_ItemClicked", new ToolStripItemClickedEventArgs(st.cmdExcecute));
-            Ui.WaitFor(() => File.ReadAllText(log).Contains("xdg-open " + dir["sub\\deep\\k.txt"]));
+            Ui.WaitFor(() => File.ReadAllText(log).Contains("xdg-open " + dir.Path + "/sub/deep/k.txt"));
+            // The menu opens on the node under the mouse before a click selects it (Mono).
+            st.TreeView1.SelectedNode = sub;
+            var k = sub.Nodes[0].Nodes[0];
+            k.EnsureVisible();
+            Cursor.Position = st.TreeView1.PointToScreen(k.Bounds.Location + new System.Drawing.Size(5, 5));
+            Handler(st, "ContextMenuStrip1_Opening", new System.ComponentModel.CancelEventArgs());
+            Assert.True(st.cmdExcecute.Enabled);
 
             // The confirmation is answered with OK.
             string question = null;

@@ -55,7 +55,7 @@ namespace DirectoryTool.Tests
         /// <summary>
         /// A 4 MB tmpfs mounted on a temp folder: the only place a ClearDisk test may clear.
         /// </summary>
-        private sealed class Tmpfs : IDisposable
+        internal sealed class Tmpfs : IDisposable
         {
             public readonly TempFolder Dir = new();
             public readonly long Total;

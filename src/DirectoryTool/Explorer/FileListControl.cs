@@ -215,7 +215,8 @@ namespace DirectoryTool.Explorer
                     var files = Dirinfo.GetFiles("*.*");
                     foreach (var file in files)
                     {
-                        var lvItem = FileListView.Items.Add(DeriveFilename(file.Name));
+                        // The row is added with its sub-items: a set sorter compares them.
+                        var lvItem = new ListViewItem(DeriveFilename(file.Name));
                         // The full path is kept in the Tag because the displayed text drops the
                         // extension.
                         lvItem.Tag = new ClsFileInfo(Dirinfo.FullName + @"\" + file.Name);
@@ -223,6 +224,7 @@ namespace DirectoryTool.Explorer
                         lvItem.SubItems.Add(Strings.Replace(file.Extension, ".", "", 1, -1, CompareMethod.Binary));
                         lvItem.SubItems.Add(Strings.Format(file.LastWriteTime, "yyyy.MM.dd"));
                         lvItem.SubItems.Add(Convert.ToString(file.Length));
+                        FileListView.Items.Add(lvItem);
                     }
 
                     ResizeColumns();
@@ -353,13 +355,12 @@ namespace DirectoryTool.Explorer
         {
             // The context menu opens only on a right-button release over an item, which is
             // remembered for the menu actions.
-            if (e.Button != MouseButtons.Right) return;
             if (MouseIsDown == false) return;
-            if (!(sender is ListView FileListview)) return;
-
-            // Under Mono the list still gets the mouse moves while the menu is open, and the flag
-            // left set started a drag that took the mouse from the menu.
+            // Every release clears the flag: left set, the next move with no button held (under
+            // Mono also while the menu is open) started a drag that took the mouse.
             MouseIsDown = false;
+            if (e.Button != MouseButtons.Right) return;
+            if (!(sender is ListView FileListview)) return;
             MouseUpItem = FileListview.GetItemAt(e.X, e.Y);
             if (MouseUpItem == null) return;
 

@@ -312,13 +312,13 @@ namespace DirectoryTool.Structure
         }
 
         /// <summary>
-        /// The menu is rebuilt on each opening; Execute is enabled only when a file node is
-        /// selected.
+        /// The menu is rebuilt on each opening; Execute is enabled only for a file node: the one
+        /// under the mouse, since under Mono the menu opens before NodeMouseClick selects it.
         /// </summary>
         private void ContextMenuStrip1_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
             bool State = false;
-            TreeNode SelectedNode = this.TreeView1.SelectedNode;
+            TreeNode SelectedNode = this.TreeView1.GetNodeAt(this.TreeView1.PointToClient(Cursor.Position)) ?? this.TreeView1.SelectedNode;
             if (SelectedNode != null)
             {
                 Tstruct Sel = (Tstruct)SelectedNode.Tag;
@@ -474,6 +474,7 @@ namespace DirectoryTool.Structure
             // BtnScan
             //
             this.BtnScan.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.BtnScan.Enabled = false;
             this.BtnScan.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.BtnScan.Image = (System.Drawing.Image)resources.GetObject("BtnScan.Image");
             this.BtnScan.Location = new System.Drawing.Point(3, 3);
