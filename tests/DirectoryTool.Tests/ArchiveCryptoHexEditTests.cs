@@ -289,7 +289,7 @@ namespace DirectoryTool.Tests
             tab.CmdExplorer.PerformClick();
             Ui.WaitFor(() => File.ReadAllLines(log).Length == 2);
             Environment.SetEnvironmentVariable("DIRTOOL_STUB_LOG", null);
-            Assert.Equal(new[] { "xdg-open " + src["a-big.txt"], "explorer.exe /select," + src["a-big.txt"] }, File.ReadAllLines(log));
+            Assert.Equal(new[] { "xdg-open " + src.Path + "/a-big.txt", "explorer.exe /select," + src["a-big.txt"] }, File.ReadAllLines(log));
 
             tab.CmdDelete.PerformClick();
             Ui.WaitFor(() => ArchiveTab.virtual_items.Count == 2);
