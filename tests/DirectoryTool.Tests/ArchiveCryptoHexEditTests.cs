@@ -120,8 +120,8 @@ namespace DirectoryTool.Tests
         {
             using var dir = new TempFolder();
             string file = dir["find.txt"];
-            // Matches at 10 and at 63, the last byte of row 1, running on into row 2.
-            File.WriteAllText(file, new string('.', 10) + "needle" + new string('.', 47) + "NEEDLE" + "...");
+            // Matches at 10, behind 10 NUL bytes, and at 63, the last byte of row 1, running on into row 2.
+            File.WriteAllText(file, new string('\0', 10) + "needle" + new string('.', 47) + "NEEDLE" + "...");
             var tab = Ui.Main.DirHexEdit;
             using var shown = new Shown(tab);
             tab.LoadFile(file);

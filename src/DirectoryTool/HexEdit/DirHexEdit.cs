@@ -400,9 +400,9 @@ namespace DirectoryTool.HexEdit
                 string aString = ((char)Searchstream.ReadByte()).ToString().ToUpper();
                 sfind += aString;
 
-                if (!SearchStr.StartsWith(sfind))
+                if (!SearchStr.StartsWith(sfind, StringComparison.Ordinal))
                 {
-                    while (!SearchStr.StartsWith(sfind) & sfind.Length > 0)
+                    while (!SearchStr.StartsWith(sfind, StringComparison.Ordinal) & sfind.Length > 0)
                     {
                         sfind = sfind.Substring(1);
                         SearchPosition += 1L;
