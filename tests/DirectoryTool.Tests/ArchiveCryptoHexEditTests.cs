@@ -134,14 +134,46 @@ namespace DirectoryTool.Tests
             tab.BtnStart.PerformClick();
             Ui.WaitFor(() => tab.BtnStart.Enabled && asc.SelectedCells.Count == 6);
             Assert.Equal("0:11 0:12 0:13 0:14 0:15 0:16", Marked());
+            Assert.Equal(asc.CurrentCellAddress, tab.GridViewHex.DataGridView1.CurrentCellAddress);
 
             tab.BtnContinue.PerformClick();
             Ui.WaitFor(() => tab.BtnStart.Enabled && Marked() != "0:11 0:12 0:13 0:14 0:15 0:16");
             Assert.Equal("1:32 2:1 2:2 2:3 2:4 2:5", Marked());
+            Assert.Equal(asc.CurrentCellAddress, tab.GridViewHex.DataGridView1.CurrentCellAddress);
 
             tab.BtnContinue.PerformClick();
             Ui.WaitFor(() => tab.BtnStart.Enabled && asc.SelectedCells.Count == 0);
             Assert.False(tab.BtnContinue.Enabled);
+        }
+
+        [Fact]
+        public void HexEditTextGridFollowsTheHexGridAndAnotherFileStartsAtItsTop()
+        {
+            using var dir = new TempFolder();
+            File.WriteAllText(dir["big.txt"], new string('.', 3000) + "needle" + new string('.', 2000));
+            File.WriteAllText(dir["small.txt"], "small");
+            var tab = Ui.Main.DirHexEdit;
+            using var shown = new Shown(tab);
+            tab.LoadFile(dir["big.txt"]);
+            var hex = tab.GridViewHex.DataGridView1;
+            var asc = tab.GridViewAsc.DataGridView1;
+            static int Top(DataGridView grid) => grid.HitTest(1, grid.ColumnHeadersHeight + 1).RowIndex;
+
+            // PageDown four times in the hex grid, then a Find back up to offset 3000 (row 93).
+            for (int i = 0; i < 4; i++)
+                typeof(DataGridView).GetMethod("ProcessNextKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(hex, [Keys.Next]);
+            Assert.True(Top(hex) > 93);
+            Assert.Equal(Top(hex), Top(asc));
+            tab.BtnFind.PerformClick();
+            tab.tb_Search.Text = "needle";
+            tab.BtnStart.PerformClick();
+            Ui.WaitFor(() => tab.BtnStart.Enabled && asc.SelectedCells.Count == 6);
+            Assert.Equal(new Point(25, 93), hex.CurrentCellAddress);
+            Assert.Equal(Top(hex), Top(asc));
+
+            tab.LoadFile(dir["small.txt"]);
+            Assert.Equal(0, Top(hex));
+            Assert.Equal(0, Top(asc));
         }
 
         [Fact]

@@ -109,6 +109,10 @@ namespace DirectoryTool.HexEdit
                 GridViewAsc.DataGridView1.Refresh();
 
                 GridViewHex.Rows = System.Convert.ToInt32(Rows);
+                // The grids keep their scroll position when the row count changes: a smaller file
+                // showed only its last row. Its first cell scrolls the hex grid, and the text grid
+                // with it, to the top.
+                GridViewHex.DataGridView1.CurrentCell = GridViewHex.DataGridView1[0, 0];
                 GridViewHex.DataGridView1.EndEdit();
                 GridViewHex.DataGridView1.Refresh();
 
@@ -280,10 +284,29 @@ namespace DirectoryTool.HexEdit
 
         /// <summary>
         /// Only the hex grid raises scroll events, so the text grid follows its first visible row.
+        /// Under Mono FirstDisplayedScrollingRowIndex stays 0 and setting it moves no grid: the top
+        /// rows are read with HitTest, and the text grid is moved by its current cell, first to row
+        /// 0, then down to the row that is last on the screen when that top row is first. The flag
+        /// keeps these moves out of the hex grid. A text grid that shows that top row already, as
+        /// after a move of its own, keeps its current cell; the catch covers a row it lacks.
         /// </summary>
         private void GridViewHex_Grid_Scroll()
         {
-            GridViewAsc.DataGridView1.FirstDisplayedScrollingRowIndex = GridViewHex.DataGridView1.FirstDisplayedScrollingRowIndex;
+            DataGridView asc = GridViewAsc.DataGridView1;
+            int top = GridViewHex.DataGridView1.HitTest(1, GridViewHex.DataGridView1.ColumnHeadersHeight + 1).RowIndex;
+            if (asc.HitTest(1, asc.ColumnHeadersHeight + 1).RowIndex != top)
+            {
+                try
+                {
+                    PREVENT_BOUNCE = true;
+                    asc.CurrentCell = asc[1, 0];
+                    asc.CurrentCell = asc[1, top + asc.DisplayedRowCount(false) - 1];
+                }
+                catch
+                {
+                }
+                PREVENT_BOUNCE = false;
+            }
         }
 
         private void GridViewHex_Grid_SelChanged()
@@ -292,9 +315,11 @@ namespace DirectoryTool.HexEdit
 
         /// <summary>
         /// The flag stops the selection change from echoing between the two grids. Moving the
-        /// current cell in the hex grid can raise a selection event that comes back here. The catch
-        /// covers the case where there is no current cell, or where that cell does not exist in the
-        /// hex grid.
+        /// current cell in the hex grid can scroll it, and the text grid's move that follows raises
+        /// selection events that come back here. The flag is cleared once the move is done: left
+        /// set, it swallowed the next selection change, so every other Find left the hex grid where
+        /// it was. The catch covers the case where there is no current cell, or where that cell
+        /// does not exist in the hex grid.
         /// </summary>
         private void GridViewAsc_Grid_SelChanged()
         {
@@ -308,9 +333,8 @@ namespace DirectoryTool.HexEdit
                 catch
                 {
                 }
-            }
-            else
                 PREVENT_BOUNCE = false;
+            }
         }
 
         #region "Search"
