@@ -219,14 +219,20 @@ namespace DirectoryTool.Tests
                 dir.File(f);
             var clean = OpenClean(dir.Path);
             clean.cb_EmptyDirs.Checked = false;
-            var table = (System.Data.DataTable)clean.DGV_Clean.DataSource;
-            Assert.Equal(new[] { "*.bak", "~*.*", "*.tmp", "*.old", "Thumbs.db" }, table.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Selector"]));
+            var grid = clean.DGV_Clean;
+            string[] Patterns() => grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value).ToArray();
+            Assert.Equal(new[] { "*.bak", "~*.*", "*.tmp", "*.old", "Thumbs.db", null }, Patterns());
             foreach (string pattern in new[] { "*tmp*.*", "junk", "a.b.c" })
-                table.Rows.Add(null, pattern);
+            {
+                // Typed into the new (last) row and ended with Enter, as a user adds a pattern.
+                grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[1];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = pattern;
+                grid.EndEdit();
+            }
             // A click on the delete column of the "*.old" row removes it.
-            int row = table.Rows.IndexOf(table.Rows.Cast<System.Data.DataRow>().Single(r => (string)r["Selector"] == "*.old"));
-            Handler(clean, "DGV_Clean_CellMouseClick", new DataGridViewCellMouseEventArgs(clean.Del.Index, row, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
-            Assert.DoesNotContain("*.old", table.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Selector"]));
+            Handler(clean, "DGV_Clean_CellMouseClick", new DataGridViewCellMouseEventArgs(clean.Del.Index, 3, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
+            Assert.Equal(new[] { "*.bak", "~*.*", "*.tmp", "Thumbs.db", "*tmp*.*", "junk", "a.b.c", null }, Patterns());
 
             CleanScan(clean);
             // "*" only counts at the start or end of a part, case is ignored, and a pattern that

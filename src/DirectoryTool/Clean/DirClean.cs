@@ -248,7 +248,10 @@ namespace DirectoryTool.Clean
                     AddSelector("Thumbs.db");
                 }
 
-                DGV_Clean.DataSource = SelectordataSet.Tables[0];
+                // Filled row by row, not bound: under Mono a grid bound to a DataTable dies when
+                // a row is added. ReadSelectors takes the grid's patterns back into the table.
+                foreach (System.Data.DataRow thissel in SelectordataSet.Tables[0].Rows)
+                    DGV_Clean.Rows.Add(null, thissel["Selector"]);
             }
         }
 
@@ -260,10 +263,25 @@ namespace DirectoryTool.Clean
             SelectordataSet.Tables[0].Rows.Add(thissel);
         }
 
+        /// <summary>
+        /// Takes the patterns typed in the grid into the table; the empty new row is left out.
+        /// </summary>
+        private void ReadSelectors()
+        {
+            SelectordataSet.Tables[0].Rows.Clear();
+            foreach (DataGridViewRow Row in DGV_Clean.Rows)
+            {
+                string Selector = Convert.ToString(Row.Cells[1].Value);
+                if (!Row.IsNewRow && Selector != "")
+                    AddSelector(Selector);
+            }
+        }
+
         public void CloseTab()
         {
             if (TabInitialised)
             {
+                ReadSelectors();
                 ClsRegistry.RegWriteValue(Name, "CleanDir", DirTreeView1.SelectedFolder);
                 // Clears the old selector values before rewriting them, so deleted selectors do
                 // not remain and the numbering starts again at 0.
@@ -285,6 +303,7 @@ namespace DirectoryTool.Clean
         private void BtnScan_Click(object sender, EventArgs e)
         {
             CleanDir = DirTreeView1.SelectedFolder;
+            ReadSelectors();
             BtnScan.Enabled = false;
             BtnClean.Enabled = false;
             BtnCancel.Enabled = true;
@@ -379,9 +398,7 @@ namespace DirectoryTool.Clean
                 // The last grid row is the new-row placeholder and cannot be removed, so it is
                 // skipped.
                 if (e.RowIndex < DGV_Clean.Rows.Count - 1)
-                    // Deleted through the bound view: under Mono removing the grid row left the
-                    // selector in the table, so it was still used and saved.
-                    SelectordataSet.Tables[0].DefaultView.Delete(e.RowIndex);
+                    DGV_Clean.Rows.RemoveAt(e.RowIndex);
             }
         }
 
