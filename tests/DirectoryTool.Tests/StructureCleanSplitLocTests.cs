@@ -195,20 +195,48 @@ namespace DirectoryTool.Tests
             Assert.False(File.Exists(dir["y.bak"]));
             Assert.Equal(new[] { "m", "k" }, DirClean.virtual_items.Select(c => c.RetrieveName()));
             Assert.Equal(2, clean.ListView1.VirtualListSize);
+
+            // A row whose file is gone fails and stays: the list shows it, not the cleaned row.
+            Assert.Equal("m", clean.ListView1.Items[0].Text);
+            File.Delete(dir["k.bak"]);
+            Handler(clean, "BtnClean_Click");
+            Ui.WaitFor(() => !clean.BtnCancel.Enabled);
+            Assert.Equal("k", clean.ListView1.Items[0].Text);
         }
 
         [Fact]
-        public void CleanCancelStopsTheScan()
+        public void CleanCancelStopsTheScanTheDetectionAndTheCleaning()
         {
             using var dir = new TempFolder();
             dir.File("a.bak");
             var clean = OpenClean(dir.Path);
+            var status = ModGlobal.MainForm.ToolStripStatusMsg;
 
             Handler(clean, "BtnScan_Click");
             Handler(clean, "BtnCancel_Click");
-            Ui.WaitFor(() => ModGlobal.MainForm.ToolStripStatusMsg.Text == "Scanning files aborted");
+            Ui.WaitFor(() => status.Text == "Scanning files aborted");
             Assert.Empty(DirClean.virtual_items);
             Assert.True(clean.BtnScan.Enabled);
+
+            // Cancel at the first progress the detection shows stops it.
+            const int N = 5000;
+            System.Diagnostics.Process.Start("sh", "-c \"cd " + dir.Path + " && seq -f %g.bak " + N + " | xargs touch\"").WaitForExit();
+            EventHandler cancel = (s, e) => { if (status.Text.StartsWith("Detection clean files, progress")) Handler(clean, "BtnCancel_Click"); };
+            status.TextChanged += cancel;
+            Handler(clean, "BtnScan_Click");
+            Ui.WaitFor(() => !clean.BtnCancel.Enabled);
+            status.TextChanged -= cancel;
+            Assert.Equal("Cleaning detection aborted", status.Text);
+            Assert.InRange(DirClean.virtual_items.Count, 1, N);
+
+            // Cancel once the cleaning has begun stops it.
+            CleanScan(clean);
+            Handler(clean, "BtnClean_Click");
+            Ui.WaitFor(() => DirClean.virtual_items.Count < N + 1);
+            Handler(clean, "BtnCancel_Click");
+            Ui.WaitFor(() => !clean.BtnCancel.Enabled);
+            Assert.Equal("Cleaning aborted", status.Text);
+            Assert.True(Directory.GetFiles(dir.Path).Length > N / 2);
         }
 
         [Fact]
@@ -246,6 +274,10 @@ namespace DirectoryTool.Tests
             split.DirTreeView1.SelectedFolder = folder;
             Handler(split, "BtnScan_Click");
             Ui.WaitFor(() => split.BtnScan.Enabled);
+            // Sorted by name (another column first makes it ascending), and the first row shown.
+            Handler(split, "ListView1_ColumnClick", new ColumnClickEventArgs(1));
+            Handler(split, "ListView1_ColumnClick", new ColumnClickEventArgs(0));
+            Assert.NotNull(split.ListView1.Items[0]);
             return split;
         }
 
@@ -257,14 +289,17 @@ namespace DirectoryTool.Tests
             using var dir = new TempFolder();
             foreach (string f in new[] { "01 - Song_One [LIVE].mp3", "cd1\\02 Two (Remastered).WAV", "It's 3 (Disc 1).mp4", "Clean.flv", "notes.txt" })
                 dir.File(f);
+            // A folder where "02 Two (Remastered).WAV" would go makes its move fail.
+            Directory.CreateDirectory(dir["cd1\\Two.WAV"]);
             var split = ScanSplit(dir.Path);
             Assert.Equal(4, DirSplitter.virtual_items.Count);
             Assert.Equal(4, split.ListView1.VirtualListSize);
 
             Handler(split, "BtnSplit_Click");
             Ui.WaitFor(() => !split.BtnCancel.Enabled);
-            Assert.Equal(new[] { "Clean.flv", "It\u00b4s 3.mp4", "Song One.mp3", "cd1\\Two.WAV", "notes.txt" }, Entries(dir.Path));
-            Assert.Empty(DirSplitter.virtual_items);
+            Assert.Equal(new[] { "Clean.flv", "It\u00b4s 3.mp4", "Song One.mp3", "cd1\\02 Two (Remastered).WAV", "notes.txt" }, Entries(dir.Path));
+            // The list shows the row that stays, not the cached first row.
+            Assert.Same(Assert.Single(DirSplitter.virtual_items), split.ListView1.Items[0].Tag);
         }
 
         [Fact]
@@ -273,12 +308,13 @@ namespace DirectoryTool.Tests
             using var dir = new TempFolder();
             foreach (string f in new[] { "Pop\\Old\\Song.mp3", "Rock\\Hit.mpg", "Rock\\cover.jpg" })
                 dir.File(f);
+            Directory.CreateDirectory(dir["Rock-Hit.mpg"]);
             var split = ScanSplit(dir.Path);
 
             Handler(split, "BtnMerge_Click");
             Ui.WaitFor(() => !split.BtnCancel.Enabled);
-            Assert.Equal(new[] { "PopOld-Song.mp3", "Rock-Hit.mpg", "Rock\\cover.jpg" }, Entries(dir.Path));
-            Assert.Empty(DirSplitter.virtual_items);
+            Assert.Equal(new[] { "PopOld-Song.mp3", "Rock\\Hit.mpg", "Rock\\cover.jpg" }, Entries(dir.Path));
+            Assert.Same(Assert.Single(DirSplitter.virtual_items), split.ListView1.Items[0].Tag);
             Assert.True(split.BtnScan.Enabled);
         }
 

@@ -335,8 +335,10 @@ namespace DirectoryTool.Clean
         private void BtnCancel_Click(object sender, EventArgs e)
         {
             DirList.CancelScan();
+            ContinueRun = false;
             BtnClean.Enabled = !(virtual_items.Count == 0);
             BackgroundWorkerDetectClean?.CancelAsync();
+            BackgroundWorkerCleaner?.CancelAsync();
             BtnScan.Enabled = true;
         }
 
@@ -458,6 +460,8 @@ namespace DirectoryTool.Clean
 
             ClsCleanObject.InitClass();
             RemoveEmptyDirs = cb_EmptyDirs.Checked;
+            CleanObjectFound -= DetectCleanProgress;
+            CleanObjectFound += DetectCleanProgress;
             // setup background process and run
             BackgroundWorkerDetectClean.RunWorkerAsync();
         }
@@ -661,8 +665,6 @@ namespace DirectoryTool.Clean
             // The handler is attached only for this single call and detached right after, so it is
             // never left registered twice.
             ProgressCleanDectFinished += DetectCleanFinished;
-            // ContinueRun is never cleared by BtnCancel_Click, so this reports not aborted unless
-            // something else has set it to false.
             ProgressCleanDectFinished?.Invoke(!ContinueRun); // if cancelled it will be false
             ProgressCleanDectFinished -= DetectCleanFinished;
         }
@@ -678,7 +680,8 @@ namespace DirectoryTool.Clean
 
         private void BackgroundWorkerCleaner_DoWork(object sender, DoWorkEventArgs e)
         {
-
+            ProgressCleanChanged -= Cleaner_ProgressChanged;
+            ProgressCleanChanged += Cleaner_ProgressChanged;
             // Let loop work from bottom to top
             ContinueRun = true;
             TotalCount = virtual_items.Count;
@@ -781,8 +784,9 @@ namespace DirectoryTool.Clean
         private void BackgroundWorkerCleaner_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             ProgressCleanFinished += Cleaner_RunWorkerCompleted;
-            // Reports aborted when a cancellation was requested on this worker.
-            ProgressCleanFinished?.Invoke(BackgroundWorkerCleaner.CancellationPending);
+            // Reports aborted when Cancel cleared ContinueRun: the worker clears CancellationPending
+            // before it raises RunWorkerCompleted.
+            ProgressCleanFinished?.Invoke(!ContinueRun);
             ProgressCleanFinished -= Cleaner_RunWorkerCompleted;
         }
 
@@ -799,6 +803,7 @@ namespace DirectoryTool.Clean
 
             BtnCancel.Enabled = false;
             BtnScan.Enabled = true;
+            DeleteListViewCache();
             ListView1.VirtualListSize = virtual_items.Count;
         }
 

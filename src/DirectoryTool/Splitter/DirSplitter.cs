@@ -496,6 +496,7 @@ namespace DirectoryTool.Splitter
 
             BtnCancel.Enabled = false;
             BtnScan.Enabled = true;
+            DeleteListViewCache();
             ListView1.VirtualListSize = virtual_items.Count;
         }
 
@@ -815,6 +816,7 @@ namespace DirectoryTool.Splitter
                 ModGlobal.MainForm.ShowMessage("Merging aborted");
             BtnCancel.Enabled = false;
             BtnScan.Enabled = true;
+            DeleteListViewCache();
             ListView1.VirtualListSize = virtual_items.Count;
         }
 
