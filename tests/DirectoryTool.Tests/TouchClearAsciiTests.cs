@@ -29,7 +29,7 @@ namespace DirectoryTool.Tests
         /// <summary>
         /// Answers the next message box with its OK (first) button, from inside its modal loop.
         /// </summary>
-        private static void AcceptNextMessageBox()
+        private static Timer AcceptNextMessageBox()
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -41,6 +41,7 @@ namespace DirectoryTool.Tests
                 box.DialogResult = DialogResult.OK;
             };
             timer.Start();
+            return timer;
         }
 
         private static string Run(string file, string args)
@@ -53,7 +54,8 @@ namespace DirectoryTool.Tests
         }
 
         /// <summary>
-        /// A 4 MB tmpfs mounted on a temp folder: the only place a ClearDisk test may clear.
+        /// A tmpfs of about 4 MB mounted on a temp folder: the only place a ClearDisk test may
+        /// clear. Its size is no multiple of the 64 KiB blocks, so the fill ends on a partial write.
         /// </summary>
         private sealed class Tmpfs : IDisposable
         {
@@ -62,7 +64,7 @@ namespace DirectoryTool.Tests
 
             public Tmpfs()
             {
-                Run("mount", "-t tmpfs -o size=4m tmpfs " + Dir.Path);
+                Run("mount", "-t tmpfs -o size=4100k tmpfs " + Dir.Path);
                 Assert.Equal("tmpfs", Run("stat", "-f -c %T " + Dir.Path).Trim());
                 Total = Free;
             }
@@ -123,6 +125,8 @@ namespace DirectoryTool.Tests
         {
             using var fs = new Tmpfs();
             var tab = StartClear(fs, out var form);
+            // An error box is answered, so that an error fails the test instead of holding it.
+            using var error = AcceptNextMessageBox();
             Ui.WaitFor(() => !tab.BtnCancel.Enabled);
 
             Assert.Empty(Directory.GetFileSystemEntries(fs.Dir.Path));

@@ -114,9 +114,9 @@ namespace DirectoryTool.ClearDisk
                     OldProgress = Progress;
                 }
             }
-            catch (IOException)
+            catch (Exception ex) when (ex is IOException || ex is ArgumentException)
             {
-                // The disk is full.
+                // The disk is full; under Mono the last, partial write throws ArgumentException.
             }
             finally
             {
