@@ -227,23 +227,22 @@ namespace DirectoryTool.Tests
             Assert.Empty(DirClean.virtual_items);
             Assert.True(clean.BtnScan.Enabled);
 
-            // Cancel at the first progress the detection shows stops it.
+            // Cancel at the first progress the detection, then the cleaning shows stops it.
             const int N = 5000;
             System.Diagnostics.Process.Start("sh", "-c \"cd " + dir.Path + " && seq -f %g.bak " + N + " | xargs touch\"").WaitForExit();
-            EventHandler cancel = (s, e) => { if (status.Text.StartsWith("Detection clean files, progress")) Handler(clean, "BtnCancel_Click"); };
+            string at = "Detection clean files, progress";
+            EventHandler cancel = (s, e) => { if (status.Text.StartsWith(at)) Handler(clean, "BtnCancel_Click"); };
             status.TextChanged += cancel;
             Handler(clean, "BtnScan_Click");
             Ui.WaitFor(() => !clean.BtnCancel.Enabled);
-            status.TextChanged -= cancel;
             Assert.Equal("Cleaning detection aborted", status.Text);
             Assert.InRange(DirClean.virtual_items.Count, 1, N);
 
-            // Cancel once the cleaning has begun stops it.
+            at = "Cleanig detection files, progress";
             CleanScan(clean);
             Handler(clean, "BtnClean_Click");
-            Ui.WaitFor(() => DirClean.virtual_items.Count < N + 1);
-            Handler(clean, "BtnCancel_Click");
             Ui.WaitFor(() => !clean.BtnCancel.Enabled);
+            status.TextChanged -= cancel;
             Assert.Equal("Cleaning aborted", status.Text);
             Assert.True(Directory.GetFiles(dir.Path).Length > N / 2);
         }

@@ -724,6 +724,9 @@ namespace DirectoryTool.Clean
 
                 // if found remove from list
                 ShowSyncResult(ref cleanfile, ref ListIndex, ref Result);
+                // Integer arithmetic. With 200 items and ListIndex 50 this gives 25, and it counts
+                // down as the loop runs backwards.
+                BackgroundWorkerCleaner.ReportProgress(100 * ListIndex / TotalCount);
 
                 if (!ContinueRun)
                     return;
@@ -766,9 +769,8 @@ namespace DirectoryTool.Clean
 
         private void BackgroundWorkerCleaner_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            // Integer arithmetic. With 200 items and ListIndex 50 this gives 25, and it counts
-            // down as the loop runs backwards.
-            int Progr = 100 * ListIndex / TotalCount;
+            // Taken when reported: by now the loop may have moved ListIndex on, past 0 at its end.
+            int Progr = e.ProgressPercentage;
             ProgressCleanChanged?.Invoke(Progr);
         }
 
