@@ -228,7 +228,7 @@ namespace DirectoryTool.Tests
             Assert.True(clean.BtnScan.Enabled);
 
             // Cancel at the first progress the detection, then the cleaning shows stops it.
-            const int N = 5000;
+            const int N = 20000;
             System.Diagnostics.Process.Start("sh", "-c \"cd " + dir.Path + " && seq -f %g.bak " + N + " | xargs touch\"").WaitForExit();
             string at = "Detection clean files, progress";
             EventHandler cancel = (s, e) => { if (status.Text.StartsWith(at)) Handler(clean, "BtnCancel_Click"); };
@@ -238,13 +238,26 @@ namespace DirectoryTool.Tests
             Assert.Equal("Cleaning detection aborted", status.Text);
             Assert.InRange(DirClean.virtual_items.Count, 1, N);
 
+            // The cleaning's Cancel is a click: the window is busy at its first progress until
+            // most files are gone, and the click then waits in the message queue behind what the
+            // cleaner posted meanwhile.
             at = "Cleanig detection files, progress";
+            status.TextChanged -= cancel;
+            cancel = (s, e) =>
+            {
+                if (!status.Text.StartsWith(at))
+                    return;
+                status.TextChanged -= cancel;
+                while (DirClean.virtual_items.Count > N / 4)
+                    System.Threading.Thread.Sleep(1);
+                System.Threading.SynchronizationContext.Current.Post(_ => Handler(clean, "BtnCancel_Click"), null);
+            };
             CleanScan(clean);
+            status.TextChanged += cancel;
             Handler(clean, "BtnClean_Click");
             Ui.WaitFor(() => !clean.BtnCancel.Enabled);
-            status.TextChanged -= cancel;
             Assert.Equal("Cleaning aborted", status.Text);
-            Assert.True(Directory.GetFiles(dir.Path).Length > N / 2);
+            Assert.NotEmpty(Directory.GetFiles(dir.Path));
         }
 
         [Fact]
@@ -289,6 +302,19 @@ namespace DirectoryTool.Tests
             return split;
         }
 
+        /// <summary>The status texts shown while the tab's button runs.</summary>
+        private static System.Collections.Generic.List<string> StatusDuring(DirSplitter split, string button)
+        {
+            var status = ModGlobal.MainForm.ToolStripStatusMsg;
+            var shown = new System.Collections.Generic.List<string>();
+            EventHandler seen = (s, e) => shown.Add(status.Text);
+            status.TextChanged += seen;
+            Handler(split, button);
+            Ui.WaitFor(() => !split.BtnCancel.Enabled);
+            status.TextChanged -= seen;
+            return shown;
+        }
+
         private static string[] Entries(string folder) => Directory.GetFiles(folder.Replace('\\', '/'), "*", SearchOption.AllDirectories).Select(f => f.Substring(folder.Length + 1).Replace('/', '\\')).OrderBy(n => n, StringComparer.Ordinal).ToArray();
 
         [Fact]
@@ -303,8 +329,7 @@ namespace DirectoryTool.Tests
             Assert.Equal(4, DirSplitter.virtual_items.Count);
             Assert.Equal(4, split.ListView1.VirtualListSize);
 
-            Handler(split, "BtnSplit_Click");
-            Ui.WaitFor(() => !split.BtnCancel.Enabled);
+            Assert.Equal(new[] { "75", "50", "25", "" }, StatusDuring(split, "BtnSplit_Click").Select(t => t.Split('(', '%')[1]));
             Assert.Equal(new[] { "Clean.flv", "It\u00b4s 3.mp4", "Song One.mp3", "cd1\\02 Two (Remastered).WAV", "notes.txt" }, Entries(dir.Path));
             // The list shows the row that stays, not the cached first row.
             Assert.Same(Assert.Single(DirSplitter.virtual_items), split.ListView1.Items[0].Tag);
@@ -319,8 +344,7 @@ namespace DirectoryTool.Tests
             Directory.CreateDirectory(dir["Rock-Hit.mpg"]);
             var split = ScanSplit(dir.Path);
 
-            Handler(split, "BtnMerge_Click");
-            Ui.WaitFor(() => !split.BtnCancel.Enabled);
+            Assert.Equal(new[] { "50", "" }, StatusDuring(split, "BtnMerge_Click").Select(t => t.Split('(', '%')[1]));
             Assert.Equal(new[] { "PopOld-Song.mp3", "Rock\\Hit.mpg", "Rock\\cover.jpg" }, Entries(dir.Path));
             Assert.Same(Assert.Single(DirSplitter.virtual_items), split.ListView1.Items[0].Tag);
             Assert.True(split.BtnScan.Enabled);

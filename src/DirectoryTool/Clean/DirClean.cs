@@ -687,6 +687,7 @@ namespace DirectoryTool.Clean
             TotalCount = virtual_items.Count;
             // Works on a snapshot array because virtual_items shrinks while the loop runs.
             var cleanfileArr = virtual_items.ToArray();
+            int OldProgress = -1;
             // Walks from the last entry to the first so that RemoveAt in ShowSyncResult only
             // shifts entries that have already been handled, keeping ListIndex valid for the ones
             // still to come.
@@ -725,8 +726,12 @@ namespace DirectoryTool.Clean
                 // if found remove from list
                 ShowSyncResult(ref cleanfile, ref ListIndex, ref Result);
                 // Integer arithmetic. With 200 items and ListIndex 50 this gives 25, and it counts
-                // down as the loop runs backwards.
-                BackgroundWorkerCleaner.ReportProgress(100 * ListIndex / TotalCount);
+                // down as the loop runs backwards. Reported only when it changes: a report per file
+                // kept a click on Cancel queued behind them until the end.
+                int Progress = 100 * ListIndex / TotalCount;
+                if (Progress != OldProgress)
+                    BackgroundWorkerCleaner.ReportProgress(Progress);
+                OldProgress = Progress;
 
                 if (!ContinueRun)
                     return;

@@ -85,6 +85,7 @@ namespace DirectoryTool.Splitter
             SplitContainer1 = new global::System.Windows.Forms.SplitContainer();
             BackgroundWorkerMerger = new global::System.ComponentModel.BackgroundWorker();
             BackgroundWorkerMerger.DoWork += new global::System.ComponentModel.DoWorkEventHandler(BackgroundWorkerMerger_DoWork);
+            BackgroundWorkerMerger.ProgressChanged += new global::System.ComponentModel.ProgressChangedEventHandler(BackgroundWorkerSplitter_ProgressChanged);
             // Without a completion handler a merge never ended (list left empty, Cancel left on):
             // this raises ProgressCleanFinished, which BackgroundWorkerMerger_DoWork hooks to
             // Merger_RunWorkerCompleted.

@@ -340,6 +340,7 @@ namespace DirectoryTool.Splitter
             // list lined up for the items not yet visited.
             var aList = virtual_items.ToArray();
             ListIndex = aList.Length - 1;
+            int OldProgress = -1;
             // Any change to virtual_items from the UI thread while this runs, such as a sort or a
             // delete, would break the match between ListIndex and the live list.
             while (ListIndex >= 0L)
@@ -362,6 +363,12 @@ namespace DirectoryTool.Splitter
                 // An empty result means the move worked, so the row is dropped. A failed row stays
                 // and shows the exception text in the Result column.
                 ShowSyncResult(ref aSplitObject, ref ListIndex, ref aResult);
+                // Reported only when the value changes, so the window is not flooded with a
+                // report per file.
+                int Progress = 100 * ListIndex / TotalCount;
+                if (Progress != OldProgress)
+                    BackgroundWorkerSplitter.ReportProgress(Progress);
+                OldProgress = Progress;
                 // The only way out early is ContinueRun, which nothing in this worker clears.
                 // BtnCancel does not stop this loop.
                 if (!ContinueRun)
@@ -462,10 +469,9 @@ namespace DirectoryTool.Splitter
 
         private void BackgroundWorkerSplitter_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            // This reads ListIndex, which the worker thread keeps writing. It gives 0 if
-            // TotalCount is 0. The value counts down, because the worker walks from the end of the
-            // list.
-            int aProgress = 100 * ListIndex / TotalCount;
+            // Taken when reported; it counts down, because the worker walks from the end of the
+            // list. The Merger reports here too.
+            int aProgress = e.ProgressPercentage;
             ProgressCleanChanged?.Invoke(aProgress);
         }
         private void Splitter_ProgressChanged(int Progress)
@@ -830,6 +836,7 @@ namespace DirectoryTool.Splitter
             TotalCount = virtual_items.Count;
             var aList = virtual_items.ToArray();
             ListIndex = aList.Length - 1;
+            int OldProgress = -1;
             while (ListIndex >= 0L)
             {
                 var aSplitObject = aList[ListIndex];
@@ -848,6 +855,12 @@ namespace DirectoryTool.Splitter
                 }
 
                 ShowSyncResult(ref aSplitObject, ref ListIndex, ref aResult);
+                // Reported only when the value changes, so the window is not flooded with a
+                // report per file.
+                int Progress = 100 * ListIndex / TotalCount;
+                if (Progress != OldProgress)
+                    BackgroundWorkerMerger.ReportProgress(Progress);
+                OldProgress = Progress;
                 if (!ContinueRun)
                 {
                     return;
