@@ -726,8 +726,8 @@ namespace DirectoryTool.Clean
                 // if found remove from list
                 ShowSyncResult(ref cleanfile, ref ListIndex, ref Result);
                 // Integer arithmetic. With 200 items and ListIndex 50 this gives 25, and it counts
-                // down as the loop runs backwards. Reported only when it changes: a report per file
-                // kept a click on Cancel queued behind them until the end.
+                // down as the loop runs backwards. Reported only when it changes, so that a click on
+                // Cancel is not queued behind a report per file.
                 int Progress = 100 * ListIndex / TotalCount;
                 if (Progress != OldProgress)
                     BackgroundWorkerCleaner.ReportProgress(Progress);
