@@ -220,11 +220,38 @@ namespace DirectoryTool.Tests
 
             Assert.Equal(new[] { "three.txt" }, Directory.GetFiles(a.Path).Select(Path.GetFileName));
             Assert.Equal(new[] { "one.txt", "three.txt", "two.txt" }, Directory.GetFiles(b.Path).Select(Path.GetFileName).OrderBy(n => n));
-            Assert.Equal(new[] { "three.txt" }, Names(panel1));
+            // The drop leaves the source's rows to the drag that carried them (see below).
+            Assert.Equal(3, panel1.FileListView.Items.Count);
             Assert.Equal(3, panel2.FileListView.Items.Count);
             // A panel refuses its own files.
             Drop(panel2, panel2, 0, b["one.txt"]);
             Assert.True(File.Exists(b["one.txt"]));
+        }
+
+        [Fact]
+        public void ExplorerDragOfTheLastRowMovesItAndThenRereadsTheSource()
+        {
+            using var a = new TempFolder();
+            using var b = new TempFolder();
+            a.File("one.txt");
+            a.File("two.txt");
+            using var form = new Form();
+            var tab = OpenExplorer(form, a.Path, b.Path);
+            var list = tab.FileListControl1.FileListView;
+            string last = list.Items[1].Text;
+            var from = list.PointToScreen(list.Items[1].Bounds.Location + new System.Drawing.Size(5, 5));
+            var to = tab.FileListControl2.FileListView.PointToScreen(new System.Drawing.Point(100, 100));
+
+            // Pressed on the last row, moved over the other panel in steps and released, as a user
+            // drags: Mono's ListView looks up the pressed row after the drop (an exception there
+            // closed the windows).
+            var drag = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool",
+                $"mousemove {from.X} {from.Y} sleep 0.3 mousedown 1 sleep 0.3 mousemove {from.X + 100} {from.Y} sleep 0.3 mousemove {to.X} {from.Y} sleep 0.3 mousemove {to.X} {to.Y} sleep 0.3 mouseup 1") { UseShellExecute = false });
+            Ui.WaitFor(() => drag.HasExited && list.Items.Count == 1);
+
+            Assert.True(form.Visible);
+            Assert.True(File.Exists(b[last + ".txt"]));
+            Assert.Equal(new[] { last + ".txt" }, Names(tab.FileListControl2));
         }
 
         [Fact]
@@ -245,6 +272,17 @@ namespace DirectoryTool.Tests
             ((ToolStripMenuItem)Field(tab.FileListControl1, "ExecuteToolStripMenuItem")).PerformClick();
             Ui.WaitFor(() => File.Exists(log));
             Assert.Equal("xdg-open " + a.Path + "/run.txt", File.ReadAllText(log).Trim());
+
+            // A file removed on disk since the list was read: the menu's error box, no xdg-open.
+            File.Delete(a["run.txt"]);
+            bool shown = false;
+            using var timer = new Timer { Interval = 100, Enabled = true };
+            timer.Tick += (s, e) => { var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Error starting application"); shown |= box != null; box?.Close(); };
+            Click(list, MouseButtons.Right);
+            ((ToolStripMenuItem)Field(tab.FileListControl1, "ExecuteToolStripMenuItem")).PerformClick();
+            Assert.True(shown);
+            Assert.Single(File.ReadAllLines(log));
+            a.File("run.txt");
 
             Click(list, MouseButtons.Right);
             ((ToolStripMenuItem)Field(tab.FileListControl1, "DeleteToolStripMenuItem")).PerformClick();

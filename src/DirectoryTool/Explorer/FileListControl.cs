@@ -141,8 +141,7 @@ namespace DirectoryTool.Explorer
         private readonly ListViewExplorer FileListViewComparer = new ListViewExplorer();
 
         /// <summary>
-        /// Drag payload: the source panel, used for rescanning after a move, and the full paths of
-        /// the selected files.
+        /// Drag payload: the source panel and the full paths of the selected files.
         /// </summary>
         private class FileListDropStruct
         {
@@ -387,8 +386,10 @@ namespace DirectoryTool.Explorer
                 // data and refuse a drop back onto the same panel.
                 myDRAG.SetData(DataFormatName + "." + Name, FileList);
                 // Blocks until the drop finishes; the target panel performs the file operation and
-                // rescans both panels during this call.
-                FileListView.DoDragDrop(myDRAG, DragDropEffects.Copy | DragDropEffects.Move);
+                // rescans itself during this call. After a move this panel is rescanned once the drag
+                // is done: Mono's ListView still looks up the pressed row when this handler returns.
+                if (FileListView.DoDragDrop(myDRAG, DragDropEffects.Copy | DragDropEffects.Move) == DragDropEffects.Move)
+                    BeginInvoke((Action)ScanDir);
             }
             MouseIsDown = false;
         }
@@ -519,15 +520,8 @@ namespace DirectoryTool.Explorer
                         }
                     }
 
-                    // After a move the source panel is rescanned as well, since its files are
-                    // gone; a copy leaves the source unchanged.
-                    if (Copy)
-                        ScanDir();
-                    else
-                    {
-                        ScanDir();
-                        FileList.DragSource.ScanDir();
-                    }
+                    // The source panel is rescanned by the drag after a move (FileListView_MouseMove).
+                    ScanDir();
                 }
                 catch (Exception ex)
                 {
