@@ -34,13 +34,13 @@ namespace DirectoryTool
 		/// <summary>
 		/// Mono 6.8 finds xdg-open for a file that is not a program but never starts it (it throws
 		/// "Access denied"), so on Linux the file a start info names is handed to xdg-open, with "/"
-		/// for the "\" the tabs join paths with: MONO_IOMAP maps them for Mono only. A file that does
-		/// not exist is left as it is: Process.Start then throws ("Cannot find the specified file") as
-		/// on Windows, where xdg-open would fail unseen.
+		/// for the "\" the tabs join paths with: MONO_IOMAP maps them for Mono only. A file or folder
+		/// that does not exist is left as it is: Process.Start then throws ("Cannot find the specified
+		/// file") as on Windows, where xdg-open would fail unseen.
 		/// </summary>
 		public static void OpenWithDefaultProgram(ProcessStartInfo StartInfo)
 		{
-			if (Environment.OSVersion.Platform == PlatformID.Unix && System.IO.File.Exists(StartInfo.FileName))
+			if (Environment.OSVersion.Platform == PlatformID.Unix && (System.IO.File.Exists(StartInfo.FileName) || System.IO.Directory.Exists(StartInfo.FileName)))
 			{
 				StartInfo.Arguments = "\"" + StartInfo.FileName.Replace('\\', '/') + "\"";
 				StartInfo.FileName = "xdg-open";
