@@ -171,7 +171,12 @@ namespace DirectoryTool.Tests
             Assert.Equal(new Point(25, 93), hex.CurrentCellAddress);
             Assert.Equal(Top(hex), Top(asc));
 
+            // A few moves of the current cells, not one for each row dropped (the slow load).
+            int moves = 0;
+            hex.CurrentCellChanged += (s, e) => moves++;
+            asc.CurrentCellChanged += (s, e) => moves++;
             tab.LoadFile(dir["small.txt"]);
+            Assert.InRange(moves, 0, 10);
             Assert.Equal(0, Top(hex));
             Assert.Equal(0, Top(asc));
         }

@@ -209,6 +209,8 @@ namespace DirectoryTool.Tests
         {
             File.WriteAllText(server.Folder + "/login.txt", "x");
             var ftp = OpenFtp();
+            // The untouched field reaches FTPFile as well (left null, Log In met a NullReferenceException).
+            Assert.Equal("url", ftp.SFTPFile1.Url);
             LogIn(ftp, $"sftp://127.0.0.1:{server.Port}{server.Folder}");
             Assert.True(ftp.SFTPFile1.Connected);
             Assert.Equal(Color.DarkGreen, ftp.LedConnected.BackColor);

@@ -109,10 +109,6 @@ namespace DirectoryTool.HexEdit
                 GridViewAsc.DataGridView1.Refresh();
 
                 GridViewHex.Rows = System.Convert.ToInt32(Rows);
-                // The grids keep their scroll position when the row count changes: a smaller file
-                // showed only its last row. Its first cell scrolls the hex grid, and the text grid
-                // with it, to the top.
-                GridViewHex.DataGridView1.CurrentCell = GridViewHex.DataGridView1[0, 0];
                 GridViewHex.DataGridView1.EndEdit();
                 GridViewHex.DataGridView1.Refresh();
 

@@ -285,6 +285,11 @@ namespace DirectoryTool.HexEdit
 
             set
             {
+                // The current cell goes to the first row first (column 1: the text grid hides
+                // column 0). Mono drops surplus rows one at a time, and each drop that meets the
+                // current cell moves it and clears the selection over every cell.
+                if (DataGridView1.RowCount > 0)
+                    DataGridView1.CurrentCell = DataGridView1[1, 0];
                 DataGridView1.RowCount = value;
             }
         }

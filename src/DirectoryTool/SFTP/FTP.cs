@@ -603,6 +603,8 @@ namespace DirectoryTool.SFTP
 				// values that differ from them are passed to DecryptString.
 				if (!tbUrl.Text.Equals("url"))
 					tbUrl.Text = crypt.DecryptString(tbUrl.Text);
+				// The default "url" is the designer's text already, so it raises no TextChanged.
+				SFTPFile1.Url = tbUrl.Text;
 				tbUsername.Text = Conversions.ToString(ClsRegistry.RegReadValue(Name, "Username", "Username"));
 				if (!tbUsername.Text.Equals("Username"))
 					tbUsername.Text = crypt.DecryptString(tbUsername.Text);
