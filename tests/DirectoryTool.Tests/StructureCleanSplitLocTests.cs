@@ -351,6 +351,46 @@ namespace DirectoryTool.Tests
         }
 
         [Fact]
+        public void SplitterCancelStopsTheDetectionTheSplitAndTheMerge()
+        {
+            using var dir = new TempFolder();
+            const int N = 10000;
+            System.Diagnostics.Process.Start("sh", "-c \"mkdir " + dir.Path + "/s && cd " + dir.Path + "/s && seq -f a_%g.mp3 " + N + " | xargs touch\"").WaitForExit();
+            int Left() => Directory.GetFiles(dir.Path + "/s", "a_*").Length;
+            var split = Ui.Main.DirSplitter;
+            var status = ModGlobal.MainForm.ToolStripStatusMsg;
+
+            // Cancel at the first progress the detection shows.
+            EventHandler cancel = (s, e) => { if (status.Text.StartsWith("Detection split files, progress")) Handler(split, "BtnCancel_Click"); };
+            status.TextChanged += cancel;
+            split.DirTreeView1.SelectedFolder = dir.Path;
+            Handler(split, "BtnScan_Click");
+            Ui.WaitFor(() => !split.BtnCancel.Enabled);
+            status.TextChanged -= cancel;
+            Assert.Equal("Spliting detection aborted", status.Text);
+            Assert.InRange(DirSplitter.virtual_items.Count, 1, N - 1);
+
+            // Split and Merge are cancelled by a click at their first progress, which waits in
+            // the message queue behind what the worker posted: most files are left as they were.
+            foreach (var (button, aborted) in new[] { ("BtnSplit_Click", "Cleaning aborted"), ("BtnMerge_Click", "Merging aborted") })
+            {
+                int before = Left();
+                ScanSplit(dir.Path);
+                cancel = (s, e) =>
+                {
+                    status.TextChanged -= cancel;
+                    System.Threading.SynchronizationContext.Current.Post(_ => Handler(split, "BtnCancel_Click"), null);
+                };
+                status.TextChanged += cancel;
+                Handler(split, button);
+                Ui.WaitFor(() => !split.BtnCancel.Enabled);
+                Assert.Equal(aborted, status.Text);
+                Assert.InRange(Left(), N / 2, before - 1);
+                Assert.True(split.BtnScan.Enabled);
+            }
+        }
+
+        [Fact]
         public void LocAnalyseCountsFilesLinesClassesNamespacesAndModules()
         {
             using var dir = new TempFolder();

@@ -116,11 +116,12 @@ namespace DirectoryTool.Splitter
         }
 
         /// <summary>
-        /// This cancels the scan and the detection worker. The split and merge workers carry on.
+        /// This cancels the scan and every worker: their loops stop once ContinueRun is cleared.
         /// </summary>
         private void BtnCancel_Click(object sender, EventArgs e)
         {
             DirList.CancelScan();
+            ContinueRun = false;
             BtnSplit.Enabled = virtual_items.Count > 0;
             BtnMerge.Enabled = virtual_items.Count > 0;
             BackgroundWorkerDetectSplit?.CancelAsync();
@@ -317,8 +318,7 @@ namespace DirectoryTool.Splitter
         // background operation.
         private void BackgroundWorkerSplit_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Aborted is true only when ContinueRun was cleared. This worker never looks at
-            // CancellationPending, so BtnCancel's CancelAsync does not end the loop.
+            // Aborted is true when BtnCancel cleared ContinueRun.
             ProgressSplitDectFinished?.Invoke(!ContinueRun);
         }
         public event ProgressCleanChangedEventHandler ProgressCleanChanged;
@@ -369,8 +369,7 @@ namespace DirectoryTool.Splitter
                 if (Progress != OldProgress)
                     BackgroundWorkerSplitter.ReportProgress(Progress);
                 OldProgress = Progress;
-                // The only way out early is ContinueRun, which nothing in this worker clears.
-                // BtnCancel does not stop this loop.
+                // BtnCancel clears ContinueRun to end the loop early.
                 if (!ContinueRun)
                 {
                     return;
@@ -485,9 +484,8 @@ namespace DirectoryTool.Splitter
         }
         private void BackgroundWorkerSplitter_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // CancelAsync is never called on this worker, so this normally reports the run as not
-            // aborted.
-            ProgressCleanFinished?.Invoke(BackgroundWorkerSplitter.CancellationPending);
+            // Reports aborted when Cancel cleared ContinueRun (the Merger completes here too).
+            ProgressCleanFinished?.Invoke(!ContinueRun);
         }
 
         private void Splitter_RunWorkerCompleted(bool aborted)
