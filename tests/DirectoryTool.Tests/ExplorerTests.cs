@@ -238,6 +238,7 @@ namespace DirectoryTool.Tests
             using var form = new Form();
             var tab = OpenExplorer(form, a.Path, b.Path);
             var list = tab.FileListControl1.FileListView;
+            string first = list.Items[0].Text;
             string last = list.Items[1].Text;
             var from = list.PointToScreen(list.Items[1].Bounds.Location + new System.Drawing.Size(5, 5));
             var to = tab.FileListControl2.FileListView.PointToScreen(new System.Drawing.Point(100, 100));
@@ -248,8 +249,16 @@ namespace DirectoryTool.Tests
             var drag = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool",
                 $"mousemove {from.X} {from.Y} sleep 0.3 mousedown 1 sleep 0.3 mousemove {from.X + 100} {from.Y} sleep 0.3 mousemove {to.X} {from.Y} sleep 0.3 mousemove {to.X} {to.Y} sleep 0.3 mouseup 1") { UseShellExecute = false });
             Ui.WaitFor(() => drag.HasExited && list.Items.Count == 1);
+            // Then a click on the empty part of the list: Mono's drag loop took the release, so the
+            // list still held the moved row as pressed and looked it up past the end of the list.
+            var empty = list.PointToScreen(new System.Drawing.Point(100, list.Items[0].Bounds.Bottom + 50));
+            bool released = false;
+            list.MouseUp += (s, e) => released = true;
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", $"mousemove {empty.X} {empty.Y} click 1") { UseShellExecute = false });
+            Ui.WaitFor(() => released || !form.Visible);
 
             Assert.True(form.Visible);
+            Assert.Equal(new[] { first + ".txt" }, Names(tab.FileListControl1));
             Assert.True(File.Exists(b[last + ".txt"]));
             Assert.Equal(new[] { last + ".txt" }, Names(tab.FileListControl2));
         }

@@ -5,6 +5,7 @@ using System.Data;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
@@ -387,8 +388,16 @@ namespace DirectoryTool.Explorer
                 myDRAG.SetData(DataFormatName + "." + Name, FileList);
                 // Blocks until the drop finishes; the target panel performs the file operation and
                 // rescans itself during this call. After a move this panel is rescanned once the drag
-                // is done: Mono's ListView still looks up the pressed row when this handler returns.
-                if (FileListView.DoDragDrop(myDRAG, DragDropEffects.Copy | DragDropEffects.Move) == DragDropEffects.Move)
+                // is done: Mono's ListView looked up the pressed row when this handler returned (until
+                // the reset below).
+                var Effect = FileListView.DoDragDrop(myDRAG, DragDropEffects.Copy | DragDropEffects.Move);
+                // Mono's drag loop eats the button release, so the list's inner item control keeps the
+                // pressed row (only its own MouseUp resets it) and the next press on no row reused that
+                // row's index, past the end after a move of the last row. On .NET these members are
+                // absent and this does nothing.
+                var ItemControl = typeof(ListView).GetField("item_control", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(FileListView);
+                ItemControl?.GetType().GetMethod("ResetMouseState", BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(ItemControl, null);
+                if (Effect == DragDropEffects.Move)
                     BeginInvoke((Action)ScanDir);
             }
             MouseIsDown = false;
