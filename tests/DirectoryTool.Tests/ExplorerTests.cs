@@ -220,8 +220,7 @@ namespace DirectoryTool.Tests
 
             Assert.Equal(new[] { "three.txt" }, Directory.GetFiles(a.Path).Select(Path.GetFileName));
             Assert.Equal(new[] { "one.txt", "three.txt", "two.txt" }, Directory.GetFiles(b.Path).Select(Path.GetFileName).OrderBy(n => n));
-            // The drop leaves the source's rows to the drag that carried them (see below).
-            Assert.Equal(3, panel1.FileListView.Items.Count);
+            Assert.Equal(new[] { "three.txt" }, Names(panel1));
             Assert.Equal(3, panel2.FileListView.Items.Count);
             // A panel refuses its own files.
             Drop(panel2, panel2, 0, b["one.txt"]);

@@ -142,7 +142,8 @@ namespace DirectoryTool.Explorer
         private readonly ListViewExplorer FileListViewComparer = new ListViewExplorer();
 
         /// <summary>
-        /// Drag payload: the source panel and the full paths of the selected files.
+        /// Drag payload: the source panel, used for rescanning after a move, and the full paths of
+        /// the selected files.
         /// </summary>
         private class FileListDropStruct
         {
@@ -387,18 +388,14 @@ namespace DirectoryTool.Explorer
                 // data and refuse a drop back onto the same panel.
                 myDRAG.SetData(DataFormatName + "." + Name, FileList);
                 // Blocks until the drop finishes; the target panel performs the file operation and
-                // rescans itself during this call. After a move this panel is rescanned once the drag
-                // is done: Mono's ListView looked up the pressed row when this handler returned (until
-                // the reset below).
-                var Effect = FileListView.DoDragDrop(myDRAG, DragDropEffects.Copy | DragDropEffects.Move);
+                // rescans both panels during this call.
+                FileListView.DoDragDrop(myDRAG, DragDropEffects.Copy | DragDropEffects.Move);
                 // Mono's drag loop eats the button release, so the list's inner item control keeps the
-                // pressed row (only its own MouseUp resets it) and the next press on no row reused that
-                // row's index, past the end after a move of the last row. On .NET these members are
-                // absent and this does nothing.
+                // pressed row (only its own MouseUp resets it), looked it up when this handler returned
+                // and on the next press on no row: past the end after a move of the last row. On .NET
+                // these members are absent and this does nothing.
                 var ItemControl = typeof(ListView).GetField("item_control", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(FileListView);
                 ItemControl?.GetType().GetMethod("ResetMouseState", BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(ItemControl, null);
-                if (Effect == DragDropEffects.Move)
-                    BeginInvoke((Action)ScanDir);
             }
             MouseIsDown = false;
         }
@@ -529,8 +526,15 @@ namespace DirectoryTool.Explorer
                         }
                     }
 
-                    // The source panel is rescanned by the drag after a move (FileListView_MouseMove).
-                    ScanDir();
+                    // After a move the source panel is rescanned as well, since its files are
+                    // gone; a copy leaves the source unchanged.
+                    if (Copy)
+                        ScanDir();
+                    else
+                    {
+                        ScanDir();
+                        FileList.DragSource.ScanDir();
+                    }
                 }
                 catch (Exception ex)
                 {
