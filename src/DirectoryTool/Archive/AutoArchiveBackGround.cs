@@ -125,8 +125,8 @@ namespace DirectoryTool.Archive
 
         private void BackgroundWorker2_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // The argument is true when the run was stopped by CancelSync.
-            ProgressFinished?.Invoke(!ContinueRun);
+            // The argument is true when the run was stopped by CancelSync or ended with an error.
+            ProgressFinished?.Invoke(!ContinueRun || e.Error != null);
 
         }
 
