@@ -191,7 +191,7 @@ namespace DirectoryTool.Tests
 
             Click(about.cb_ExplorerExtention);
             using (var command = Registry.LocalMachine.OpenSubKey(HexEditKey + @"\Command"))
-                Assert.EndsWith("DirectoryTool.exe %1", (string)command.GetValue(""));
+                Assert.EndsWith("DirectoryTool.exe\" \"%1\"", (string)command.GetValue(""));
 
             Click(about.cb_ExplorerExtention);
             Assert.Null(Registry.LocalMachine.OpenSubKey(HexEditKey));

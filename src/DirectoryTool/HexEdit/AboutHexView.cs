@@ -104,7 +104,7 @@ namespace DirectoryTool.HexEdit
 						string value = System.Reflection.Assembly.GetExecutingAssembly().CodeBase.Replace("file:///", "").Replace("/", @"\\");
 						// Explorer replaces %1 with the clicked file's path, so the editor starts
 						// with that file.
-						object tmpvalue = value + " %1";
+						object tmpvalue = "\"" + value + "\" \"%1\"";
 						subkey.SetValue("", tmpvalue, RegistryValueKind.String);
 						Explorer.SetValue("Icon", value);
 					}
