@@ -103,6 +103,8 @@ namespace DirectoryTool.Tests
             // Byte 36 (row 1, column 5) typed in hex, byte 1 typed as a character.
             Type(hex[5, 1], "4a");
             Type(asc[2, 0], "Z");
+            // A letter past F is refused: the byte keeps its value.
+            Type(hex[6, 1], "1G");
             Assert.Equal("4A", hex[5, 1].Value);
             Assert.Equal("Z", asc[2, 0].Value);
             tab.BtnSave.PerformClick();

@@ -357,14 +357,15 @@ namespace DirectoryTool.HexEdit
             // only 0-9 a-f A-F allowed
 
             int r = Strings.Asc(Strings.UCase(achar));
-            // Codes up to 57 ('9') are digits, and everything else is taken as a letter after
-            // upper-casing; e.g. 'F' = 70 gives 70 - 65 + 10 = 15. Other characters give values
-            // outside 0-15, and no error is raised.
-            if (r <= 57)
+            // Codes 48-57 ('0'-'9') are digits, and 65-70 are letters after upper-casing; e.g.
+            // 'F' = 70 gives 70 - 65 + 10 = 15. Other characters raise a FormatException.
+            if (r >= 48 && r <= 57)
                 // nur 0-9
                 return r - 48;
-            else
+            else if (r >= 65 && r <= 70)
                 return r - 65 + 10;
+            else
+                throw new FormatException(achar);
         }// HexCharVal
 
         private int HexToByte(string aStr)
@@ -387,20 +388,29 @@ namespace DirectoryTool.HexEdit
         {
             string n = e.Value as string;
             byte b = 0;
-            switch (m_displayMode)
+            if (string.IsNullOrEmpty(n))
+                return;
+            try
             {
-                case TyDisplaymode.Asc:
-                    {
-                        // Asc gives the character code of the first character, and Convert.ToByte
-                        // throws if the code is above 255.
-                        b = Convert.ToByte(Strings.Asc(n));
-                        break;
-                    }
-                case TyDisplaymode.Hex:
-                    {
-                        b = Convert.ToByte(HexToByte(n));
-                        break;
-                    }
+                switch (m_displayMode)
+                {
+                    case TyDisplaymode.Asc:
+                        {
+                            // Asc gives the character code of the first character, and Convert.ToByte
+                            // throws if the code is above 255.
+                            b = Convert.ToByte(Strings.Asc(n));
+                            break;
+                        }
+                    case TyDisplaymode.Hex:
+                        {
+                            b = Convert.ToByte(HexToByte(n));
+                            break;
+                        }
+                }
+            }
+            catch (Exception ex) when (ex is ArgumentException || ex is OverflowException || ex is FormatException)
+            {
+                return;
             }
             // This uses the same offset rule as CellValueNeeded, r*32 + c - 1. Both places must
             // agree, or an edit is written to a different byte than the one shown.
