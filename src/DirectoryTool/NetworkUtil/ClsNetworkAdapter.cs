@@ -85,7 +85,7 @@ namespace DirectoryTool.NetworkUtil
                                 {
                                     var propValue = MyManagementObject[MyPropertyData.Name];
                                     Array ItemArray = (Array)MyManagementObject[MyPropertyData.Name];
-                                    foreach (string Item in ItemArray)
+                                    foreach (object Item in ItemArray)
                                     {
                                         if (dummyValue.Length > 0)
                                         {
