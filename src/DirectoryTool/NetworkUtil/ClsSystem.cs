@@ -26,6 +26,8 @@ namespace DirectoryTool.NetworkUtil
 
         ushort AdminPasswordStatus = 0;
 
+        bool AdminPasswordStatusRead = false;
+
         bool AutomaticResetBootOption;
 
         bool AutomaticResetCapability;
@@ -123,6 +125,7 @@ namespace DirectoryTool.NetworkUtil
                             if (obj != null)
                             {
                                 AdminPasswordStatus = Convert.ToUInt16(obj);
+                                AdminPasswordStatusRead = true;
                             }
 
                             obj = MO["AutomaticResetBootOption"];
@@ -365,9 +368,9 @@ namespace DirectoryTool.NetworkUtil
                     }
 
                     Type_AdminPasswordStatus APS = new Type_AdminPasswordStatus();
-                    // A zero status is left out. Zero is the field's default, so the entry appears
-                    // only when a nonzero value was read.
-                    if (AdminPasswordStatus != 0)
+                    // The entry appears only when a value was read. Zero is a real code here
+                    // ("Disabled").
+                    if (AdminPasswordStatusRead)
                     {
                         H = new TreeNode("AdminPasswordStatus=" + APS.ToStr(AdminPasswordStatus));
                         H.ImageIndex = 100;
@@ -400,8 +403,7 @@ namespace DirectoryTool.NetworkUtil
 
                     using (Type_ChassisBootupState CBUS = new Type_ChassisBootupState())
                     {
-                        // Same rule as AdminPasswordStatus: zero is treated as "not read" and
-                        // skipped.
+                        // Zero is treated as "not read" and skipped.
                         if (ChassisBootupState != 0)
                         {
                             H = new TreeNode("ChassisBootupState=" + CBUS.ToStr(ChassisBootupState));
@@ -594,7 +596,7 @@ namespace DirectoryTool.NetworkUtil
         }
 
         /// <summary>
-        /// Turns AdminPasswordStatus codes 1 to 4 into text. Any other code, including 0, gives
+        /// Turns AdminPasswordStatus codes 0 to 3 into text. Any other code gives
         /// "Not identified".
         /// </summary>
         public class Type_AdminPasswordStatus : Type_Convertion
@@ -609,22 +611,22 @@ namespace DirectoryTool.NetworkUtil
 
                 switch (Code)
                 {
-                    case 1:
+                    case 0:
                         {
                             Resstr = "Disabled";
                             break;
                         }
-                    case 2:
+                    case 1:
                         {
                             Resstr = "Enabled";
                             break;
                         }
-                    case 3:
+                    case 2:
                         {
                             Resstr = "Not Implemented";
                             break;
                         }
-                    case 4:
+                    case 3:
                         {
                             Resstr = "Unknown";
                             break;
@@ -757,8 +759,7 @@ namespace DirectoryTool.NetworkUtil
         }
 
         /// <summary>
-        /// Codes start at 0 here, unlike Type_AdminPasswordStatus, where 0 falls into "Not
-        /// identified".
+        /// Codes start at 0 here, as in Type_AdminPasswordStatus.
         /// </summary>
         public sealed class Type_FrontPanelResetStatus : Type_Convertion, IDisposable
         {
