@@ -84,6 +84,8 @@ namespace DirectoryTool.Tests
 
             tab = NewTab();
             StartScan(tab);
+            // A second Scan while the first runs is ignored.
+            tab.BtnScan.PerformClick();
             tab.BtnCancel.PerformClick();
             WaitScan(tab);
             Assert.Equal("Abborted", Ui.Main.ToolStripStatusMsg.Text);

@@ -380,6 +380,8 @@ namespace DirectoryTool.NetworkUtil
 
     private void BtnScan_Click(object sender, EventArgs e)
     {
+      if (BW_ScanNetwork.IsBusy)
+        return;
 
       // Verschiedene Tests ob die Startadressen und die Endadressen in Ordnung sind...
       var BWArgs = new BWArguments();
@@ -484,7 +486,9 @@ namespace DirectoryTool.NetworkUtil
         // appear in the tree.
         ResourceCollection.ResourcesEnd(RootNode);
         BtnCancel.Enabled = false;
-        if (e.Cancelled)
+        if (e.Error != null)
+          ModGlobal.MainForm.ShowMessage("Error: " + e.Error.Message);
+        else if (e.Cancelled)
           ModGlobal.MainForm.ShowMessage("Abborted");
         else
           ModGlobal.MainForm.ShowMessage("Ready");
