@@ -196,6 +196,7 @@ namespace DirectoryTool.Performance
             // 
             // LabelCopyright
             // 
+            LabelCopyright.AutoSize = true;
             LabelCopyright.Dock = System.Windows.Forms.DockStyle.Left;
             LabelCopyright.Font = new System.Drawing.Font("Arial", 10f);
             LabelCopyright.Location = new System.Drawing.Point(306, 74);
