@@ -297,9 +297,9 @@ namespace DirectoryTool
         private void BackgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // DoWork never clears ContinueRun, so this reports false unless CancelScan or Showlist
-            // cleared it. It is still raised when DoWork threw, because that error goes to
-            // e.Error.
-            ProgressFinished?.Invoke(!ContinueRun);
+            // cleared it or DoWork threw. It is still raised when DoWork threw, because that error
+            // goes to e.Error, and then it reports true.
+            ProgressFinished?.Invoke(!ContinueRun || e.Error != null);
         }
     }
 }
