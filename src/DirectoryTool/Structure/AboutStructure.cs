@@ -183,6 +183,7 @@ namespace DirectoryTool.Structure
             // 
             // LabelCopyright
             // 
+            LabelCopyright.AutoSize = true;
             LabelCopyright.Dock = DockStyle.Left;
             LabelCopyright.Font = new Font("Arial", 10f);
             LabelCopyright.Location = new Point(202, 48);
