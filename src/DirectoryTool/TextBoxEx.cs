@@ -45,8 +45,8 @@ namespace DirectoryTool
 
 
         /// <summary>
-        /// Only the clip rectangle is filled and drawn into, so a partial repaint lays out the text
-        /// relative to that region rather than to the whole control.
+        /// Only the clip rectangle is filled, while the text is laid out relative to the whole
+        /// control so a partial repaint draws it in the same place.
         /// </summary>
         protected override void OnPaint(PaintEventArgs pe)
         {
@@ -100,7 +100,7 @@ namespace DirectoryTool
             // draw the text here
             using (SolidBrush ink = new SolidBrush(this.ForeColor))
             {
-                g.DrawString(this.Text, this.Font, ink, pe.ClipRectangle, fmt);
+                g.DrawString(this.Text, this.Font, ink, this.ClientRectangle, fmt);
             }
         }
 
