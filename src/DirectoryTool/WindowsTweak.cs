@@ -918,7 +918,7 @@ namespace DirectoryTool
             private string CheckFor45PlusVersion(int releaseKey)
             {
                 if (releaseKey >= 528372)
-                    return "5.0 or later";
+                    return "4.8";
                 if (releaseKey >= 528040)
                     return "4.8";
                 if (releaseKey >= 461808)
@@ -974,8 +974,8 @@ namespace DirectoryTool
             {
                 OptionList.AddOption("SchnellZugriff", RegistryHive.ClassesRoot, @"CLSID\{679f85cb-0220-4080-b29b-5540cc05aab6}\ShellFolder", "Attributes", "a0100000", "a0600000", RegistryValueKind.DWord, true);
                 OptionList.AddOption("SchnellZugriffSaveAs", RegistryHive.LocalMachine, @"SOFTWARE\Wow6432Node\Classes\CLSID\{679f85cb-0220-4080-b29b-5540cc05aab6}\ShellFolder", "Attributes", "a0100000", "a0600000", RegistryValueKind.DWord, true);
-                OptionList.AddOption("SkyDrive", RegistryHive.ClassesRoot, @"CLSID\{018D5C66-4533-4307-9B53-224DE2ED1FE6}", "System.IsPinnedToNameSpaceTree", "0", "1", RegistryValueKind.DWord, false);
-                OptionList.AddOption("SkyDrive32", RegistryHive.ClassesRoot, @"Wow6432Node\CLSID\{018D5C66-4533-4307-9B53-224DE2ED1FE6}", "System.IsPinnedToNameSpaceTree", "0", "1", RegistryValueKind.DWord, false);
+                OptionList.AddOption("SkyDrive", RegistryHive.ClassesRoot, @"CLSID\{018D5C66-4533-4307-9B53-224DE2ED1FE6}", "System.IsPinnedToNameSpaceTree", "1", "0", RegistryValueKind.DWord, false);
+                OptionList.AddOption("SkyDrive32", RegistryHive.ClassesRoot, @"Wow6432Node\CLSID\{018D5C66-4533-4307-9B53-224DE2ED1FE6}", "System.IsPinnedToNameSpaceTree", "1", "0", RegistryValueKind.DWord, false);
                 OptionList.AddOption("HeimNetz", RegistryHive.ClassesRoot, @"CLSID\{B4FB3F98-C1EA-428d-A78A-D1F5659CBA93}\ShellFolder", "Attributes", "b084010c", "b094010c", RegistryValueKind.DWord, false);
                 OptionList.AddOption("HeimNetz32", RegistryHive.ClassesRoot, @"Wow6432Node\CLSID\{B4FB3F98-C1EA-428d-A78A-D1F5659CBA93}\ShellFolder", "Attributes", "b084010c", "b094010c", RegistryValueKind.DWord, false);
                 OptionList.AddOption("Library", RegistryHive.ClassesRoot, @"CLSID\{031E4825-7B94-4dc3-B131-E946B44C8DD5}\ShellFolder", "Attributes", "b080010d", "b090010d", RegistryValueKind.DWord, false);

@@ -127,6 +127,11 @@ namespace DirectoryTool.Tests
                 Assert.Equal(1, k.GetValue("NavPaneShowAllFolders"));
                 Assert.Equal(1, k.GetValue("NavPaneExpandToCurrentFolder"));
             }
+
+            // "Not show OneDrive" unpins the folder.
+            tab.cb_SkyDrive.Checked = true;
+            using (var k = Machine(RegistryHive.ClassesRoot, @"CLSID\{018D5C66-4533-4307-9B53-224DE2ED1FE6}"))
+                Assert.Equal(0, k.GetValue("System.IsPinnedToNameSpaceTree"));
             tab.FindForm().Close();
         }
 
