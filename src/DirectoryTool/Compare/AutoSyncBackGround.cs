@@ -42,8 +42,8 @@ namespace DirectoryTool.Compare
             Owner = aOwner;
             BackgroundWorker2.DoWork += BackgroundWorker2_DoWork;
             BackgroundWorker2.ProgressChanged += (sender, e) => { if (ContinueRun) ProgressChanged?.Invoke(e.ProgressPercentage); };
-            // The argument is true when the run was stopped by CancelSync.
-            BackgroundWorker2.RunWorkerCompleted += (sender, e) => ProgressFinished?.Invoke(!ContinueRun);
+            // The argument is true when the run was stopped by CancelSync or ended with an error.
+            BackgroundWorker2.RunWorkerCompleted += (sender, e) => ProgressFinished?.Invoke(!ContinueRun || e.Error != null);
         }
 
         public void Start(FileUpdateSelection afus)
