@@ -177,6 +177,7 @@ namespace DirectoryTool.Clean
             // 
             // LabelCopyright
             // 
+            LabelCopyright.AutoSize = true;
             LabelCopyright.Dock = System.Windows.Forms.DockStyle.Left;
             LabelCopyright.Font = new System.Drawing.Font("Arial", 10f);
             LabelCopyright.Location = new System.Drawing.Point(302, 74);

@@ -184,6 +184,7 @@ namespace DirectoryTool.ClearDisk
             // 
             // LabelCopyright
             // 
+            LabelCopyright.AutoSize = true;
             LabelCopyright.Dock = DockStyle.Left;
             LabelCopyright.Font = new Font("Arial", 10.0f);
             LabelCopyright.Location = new Point(303, 74);

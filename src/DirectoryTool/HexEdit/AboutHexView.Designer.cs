@@ -180,6 +180,7 @@ namespace DirectoryTool.HexEdit {
 			//
 			//LabelCopyright
 			//
+			LabelCopyright.AutoSize = true;
 			LabelCopyright.Dock = System.Windows.Forms.DockStyle.Left;
 			LabelCopyright.Font = new System.Drawing.Font("Arial", 10f);
 			LabelCopyright.Location = new System.Drawing.Point(304, 74);

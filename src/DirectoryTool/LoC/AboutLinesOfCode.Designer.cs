@@ -166,6 +166,7 @@ namespace DirectoryTool.LoC
             // 
             // LabelCopyright
             // 
+            LabelCopyright.AutoSize = true;
             LabelCopyright.Dock = System.Windows.Forms.DockStyle.Left;
             LabelCopyright.Font = new System.Drawing.Font("Arial", 10f);
             LabelCopyright.Location = new System.Drawing.Point(305, 74);

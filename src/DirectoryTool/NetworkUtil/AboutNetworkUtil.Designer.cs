@@ -189,6 +189,7 @@ namespace DirectoryTool.NetworkUtil
             // 
             // LabelCopyright
             // 
+            LabelCopyright.AutoSize = true;
             LabelCopyright.Dock = DockStyle.Left;
             LabelCopyright.Font = new Font("Arial", 10f);
             LabelCopyright.Location = new Point(307, 74);

@@ -190,6 +190,7 @@ namespace DirectoryTool.Touch
             // 
             // LabelCopyright
             // 
+            LabelCopyright.AutoSize = true;
             LabelCopyright.Dock = DockStyle.Left;
             LabelCopyright.Font = new Font("Arial", 10f);
             LabelCopyright.Location = new Point(303, 74);
