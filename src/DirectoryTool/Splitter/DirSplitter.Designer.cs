@@ -35,9 +35,9 @@ namespace DirectoryTool.Splitter
             var resources = new global::System.ComponentModel.ComponentResourceManager(typeof(DirSplitter));
             var dgvCellStyle = new global::System.Windows.Forms.DataGridViewCellStyle();
             BackgroundWorkerDetectSplit = new global::System.ComponentModel.BackgroundWorker();
-            BackgroundWorkerDetectSplit.DoWork += new global::System.ComponentModel.DoWorkEventHandler(BackgroundWorkerSplit_DoWork);
-            BackgroundWorkerDetectSplit.ProgressChanged += new global::System.ComponentModel.ProgressChangedEventHandler(BackgroundWorkerSplit_ProgressChanged);
-            BackgroundWorkerDetectSplit.RunWorkerCompleted += new global::System.ComponentModel.RunWorkerCompletedEventHandler(BackgroundWorkerSplit_RunWorkerCompleted);
+            BackgroundWorkerDetectSplit.DoWork += new global::System.ComponentModel.DoWorkEventHandler(BackgroundWorkerDetectSplit_DoWork);
+            BackgroundWorkerDetectSplit.ProgressChanged += new global::System.ComponentModel.ProgressChangedEventHandler(BackgroundWorkerDetectSplit_ProgressChanged);
+            BackgroundWorkerDetectSplit.RunWorkerCompleted += new global::System.ComponentModel.RunWorkerCompletedEventHandler(BackgroundWorkerDetectSplit_RunWorkerCompleted);
             FileSystemWatcher1 = new global::System.IO.FileSystemWatcher();
             ImageListStructureType = new global::System.Windows.Forms.ImageList(components);
             CmdExplorer = new global::System.Windows.Forms.ToolStripMenuItem();
@@ -63,7 +63,7 @@ namespace DirectoryTool.Splitter
             ListView1.RetrieveVirtualItem += new global::System.Windows.Forms.RetrieveVirtualItemEventHandler(ListView1_RetrieveVirtualItem);
             ListView1.VirtualItemsSelectionRangeChanged += new global::System.Windows.Forms.ListViewVirtualItemsSelectionRangeChangedEventHandler(ListView1_VirtualItemsSelectionRangeChanged);
             BackgroundWorkerSplitter = new global::System.ComponentModel.BackgroundWorker();
-            BackgroundWorkerSplitter.DoWork += new global::System.ComponentModel.DoWorkEventHandler(BackgroundWorkerSpliter_DoWork);
+            BackgroundWorkerSplitter.DoWork += new global::System.ComponentModel.DoWorkEventHandler(BackgroundWorkerSplitter_DoWork);
             BackgroundWorkerSplitter.ProgressChanged += new global::System.ComponentModel.ProgressChangedEventHandler(BackgroundWorkerSplitter_ProgressChanged);
             BackgroundWorkerSplitter.RunWorkerCompleted += new global::System.ComponentModel.RunWorkerCompletedEventHandler(BackgroundWorkerSplitter_RunWorkerCompleted);
             TableLayoutPanel3 = new global::System.Windows.Forms.TableLayoutPanel();
@@ -87,7 +87,7 @@ namespace DirectoryTool.Splitter
             BackgroundWorkerMerger.DoWork += new global::System.ComponentModel.DoWorkEventHandler(BackgroundWorkerMerger_DoWork);
             BackgroundWorkerMerger.ProgressChanged += new global::System.ComponentModel.ProgressChangedEventHandler(BackgroundWorkerSplitter_ProgressChanged);
             // Without a completion handler a merge never ended (list left empty, Cancel left on):
-            // this raises ProgressCleanFinished, which BackgroundWorkerMerger_DoWork hooks to
+            // this raises ProgressSplitFinished, which BackgroundWorkerMerger_DoWork hooks to
             // Merger_RunWorkerCompleted.
             BackgroundWorkerMerger.RunWorkerCompleted += new global::System.ComponentModel.RunWorkerCompletedEventHandler(BackgroundWorkerSplitter_RunWorkerCompleted);
             DirTreeView1 = new DirTreeView();

@@ -18,7 +18,7 @@ namespace DirectoryTool.Splitter
     public partial class DirSplitter : global::System.Windows.Forms.UserControl, IBasicTab
     {
 
-        private readonly ListViewSplit cleanFileListViewComparer = new ListViewSplit();
+        private readonly ListViewSplit splitFileListViewComparer = new ListViewSplit();
         private long TotalSelected = 0L;
         public static List<ClsSplitObject> virtual_items = new List<ClsSplitObject>();
         private readonly List<ListViewItem> ListViewCache = new List<ListViewItem>();
@@ -190,13 +190,13 @@ namespace DirectoryTool.Splitter
             ModGlobal.MainForm.ShowMessage("Detect spliting files");
             ContinueRun = true;
             ClsSplitObject.InitClass();
-            SplitObjectFound -= DetectCleanProgress;
-            SplitObjectFound += DetectCleanProgress;
-            ProgressSplitDectFinished -= DetectCleanFinished;
-            ProgressSplitDectFinished += DetectCleanFinished;
+            SplitObjectFound -= DetectSplitProgress;
+            SplitObjectFound += DetectSplitProgress;
+            ProgressSplitDectFinished -= DetectSplitFinished;
+            ProgressSplitDectFinished += DetectSplitFinished;
             BackgroundWorkerDetectSplit.RunWorkerAsync();
         }
-        public void DetectCleanProgress(int Progress)
+        public void DetectSplitProgress(int Progress)
         {
             int aCpt=Progress;
             if (aCpt>100)
@@ -205,7 +205,7 @@ namespace DirectoryTool.Splitter
             ModGlobal.MainForm.ShowProgress(Conversions.ToInteger(aCpt));
             ModGlobal.MainForm.ShowMessage("Detection split files, progress (" + Strings.Format(aCpt, "#") + "%)");
         }
-        public void DetectCleanFinished(bool Abborted)
+        public void DetectSplitFinished(bool Abborted)
         {
             if (!Abborted)
             {
@@ -224,7 +224,7 @@ namespace DirectoryTool.Splitter
             ListView1.VirtualListSize = virtual_items.Count;
         }
         private static int OldProgressPercentage;
-        private void BackgroundWorkerSplit_DoWork(object sender, DoWorkEventArgs e)
+        private void BackgroundWorkerDetectSplit_DoWork(object sender, DoWorkEventArgs e)
         {
             int aIndex = 0;
             // The match is on the extension only, in upper case. Folders are never added.
@@ -300,7 +300,7 @@ namespace DirectoryTool.Splitter
             virtual_items.Add(ClsIndex1);
             ClsIndex1.ShowDifference();
         }
-        private void BackgroundWorkerSplit_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        private void BackgroundWorkerDetectSplit_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             if (ContinueRun)
             {
@@ -316,23 +316,23 @@ namespace DirectoryTool.Splitter
 
         // this event handler deals with the results of the
         // background operation.
-        private void BackgroundWorkerSplit_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void BackgroundWorkerDetectSplit_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Aborted is true when BtnCancel cleared ContinueRun.
             ProgressSplitDectFinished?.Invoke(!ContinueRun);
         }
-        public event ProgressCleanChangedEventHandler ProgressCleanChanged;
+        public event ProgressSplitChangedEventHandler ProgressSplitChanged;
 
-        public delegate void ProgressCleanChangedEventHandler(int Progress);
-        public event ProgressCleanFinishedEventHandler ProgressCleanFinished;
+        public delegate void ProgressSplitChangedEventHandler(int Progress);
+        public event ProgressSplitFinishedEventHandler ProgressSplitFinished;
 
-        public delegate void ProgressCleanFinishedEventHandler(bool Abborted);
-        private void BackgroundWorkerSpliter_DoWork(object sender, DoWorkEventArgs e)
+        public delegate void ProgressSplitFinishedEventHandler(bool Abborted);
+        private void BackgroundWorkerSplitter_DoWork(object sender, DoWorkEventArgs e)
         {
-            ProgressCleanChanged -= Splitter_ProgressChanged;
-            ProgressCleanChanged += Splitter_ProgressChanged;
-            ProgressCleanFinished -= Splitter_RunWorkerCompleted;
-            ProgressCleanFinished += Splitter_RunWorkerCompleted;
+            ProgressSplitChanged -= Splitter_ProgressChanged;
+            ProgressSplitChanged += Splitter_ProgressChanged;
+            ProgressSplitFinished -= Splitter_RunWorkerCompleted;
+            ProgressSplitFinished += Splitter_RunWorkerCompleted;
             ContinueRun = true;
             TotalCount = virtual_items.Count;
             // The loop walks a snapshot from the end toward the start. ShowSyncResult takes the
@@ -471,7 +471,7 @@ namespace DirectoryTool.Splitter
             // Taken when reported; it counts down, because the worker walks from the end of the
             // list. The Merger reports here too.
             int aProgress = e.ProgressPercentage;
-            ProgressCleanChanged?.Invoke(aProgress);
+            ProgressSplitChanged?.Invoke(aProgress);
         }
         private void Splitter_ProgressChanged(int Progress)
         {
@@ -485,7 +485,7 @@ namespace DirectoryTool.Splitter
         private void BackgroundWorkerSplitter_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Reports aborted when Cancel cleared ContinueRun (the Merger completes here too).
-            ProgressCleanFinished?.Invoke(!ContinueRun);
+            ProgressSplitFinished?.Invoke(!ContinueRun);
         }
 
         private void Splitter_RunWorkerCompleted(bool aborted)
@@ -507,20 +507,20 @@ namespace DirectoryTool.Splitter
         // Implements the manual sorting of items by columns.
         private void ListView1_ColumnClick(object sender, ColumnClickEventArgs e)
         {
-            if (e.Column == (int)cleanFileListViewComparer.SortColumn)
+            if (e.Column == (int)splitFileListViewComparer.SortColumn)
             {
-                if (cleanFileListViewComparer.SortOrder == SortOrder.Ascending)
-                    cleanFileListViewComparer.SortOrder = SortOrder.Descending;
+                if (splitFileListViewComparer.SortOrder == SortOrder.Ascending)
+                    splitFileListViewComparer.SortOrder = SortOrder.Descending;
                 else
-                    cleanFileListViewComparer.SortOrder = SortOrder.Ascending;
+                    splitFileListViewComparer.SortOrder = SortOrder.Ascending;
             }
             else
-                cleanFileListViewComparer.SortOrder = SortOrder.Ascending;
+                splitFileListViewComparer.SortOrder = SortOrder.Ascending;
 
-            cleanFileListViewComparer.SortColumn = (Columns)e.Column;
+            splitFileListViewComparer.SortColumn = (Columns)e.Column;
             // The sort changes the item order, so the cached rows, which are keyed by index, have
             // to be cleared.
-            virtual_items.Sort(cleanFileListViewComparer);
+            virtual_items.Sort(splitFileListViewComparer);
             DeleteListViewCache();
             ListView1.Refresh();
         }
@@ -593,7 +593,7 @@ namespace DirectoryTool.Splitter
             ListView1.Columns[(int)Columns.DateFile1].Width = Total_Width;
             ListView1.Columns[(int)Columns.Message].Width = Total_Width * 3;
             // The Click handler runs this same layout as Resize does.
-            ListView1.Columns[5].Width = ListView1.Width - 14 * Total_Width;
+            ListView1.Columns[(int)Columns.CopyResult].Width = ListView1.Width - 14 * Total_Width;
 
         }
         private void DirSplit_Resize(object sender, EventArgs e)
@@ -604,7 +604,7 @@ namespace DirectoryTool.Splitter
             ListView1.Columns[(int)Columns.SizeFile1].Width = Total_Width;
             ListView1.Columns[(int)Columns.DateFile1].Width = Total_Width;
             ListView1.Columns[(int)Columns.Message].Width = Total_Width * 3;
-            ListView1.Columns[5].Width = ListView1.Width - 14 * Total_Width;
+            ListView1.Columns[(int)Columns.CopyResult].Width = ListView1.Width - 14 * Total_Width;
         }
 
         private void ListView1_DrawColumnHeader(object sender, DrawListViewColumnHeaderEventArgs e)
@@ -634,15 +634,15 @@ namespace DirectoryTool.Splitter
             // near the left edge instead of past the text.
             if (aHeaderFormat.Alignment == StringAlignment.Far)
                 aSize.Width = 1.0F;
-            if (e.ColumnIndex == (int)cleanFileListViewComparer.SortColumn)
+            if (e.ColumnIndex == (int)splitFileListViewComparer.SortColumn)
             {
                 // Draw a triangle indicating the sort order.
                 PointF[] aTriangle;
                 // The triangle has fixed y values between 7 and 12, not taken from the bounds, so
                 // it assumes the header starts at the top.
-                if (cleanFileListViewComparer.SortOrder == SortOrder.Ascending)
+                if (splitFileListViewComparer.SortOrder == SortOrder.Ascending)
                     aTriangle = new[] { new PointF(e.Bounds.X + aSize.Width + 10.0F, 7.0F), new PointF(e.Bounds.X + aSize.Width + 15.0F, 12.0F), new PointF(e.Bounds.X + aSize.Width + 5.0F, 12.0F), new PointF(e.Bounds.X + aSize.Width + 10.0F, 7.0F) };
-                else if (cleanFileListViewComparer.SortOrder == SortOrder.Descending)
+                else if (splitFileListViewComparer.SortOrder == SortOrder.Descending)
                     aTriangle = new[] { new PointF(e.Bounds.X + aSize.Width + 10.0F, 12.0F), new PointF(e.Bounds.X + aSize.Width + 15.0F, 7.0F), new PointF(e.Bounds.X + aSize.Width + 5.0F, 7.0F), new PointF(e.Bounds.X + aSize.Width + 10.0F, 12.0F) };
                 else
                     aTriangle = new[] { new PointF(0f, 0f), new PointF(0F, 0.0F) };
@@ -660,7 +660,7 @@ namespace DirectoryTool.Splitter
         private void ListView1_DrawSubItem(object sender, DrawListViewSubItemEventArgs e)
         {
             e.DrawDefault = true;
-            if (e.ColumnIndex == 4) // 'Message
+            if (e.ColumnIndex == (int)Columns.Message)
             {
 
                 // The state image index is read as a TyCompared value to pick the colour of the
@@ -826,10 +826,10 @@ namespace DirectoryTool.Splitter
 
         private void BackgroundWorkerMerger_DoWork(object sender, DoWorkEventArgs e)
         {
-            ProgressCleanChanged -= Merger_ProgressChanged;
-            ProgressCleanChanged += Merger_ProgressChanged;
-            ProgressCleanFinished -= Merger_RunWorkerCompleted;
-            ProgressCleanFinished += Merger_RunWorkerCompleted;
+            ProgressSplitChanged -= Merger_ProgressChanged;
+            ProgressSplitChanged += Merger_ProgressChanged;
+            ProgressSplitFinished -= Merger_RunWorkerCompleted;
+            ProgressSplitFinished += Merger_RunWorkerCompleted;
             ContinueRun = true;
             TotalCount = virtual_items.Count;
             var aList = virtual_items.ToArray();
