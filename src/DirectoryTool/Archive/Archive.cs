@@ -1466,7 +1466,7 @@ namespace DirectoryTool.Archive
             e.DrawDefault = true;
             // Set once: Mono repaints the item on every set, so setting it at each paint kept the
             // list repainting without end, and the row menu was never painted.
-            if (e.ColumnIndex == 4 && e.SubItem.ForeColor != Color.DarkGreen)
+            if (e.ColumnIndex == (int)Columns.Message && e.SubItem.ForeColor != Color.DarkGreen)
                 e.SubItem.ForeColor = Color.DarkGreen;
         }
     }

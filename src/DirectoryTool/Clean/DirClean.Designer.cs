@@ -479,9 +479,9 @@ namespace DirectoryTool.Clean
             // 
             BackgroundWorkerDetectClean.WorkerReportsProgress = true;
             BackgroundWorkerDetectClean.WorkerSupportsCancellation = true;
-            BackgroundWorkerDetectClean.DoWork += BackgroundWorkerClean_DoWork;
-            BackgroundWorkerDetectClean.ProgressChanged += BackgroundWorkerClean_ProgressChanged;
-            BackgroundWorkerDetectClean.RunWorkerCompleted += BackgroundWorkerClean_RunWorkerCompleted;
+            BackgroundWorkerDetectClean.DoWork += BackgroundWorkerDetectClean_DoWork;
+            BackgroundWorkerDetectClean.ProgressChanged += BackgroundWorkerDetectClean_ProgressChanged;
+            BackgroundWorkerDetectClean.RunWorkerCompleted += BackgroundWorkerDetectClean_RunWorkerCompleted;
             // 
             // BackgroundWorkerCleaner
             // 

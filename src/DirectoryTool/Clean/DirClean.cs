@@ -209,8 +209,8 @@ namespace DirectoryTool.Clean
                 this.InitializeComponent();
                 // Column 2 is the delete image column; a null NullValue keeps empty rows from
                 // showing a default image.
-                DGV_Clean.Columns[2].DefaultCellStyle.NullValue = null; // Image untill set
-                DGV_Clean.Columns[2].CellTemplate = new DirectoryTool.Compare.DataGridViewImageCellBlank(false); // and set autosize off
+                DGV_Clean.Columns[dgv_ImageCol].DefaultCellStyle.NullValue = null; // Image untill set
+                DGV_Clean.Columns[dgv_ImageCol].CellTemplate = new DirectoryTool.Compare.DataGridViewImageCellBlank(false); // and set autosize off
             }
         }
 
@@ -497,7 +497,7 @@ namespace DirectoryTool.Clean
         private long CleaningSize;
         private bool RemoveEmptyDirs;
 
-        private void BackgroundWorkerClean_DoWork(object sender, DoWorkEventArgs e)
+        private void BackgroundWorkerDetectClean_DoWork(object sender, DoWorkEventArgs e)
         {
             int i = 0;
             var Selectors = new System.Collections.Generic.List<string>();
@@ -646,7 +646,7 @@ namespace DirectoryTool.Clean
             aClsDiffint.ShowDifference();
         }
 
-        private void BackgroundWorkerClean_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        private void BackgroundWorkerDetectClean_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             if (ContinueRun)
             {
@@ -660,7 +660,7 @@ namespace DirectoryTool.Clean
 
         private static int OldProgressPercentage = 0;
 
-        private void BackgroundWorkerClean_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void BackgroundWorkerDetectClean_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // The handler is attached only for this single call and detached right after, so it is
             // never left registered twice.
@@ -1054,7 +1054,7 @@ namespace DirectoryTool.Clean
             // Column 4 is the status column; its colour comes from the item's StateImageIndex read
             // as a TyCompared value. It is set only when it differs: Mono repaints the item on
             // every set, which kept the list repainting without end and the row menu unpainted.
-            if (e.ColumnIndex == 4)
+            if (e.ColumnIndex == (int)Columns.Message)
             {
                 var Action = (TyCompared)e.Item.StateImageIndex;
                 switch (Action)

@@ -76,25 +76,25 @@ namespace DirectoryTool.Compare
                 case AutoSyncBackGround.ContentDifferentProcessing.AskAgainSource1:
                 case AutoSyncBackGround.ContentDifferentProcessing.AskAgainSource2:
                     {
-                        cbContentDifferent.SelectedIndex = 0;
+                        cbContentDifferent.SelectedIndex = (int)ProccessDiffFiles.Ask;
                         break;
                     }
 
                 case AutoSyncBackGround.ContentDifferentProcessing.AlwaysUseSource1:
                     {
-                        cbContentDifferent.SelectedIndex = 1;
+                        cbContentDifferent.SelectedIndex = (int)ProccessDiffFiles.UseSource1;
                         break;
                     }
 
                 case AutoSyncBackGround.ContentDifferentProcessing.AlwaysUseSource2:
                     {
-                        cbContentDifferent.SelectedIndex = 2;
+                        cbContentDifferent.SelectedIndex = (int)ProccessDiffFiles.UseSource2;
                         break;
                     }
 
                 case AutoSyncBackGround.ContentDifferentProcessing.Ignore:
                     {
-                        cbContentDifferent.SelectedIndex = 3;
+                        cbContentDifferent.SelectedIndex = (int)ProccessDiffFiles.Ignore;
                         break;
                     }
             }
