@@ -30,7 +30,7 @@ namespace DirectoryTool.Explorer
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            var componentModeIResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(FileListControl));
+            var resources = new System.ComponentModel.ComponentResourceManager(typeof(FileListControl));
             this.FileListView = new System.Windows.Forms.ListView();
             this.HeaderName = new System.Windows.Forms.ColumnHeader();
             this.HeaderExtention = new System.Windows.Forms.ColumnHeader();
@@ -67,10 +67,10 @@ namespace DirectoryTool.Explorer
             this.FileListView.TabIndex = 6;
             this.FileListView.UseCompatibleStateImageBehavior = false;
             this.FileListView.View = System.Windows.Forms.View.Details;
-            this.FileListView.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.ListView1_ColumnClick);
-            this.FileListView.DrawColumnHeader += new System.Windows.Forms.DrawListViewColumnHeaderEventHandler(this.ListView1_DrawColumnHeader);
-            this.FileListView.DrawItem += new System.Windows.Forms.DrawListViewItemEventHandler(this.ListView1_DrawItem);
-            this.FileListView.DrawSubItem += new System.Windows.Forms.DrawListViewSubItemEventHandler(this.ListView1_DrawSubItem);
+            this.FileListView.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.FileListView_ColumnClick);
+            this.FileListView.DrawColumnHeader += new System.Windows.Forms.DrawListViewColumnHeaderEventHandler(this.FileListView_DrawColumnHeader);
+            this.FileListView.DrawItem += new System.Windows.Forms.DrawListViewItemEventHandler(this.FileListView_DrawItem);
+            this.FileListView.DrawSubItem += new System.Windows.Forms.DrawListViewSubItemEventHandler(this.FileListView_DrawSubItem);
             this.FileListView.DragDrop += new System.Windows.Forms.DragEventHandler(this.FileListView_DragDrop);
             this.FileListView.DragOver += new System.Windows.Forms.DragEventHandler(this.FileListView_DragOver);
             this.FileListView.MouseDown += new System.Windows.Forms.MouseEventHandler(this.FileListView_MouseDown);
@@ -106,7 +106,7 @@ namespace DirectoryTool.Explorer
             // 
             // DeleteToolStripMenuItem
             // 
-            this.DeleteToolStripMenuItem.Image = ((System.Drawing.Image)(componentModeIResourceManager.GetObject("DeleteToolStripMenuItem.Image")));
+            this.DeleteToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("DeleteToolStripMenuItem.Image")));
             this.DeleteToolStripMenuItem.Name = "DeleteToolStripMenuItem";
             this.DeleteToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.DeleteToolStripMenuItem.Text = "Delete";
@@ -114,7 +114,7 @@ namespace DirectoryTool.Explorer
             // 
             // ExecuteToolStripMenuItem
             // 
-            this.ExecuteToolStripMenuItem.Image = ((System.Drawing.Image)(componentModeIResourceManager.GetObject("ExecuteToolStripMenuItem.Image")));
+            this.ExecuteToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("ExecuteToolStripMenuItem.Image")));
             this.ExecuteToolStripMenuItem.Name = "ExecuteToolStripMenuItem";
             this.ExecuteToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.ExecuteToolStripMenuItem.Text = "Execute";
@@ -127,7 +127,7 @@ namespace DirectoryTool.Explorer
             this.Controls.Add(this.FileListView);
             this.Name = "FileListControl";
             this.Size = new System.Drawing.Size(718, 370);
-            this.Resize += new System.EventHandler(this.DirClean_Resize);
+            this.Resize += new System.EventHandler(this.FileListControl_Resize);
             this.contextMenuStrip1.ResumeLayout(false);
             this.ResumeLayout(false);
 

@@ -102,8 +102,8 @@ namespace DirectoryTool.Explorer
                     case Columns.Extention:
                         {
                             intResult = cicComparer.Compare(
-                            lviX.SubItems[1].Text,
-                            lviY.SubItems[1].Text);
+                            lviX.SubItems[(int)Columns.Extention].Text,
+                            lviY.SubItems[(int)Columns.Extention].Text);
                             break;
                         }
 
@@ -112,8 +112,8 @@ namespace DirectoryTool.Explorer
                             // The text was written as "yyyy.MM.dd" in ScanDir, so it parses back
                             // only to the date; files from the same day compare equal.
                             intResult = DateComparer(
-                            DateTime.Parse(lviX.SubItems[2].Text),
-                            DateTime.Parse(lviY.SubItems[2].Text));
+                            DateTime.Parse(lviX.SubItems[(int)Columns.DateFile].Text),
+                            DateTime.Parse(lviY.SubItems[(int)Columns.DateFile].Text));
                             break;
                         }
 
@@ -122,8 +122,8 @@ namespace DirectoryTool.Explorer
                             // Sizes are stored as plain decimal text without separators, so they
                             // convert back to Int64 directly.
                             intResult = SizeComparer(
-                            Convert.ToInt64(lviX.SubItems[3].Text),
-                            Convert.ToInt64(lviY.SubItems[3].Text));
+                            Convert.ToInt64(lviX.SubItems[(int)Columns.SizeFile].Text),
+                            Convert.ToInt64(lviY.SubItems[(int)Columns.SizeFile].Text));
                             break;
                         }
                 }
@@ -237,7 +237,7 @@ namespace DirectoryTool.Explorer
             }
         }
 
-        private void ListView1_ColumnClick(object sender, ColumnClickEventArgs e)
+        private void FileListView_ColumnClick(object sender, ColumnClickEventArgs e)
         {
             // Clicking the current sort column toggles its direction, while a new column always
             // starts ascending.
@@ -264,7 +264,7 @@ namespace DirectoryTool.Explorer
             FileListView.Refresh();
         }
 
-        private void DirClean_Resize(object sender, EventArgs e)
+        private void FileListControl_Resize(object sender, EventArgs e)
         {
             ResizeColumns();
         }
@@ -278,15 +278,15 @@ namespace DirectoryTool.Explorer
             // takes the remainder. For a width of 718, a unit is 47, giving 423, 94 and 94, and
             // the date gets 718 - 611 = 107, or 81 when a scrollbar is assumed.
             int column_width = (FileListView.Width / 15);
-            FileListView.Columns[0].Width = column_width * 9;
-            FileListView.Columns[1].Width = column_width * 2;
-            FileListView.Columns[3].Width = column_width * 2;
+            FileListView.Columns[(int)Columns.Filename].Width = column_width * 9;
+            FileListView.Columns[(int)Columns.Extention].Width = column_width * 2;
+            FileListView.Columns[(int)Columns.SizeFile].Width = column_width * 2;
             // Computed last from the remainder so that rounding loss from the integer division
             // lands in the date column; with a scrollbar, 26 pixels are held back for it.
-            FileListView.Columns[2].Width = scrollbar ? (FileListView.Width - (2 * 13) - 13 * column_width) : (FileListView.Width - 13 * column_width);
+            FileListView.Columns[(int)Columns.DateFile].Width = scrollbar ? (FileListView.Width - (2 * 13) - 13 * column_width) : (FileListView.Width - 13 * column_width);
         }
 
-        private void ListView1_DrawColumnHeader(object sender, DrawListViewColumnHeaderEventArgs e)
+        private void FileListView_DrawColumnHeader(object sender, DrawListViewColumnHeaderEventArgs e)
         {
             e.DrawDefault = false;
 
@@ -334,13 +334,13 @@ namespace DirectoryTool.Explorer
             }
         }
 
-        private void ListView1_DrawItem(object sender, DrawListViewItemEventArgs e)
+        private void FileListView_DrawItem(object sender, DrawListViewItemEventArgs e)
         {
             // Rows are drawn by DrawSubItem in Details view, so the item itself paints nothing.
             e.DrawDefault = false;
         }
 
-        private void ListView1_DrawSubItem(object sender, DrawListViewSubItemEventArgs e)
+        private void FileListView_DrawSubItem(object sender, DrawListViewSubItemEventArgs e)
         {
             e.DrawDefault = true;
         }
