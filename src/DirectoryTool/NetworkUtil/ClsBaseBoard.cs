@@ -85,7 +85,7 @@ namespace DirectoryTool.NetworkUtil
 
             if (BoardNode == null)
             {
-                BoardNode = new TreeNode("MainBoard") {ImageIndex = 13, SelectedImageIndex = 13, Tag = this};
+                BoardNode = new TreeNode("MainBoard") {ImageIndex = (int)ImageIndexes.ii_MainBoard, SelectedImageIndex = (int)ImageIndexes.ii_MainBoard, Tag = this};
                 ParentNode.Nodes.Add(BoardNode);
             }
 

@@ -134,17 +134,17 @@ namespace DirectoryTool.NetworkUtil
             switch (Type)
             {
                 case DriveType.CDRom:
-                    return 14;
+                    return (int)ImageIndexes.ii_DriveCDROM;
                 case DriveType.Fixed:
-                    return 15;
+                    return (int)ImageIndexes.ii_DriveFixed;
                 case DriveType.Network:
-                    return 16;
+                    return (int)ImageIndexes.ii_DriveNetwork;
                 case DriveType.Ram:
-                    return 17;
+                    return (int)ImageIndexes.ii_DriveRAM;
                 case DriveType.Removable:
-                    return 18;
+                    return (int)ImageIndexes.ii_DriveRemovable;
                 default:
-                    return 19;
+                    return (int)ImageIndexes.ii_DriveUnknown;
             }
         }
 

@@ -88,8 +88,8 @@ namespace DirectoryTool.NetworkUtil
             if (DrivesNode == null)
             {
                 DrivesNode = new TreeNode("Drives");
-                DrivesNode.ImageIndex = 5;
-                DrivesNode.SelectedImageIndex = 5;
+                DrivesNode.ImageIndex = (int)ImageIndexes.ii_Drives;
+                DrivesNode.SelectedImageIndex = (int)ImageIndexes.ii_Drives;
                 DrivesNode.Tag = this;
                 ParentNode.Nodes.Add(DrivesNode);
 

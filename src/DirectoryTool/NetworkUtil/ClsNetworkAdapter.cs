@@ -142,7 +142,7 @@ namespace DirectoryTool.NetworkUtil
             if (AdapterNode == null)
             {
                 AdapterNode = new TreeNode(ToString());
-                AdapterNode.ImageIndex = 4;
+                AdapterNode.ImageIndex = (int)ImageIndexes.ii_Adapter;
                 AdapterNode.Tag = this;
                 ParentNode.Nodes.Add(AdapterNode);
             }

@@ -276,8 +276,8 @@ namespace DirectoryTool.NetworkUtil
                 MyNode = new TreeNode(MyTreeNodeText)
                 {
                     Tag = this,
-                    ImageIndex = 2,
-                    SelectedImageIndex = 2
+                    ImageIndex = (int)ImageIndexes.ii_Resource,
+                    SelectedImageIndex = (int)ImageIndexes.ii_Resource
                 };
                 // aParentNode must be non-null on the first call, otherwise this throws.
                 aParentNode.Nodes.Add(MyNode);
@@ -287,8 +287,8 @@ namespace DirectoryTool.NetworkUtil
                 {
                     TreeNode CompNode = new TreeNode(" <" + SystemName + ">")
                     {
-                        ImageIndex = 9,
-                        SelectedImageIndex = 9,
+                        ImageIndex = (int)ImageIndexes.ii_SystemName,
+                        SelectedImageIndex = (int)ImageIndexes.ii_SystemName,
                         Tag = null
                     };
                     MyNode.Nodes.Add(CompNode);
@@ -319,8 +319,8 @@ namespace DirectoryTool.NetworkUtil
                 DescNode = new TreeNode(Description)
                 {
                     Tag = this,
-                    ImageIndex = 6,
-                    SelectedImageIndex = 6
+                    ImageIndex = (int)ImageIndexes.ii_Description,
+                    SelectedImageIndex = (int)ImageIndexes.ii_Description
                 };
                 MyNode.Nodes.Add(DescNode);
             }
@@ -332,8 +332,8 @@ namespace DirectoryTool.NetworkUtil
                 if (NetworkNode == null)
                 {
                     NetworkNode = MyNode.Nodes.Add("Network-adapters");
-                    NetworkNode.ImageIndex = 3;
-                    NetworkNode.SelectedImageIndex = 3;
+                    NetworkNode.ImageIndex = (int)ImageIndexes.ii_Adapters;
+                    NetworkNode.SelectedImageIndex = (int)ImageIndexes.ii_Adapters;
                 }
                 foreach (ClsNetworkAdapter MyNetworkAdapters in NetWorkAdapter)
                 {

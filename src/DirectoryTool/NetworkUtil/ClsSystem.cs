@@ -333,8 +333,8 @@ namespace DirectoryTool.NetworkUtil
             if (SystemNode == null)
             {
                 SystemNode = new TreeNode("Computer-system");
-                SystemNode.ImageIndex = 20;
-                SystemNode.SelectedImageIndex = 20;
+                SystemNode.ImageIndex = (int)ImageIndexes.ii_ComputerSystem;
+                SystemNode.SelectedImageIndex = (int)ImageIndexes.ii_ComputerSystem;
                 // Tag points back to this instance so that click and expand handlers can find the
                 // object behind the node.
                 SystemNode.Tag = this;  //this trägt es für die IClickableNode-Events

@@ -46,8 +46,8 @@ namespace DirectoryTool.NetworkUtil
             var MengeNode = ParentNode.Nodes.Add(ToString());
             {
                 var withBlock = MengeNode;
-                withBlock.ImageIndex = 10;
-                withBlock.SelectedImageIndex = 10;
+                withBlock.ImageIndex = (int)ImageTypes.Norm;
+                withBlock.SelectedImageIndex = (int)ImageTypes.Norm;
             }
         }
 

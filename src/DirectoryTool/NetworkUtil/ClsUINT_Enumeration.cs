@@ -71,8 +71,8 @@ namespace DirectoryTool.NetworkUtil
                 {
                     string S = FormatObj.ToStr(Convert.ToInt32(Val.ToString()));
                     N = ParentNode.Nodes.Add(S);
-                    N.ImageIndex = 11;
-                    N.SelectedImageIndex = 11;
+                    N.ImageIndex = (int)ImageTypes.Info;
+                    N.SelectedImageIndex = (int)ImageTypes.Info;
                     N.Tag = null;
                 }
             }

@@ -64,7 +64,7 @@ namespace DirectoryTool.NetworkUtil
       {
         TreeNode TN1 = (TreeNode)x;
         TreeNode TN2 = (TreeNode)y;
-        if (TN1.ImageIndex == 2 && TN2.ImageIndex == 2)
+        if (TN1.ImageIndex == (int)ImageIndexes.ii_Resource && TN2.ImageIndex == (int)ImageIndexes.ii_Resource)
         {
           //Die Knoten mit den Netzwerkressourcen soertieren
           ClsNetworkResource COB1 = (ClsNetworkResource)TN1.Tag;
@@ -92,19 +92,19 @@ namespace DirectoryTool.NetworkUtil
               }
           }
         }
-        else if (TN1.ImageIndex == 9)
+        else if (TN1.ImageIndex == (int)ImageIndexes.ii_SystemName)
         {
           return -1;   //Systemname
         }
-        else if (TN2.ImageIndex == 9)
+        else if (TN2.ImageIndex == (int)ImageIndexes.ii_SystemName)
         {
           return 1;    //Systemname
         }
-        else if (TN1.ImageIndex == 6)
+        else if (TN1.ImageIndex == (int)ImageIndexes.ii_Description)
         {
           return -1;    //Beschreibung
         }
-        else if (TN2.ImageIndex == 6)
+        else if (TN2.ImageIndex == (int)ImageIndexes.ii_Description)
         {
           return 1;     //Beschreibung
         }
@@ -175,8 +175,8 @@ namespace DirectoryTool.NetworkUtil
       ResourceCollection.Clear();
       TreeView1.Nodes.Clear();
       RootNode = TreeView1.Nodes.Add("Network resources");
-      RootNode.ImageIndex = 1;
-      RootNode.SelectedImageIndex = 1;
+      RootNode.ImageIndex = (int)ImageIndexes.ii_Root;
+      RootNode.SelectedImageIndex = (int)ImageIndexes.ii_Root;
       RootNode.ForeColor = Color.RoyalBlue;
 
       ModGlobal.MainForm.ShowMessage("reading devices database...");
@@ -503,14 +503,14 @@ namespace DirectoryTool.NetworkUtil
     private void TreeView1_BeforeLabelEdit(object sender, NodeLabelEditEventArgs e)
     {
       TreeNode TN = TreeView1.SelectedNode;
-      if (TN.ImageIndex != 6)
+      if (TN.ImageIndex != (int)ImageIndexes.ii_Description)
         e.CancelEdit = true;  // Nur bei den Beschreibungen ist die Bearbeitung erlaubt.
     }
 
     private void TreeView1_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
     {
       var TN = TreeView1.SelectedNode;
-      if (TN.ImageIndex == 6)
+      if (TN.ImageIndex == (int)ImageIndexes.ii_Description)
       {
         ClsNetworkResource NetRes = (ClsNetworkResource)TN.Tag;
         if (NetRes != null)
@@ -534,13 +534,13 @@ namespace DirectoryTool.NetworkUtil
       using (new ShowCursor(Cursors.WaitCursor))
       {
         TreeNode TN = e.Node;
-        if (TN.ImageIndex == 4)
+        if (TN.ImageIndex == (int)ImageIndexes.ii_Adapter)
         {
           // Netzadapter muessen anders abgefragt werden!
           ClsNetworkAdapter NA = (ClsNetworkAdapter)TN.Tag;
           NA.GetInfo();
         }
-        else if (TN.ImageIndex == 1 || TN.ImageIndex == 3 || TN.ImageIndex == 100)
+        else if (TN.ImageIndex == (int)ImageIndexes.ii_Root || TN.ImageIndex == (int)ImageIndexes.ii_Adapters || TN.ImageIndex == 100)
         {
           // nicht machen
         }
@@ -616,7 +616,7 @@ namespace DirectoryTool.NetworkUtil
     {
       TreeNode Node = TreeView1.GetNodeAt(e.Location);
       // A click on empty space clears the selection, so Delete then does nothing.
-      SelectedNode = Node != null && Node.ImageIndex == 2 ? Node : null;
+      SelectedNode = Node != null && Node.ImageIndex == (int)ImageIndexes.ii_Resource ? Node : null;
     }
 
   }

@@ -96,8 +96,8 @@ namespace DirectoryTool.NetworkUtil
             {
                 BiosNode = new TreeNode("Bios");
                 TreeNode temp = BiosNode;
-                temp.ImageIndex = 12;
-                temp.SelectedImageIndex = 12;
+                temp.ImageIndex = (int)ImageIndexes.ii_BIOS;
+                temp.SelectedImageIndex = (int)ImageIndexes.ii_BIOS;
                 temp.Tag = this;
                 ParentNode.Nodes.Add(BiosNode);
             }
