@@ -238,7 +238,7 @@ namespace DirectoryTool
 
             // Raises the event only when validity changed since the last selection; the mirror
             // holds the previously reported state.
-            if (Conversions.ToBoolean(!SourceValid == SourceValidMirror))
+            if (!SourceValid == SourceValidMirror)
                 DirTreeViewSourceValidChanged?.Invoke(SourceValid);
             SourceValidMirror = SourceValid;
             DirTreeViewNodeSelected?.Invoke(SelPath, Item);

@@ -415,7 +415,7 @@ namespace DirectoryTool.LoC
                     // fileNames still holds the *.xaml search here because that search ran last;
                     // reordering the searches would make this count the wrong extension. UBound of
                     // an empty array is -1, so no XAML files gives 0.
-                    NrOfXAMLFiles = Information.UBound((Array)fileNames, 1) + 1;
+                    NrOfXAMLFiles = Information.UBound(fileNames, 1) + 1;
                     TotalFiles = files.Count;
                     long FilesDone = 0L;
                     int LastPercent = -1;
@@ -509,7 +509,7 @@ namespace DirectoryTool.LoC
 
         private void BackgroundWorkerAnalyse_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
         {
-            ModGlobal.MainForm.ShowProgress(Conversions.ToInteger(e.ProgressPercentage));
+            ModGlobal.MainForm.ShowProgress(e.ProgressPercentage);
         }
 
         private void AddResult(string Feature, long Value)
@@ -567,7 +567,7 @@ namespace DirectoryTool.LoC
         private void SizeColumns(ListView lv)
         {
             // Size columns to 20 units
-            double lvSf = Math.Max(1.0d, (int)(lv.Width - 26) / 20d);
+            double lvSf = Math.Max(1.0d, (lv.Width - 26) / 20d);
             lv.Columns[0].Width = Conversions.ToInteger(lvSf * 17.0d);
             lv.Columns[1].Width = Conversions.ToInteger(lvSf * 3.0d);
         }

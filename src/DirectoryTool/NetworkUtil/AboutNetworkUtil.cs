@@ -14,7 +14,7 @@ namespace DirectoryTool.NetworkUtil
                 // An empty Title falls back to the assembly file name without its extension.
                 if (ModGlobal.AssemblyData.Title != "")
                 {
-                    TextToAssign = (string)ModGlobal.AssemblyData.Title;
+                    TextToAssign = ModGlobal.AssemblyData.Title;
                 }
                 else
                 {
@@ -23,7 +23,7 @@ namespace DirectoryTool.NetworkUtil
                 this.Text = string.Format("Info {0}", TextToAssign);
             }
 
-            LabelProductName.Text = (string)Application.ProductName;
+            LabelProductName.Text = Application.ProductName;
             LabelVersion.Text = string.Format("Version {0}", ModGlobal.AssemblyData.Version.Major.ToString() + "." + ModGlobal.AssemblyData.Version.Minor.ToString());
             LabelCopyright.Text = ModGlobal.AssemblyData.Copyright;
             const string URLString = "www.vendor.example";

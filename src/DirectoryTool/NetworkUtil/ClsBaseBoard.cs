@@ -129,7 +129,7 @@ namespace DirectoryTool.NetworkUtil
                         Node.ImageIndex = 100;
                         foreach (string value in ConfigOptions)
                         {
-                            TreeNode TempNode = new TreeNode(value.ToString());
+                            TreeNode TempNode = new TreeNode(value);
                             TreeNode temp = TempNode;
                             temp.ImageIndex = 100;
                             temp.Tag = this;

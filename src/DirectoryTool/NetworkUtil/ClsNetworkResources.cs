@@ -163,12 +163,12 @@ namespace DirectoryTool.NetworkUtil
                 }
                 else
                 {
-                    Interaction.MsgBox("Invalid resource file ", (MsgBoxStyle)((int)MsgBoxStyle.Critical), "Error retrieving data from previous sessions");
+                    Interaction.MsgBox("Invalid resource file ", MsgBoxStyle.Critical, "Error retrieving data from previous sessions");
                 }
             }
             catch (Exception ex)
             {
-                Interaction.MsgBox("Errore reading resource file " + ex.Message, (MsgBoxStyle)((int)MsgBoxStyle.Critical), "Error retrieving data from previous sessions");
+                Interaction.MsgBox("Errore reading resource file " + ex.Message, MsgBoxStyle.Critical, "Error retrieving data from previous sessions");
             }
         }
 

@@ -549,7 +549,7 @@ namespace DirectoryTool.NetworkUtil
                         // added after all children are built.
                         foreach (string Role in Roles)
                         {
-                            TreeNode RoleNode = new TreeNode(Role.ToString());
+                            TreeNode RoleNode = new TreeNode(Role);
 
                             TreeNode X = RoleNode;
                             X.ImageIndex = 100;

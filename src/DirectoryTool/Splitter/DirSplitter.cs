@@ -202,7 +202,7 @@ namespace DirectoryTool.Splitter
             if (aCpt>100)
                 aCpt = 100;
 
-            ModGlobal.MainForm.ShowProgress(Conversions.ToInteger(aCpt));
+            ModGlobal.MainForm.ShowProgress(aCpt);
             ModGlobal.MainForm.ShowMessage("Detection split files, progress (" + Strings.Format(aCpt, "#") + "%)");
         }
         public void DetectSplitFinished(bool Abborted)
@@ -293,7 +293,7 @@ namespace DirectoryTool.Splitter
             // The list count plus one is the divisor, which keeps it above zero and keeps the
             // value under 100. It is reported only when a match is found, so the bar moves in
             // jumps. Example: match 50 of 199 files gives 50*100/200 = 25.
-            int aProgress = Index1 * 100 / ((int)(DirList.Filelist.Count + 1L));
+            int aProgress = Index1 * 100 / (DirList.Filelist.Count + 1);
             BackgroundWorkerDetectSplit.ReportProgress(aProgress);
             // This adds to the shared static list from the worker thread. The VirtualListSize is
             // only set from it after the worker has finished.
@@ -479,7 +479,7 @@ namespace DirectoryTool.Splitter
             if (aCpt > 100)
                 aCpt = 100;
 
-            ModGlobal.MainForm.ShowProgress(Conversions.ToInteger(aCpt));
+            ModGlobal.MainForm.ShowProgress(aCpt);
             ModGlobal.MainForm.ShowMessage("Splitting detection files, progress (" + Strings.Format(aCpt, "#") + "%)");
         }
         private void BackgroundWorkerSplitter_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -805,7 +805,7 @@ namespace DirectoryTool.Splitter
             if (aCpt > 100)
                 aCpt = 100;
 
-            ModGlobal.MainForm.ShowProgress(Conversions.ToInteger(aCpt));
+            ModGlobal.MainForm.ShowProgress(aCpt);
             ModGlobal.MainForm.ShowMessage("Splitting detection files, progress (" + Strings.Format(aCpt, "#") + "%)");
         }
 
