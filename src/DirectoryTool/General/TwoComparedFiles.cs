@@ -203,27 +203,22 @@ namespace DirectoryTool.General
             aListitem.SubItems.Add(RetrieveExtention());
 
             // DateTime of File 1
-            var localChooseCompareStatus = CompareStatus == TyCompared.File1Missing ? "": File1.GetFiledateStr();
-            aListitem.SubItems.Add(localChooseCompareStatus);
+            aListitem.SubItems.Add(CompareStatus == TyCompared.File1Missing ? "": File1.GetFiledateStr());
 
             // DateTime of File 2
-            var localChooseCompareStatus1 = CompareStatus == TyCompared.File2Missing ? "" : File2.GetFiledateStr();
-            aListitem.SubItems.Add(localChooseCompareStatus1);
+            aListitem.SubItems.Add(CompareStatus == TyCompared.File2Missing ? "" : File2.GetFiledateStr());
 
             // Size of File 1
-            var localChooseCompareStatus2 = CompareStatus == TyCompared.File1Missing ? "" : File1.GetFilesizeStr();
-            aListitem.SubItems.Add(localChooseCompareStatus2);
+            aListitem.SubItems.Add(CompareStatus == TyCompared.File1Missing ? "" : File1.GetFilesizeStr());
 
             // Size of File 2
-            var localChooseCompareStatus3 = CompareStatus == TyCompared.File2Missing ? "" : File2.GetFilesizeStr();
-            aListitem.SubItems.Add(localChooseCompareStatus3);
+            aListitem.SubItems.Add(CompareStatus == TyCompared.File2Missing ? "" : File2.GetFilesizeStr());
 
             // The numeric value of the status picks the state image, so reordering TyCompared
             // changes the icons shown.
             aListitem.StateImageIndex = (int)CompareStatus;
 
-            string statusText = ToString(true);
-            aListitem.SubItems.Add(statusText);
+            aListitem.SubItems.Add(ToString(true));
 
             // Detailed Sync Result
             aListitem.SubItems.Add(SyncResult);
