@@ -43,12 +43,12 @@ namespace DirectoryTool
 
         public class FastDirectoryEnumerator
         {
-            public delegate void FileFound1EventHandler(long Progress);
+            public delegate void FileFoundEventHandler(long Progress);
 
             /// <summary>
             /// Raised for every entry found, with the running count.
             /// </summary>
-            public event FileFound1EventHandler FileFound1;
+            public event FileFoundEventHandler FileFound;
 
             private long Found;
             private bool Cancel;
@@ -101,7 +101,7 @@ namespace DirectoryTool
                     {
                         result.Add(new FileData(info, fullPath, readablePath, readableName, encripted));
                         Found++;
-                        FileFound1?.Invoke(Found);
+                        FileFound?.Invoke(Found);
                     }
 
                     if (isDir && option == SearchOption.AllDirectories && !info.Attributes.HasFlag(FileAttributes.ReparsePoint))

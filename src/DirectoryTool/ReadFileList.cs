@@ -151,13 +151,13 @@ namespace DirectoryTool
             {
                 if ((_FFE != null))
                 {
-                    _FFE.FileFound1 -= MonitorProgress;
+                    _FFE.FileFound -= MonitorProgress;
                 }
 
                 _FFE = value;
                 if ((_FFE != null))
                 {
-                    _FFE.FileFound1 += MonitorProgress;
+                    _FFE.FileFound += MonitorProgress;
                 }
             }
         }
