@@ -917,8 +917,6 @@ namespace DirectoryTool
             /// </summary>
             private string CheckFor45PlusVersion(int releaseKey)
             {
-                if (releaseKey >= 528372)
-                    return "4.8";
                 if (releaseKey >= 528040)
                     return "4.8";
                 if (releaseKey >= 461808)

@@ -408,7 +408,7 @@ namespace DirectoryTool.HexEdit
                         }
                 }
             }
-            catch (Exception ex) when (ex is ArgumentException || ex is OverflowException || ex is FormatException)
+            catch (Exception ex) when (ex is OverflowException || ex is FormatException)
             {
                 return;
             }
