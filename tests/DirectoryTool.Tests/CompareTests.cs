@@ -131,17 +131,24 @@ namespace DirectoryTool.Tests
             using var d1 = new TempFolder();
             using var d2 = new TempFolder();
             MakePairs(d1, d2);
+            Touch(d1.File("report.doc", "new"), DateTime.Now);
+            Touch(d2.File("report.doc", "old"), Old);
             var tab = Tab<DirCompare>();
             Scan(tab, d1.Path, d2.Path);
             string log = d2["stubs.log"].Replace('\\', '/');
             Environment.SetEnvironmentVariable("DIRTOOL_STUB_LOG", log);
             tab.ListView1.SelectedIndices.Add(tab.virtual_items.FindIndex(p => p.RetrieveReadableName() == "newer1"));
-            WhenShown<SyncOneFile>(d => { d.BtnExplorer.PerformClick(); d.Close(); });
+            bool textCompare = false;
+            WhenShown<SyncOneFile>(d => { textCompare = d.BtnCompareFile.Enabled; d.BtnExplorer.PerformClick(); d.Close(); });
             tab.CmdSyncFile.PerformClick();
             Ui.WaitFor(() => File.Exists(log) && File.ReadAllLines(log).Length == 2);
             Environment.SetEnvironmentVariable("DIRTOOL_STUB_LOG", null);
             Assert.Equal(new[] { d1["newer1.txt"], d2["newer1.txt"] }.Select(f => "explorer.exe /select," + f).OrderBy(l => l), File.ReadAllLines(log).OrderBy(l => l));
 
+            Assert.True(textCompare);
+            // A word-processor document is not compared as text.
+            SyncOne(tab, "report", d => { textCompare = d.BtnCompareFile.Enabled; return d.BtnOverwrite; });
+            Assert.False(textCompare);
             SyncOne(tab, "only1", d => d.BtnCopy);
             Assert.Equal("one", File.ReadAllText(d2["only1.txt"]));
             SyncOne(tab, "newer2", d => d.BtnOverwrite);

@@ -90,27 +90,6 @@ namespace DirectoryTool.Tests
         }
 
         /// <summary>
-        /// Runs the action, closing the message box it opens; returns that box's caption (null if none).
-        /// </summary>
-        private static string Answer(Action action)
-        {
-            string caption = null;
-            using var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    caption = f.Text;
-                    f.Close();
-                }
-            };
-            timer.Start();
-            action();
-            timer.Stop();
-            return caption;
-        }
-
-        /// <summary>
         /// A double-click on the named item, through the owner's own handler.
         /// </summary>
         private static void DoubleClick(Control owner, ListView list, string name)
@@ -220,7 +199,7 @@ namespace DirectoryTool.Tests
             ftp.BtnLogIn.PerformClick();
             Assert.False(ftp.SFTPFile1.Connected);
             Assert.Equal(Color.Red, ftp.LedConnected.BackColor);
-            Assert.Equal("Error connecting to the sFTP server", Answer(() => LogIn(ftp, $"127.0.0.1:{server.Port}", "wrong")));
+            Assert.Equal("Error connecting to the sFTP server", Ui.Answer(() => LogIn(ftp, $"127.0.0.1:{server.Port}", "wrong")));
             Assert.False(ftp.SFTPFile1.Connected);
             Assert.Equal(Color.Red, ftp.LedConnected.BackColor);
             Assert.Empty(ftp.SFTPFile1.FileListView.Items);
@@ -269,7 +248,7 @@ namespace DirectoryTool.Tests
             ftp.tbUrl.Text = $"127.0.0.1:{server.Port}";
             ftp.tbUsername.Text = SshServer.User;
             ftp.tbPassword.Text = SshServer.Password;
-            Assert.Equal("sFTP credentials storage", Answer(() => ftp.cb_Store.Checked = true));
+            Assert.Equal("sFTP credentials storage", Ui.Answer(() => ftp.cb_Store.Checked = true));
             ftp.CloseTab();
             ftp.FindForm().Dispose();
             Assert.NotEqual(SshServer.Password, ClsRegistry.RegReadValue("FTP", "Password", ""));
@@ -281,7 +260,7 @@ namespace DirectoryTool.Tests
             Assert.Equal(SshServer.User, next.tbUsername.Text);
             Assert.Equal(SshServer.Password, next.tbPassword.Text);
             // Unticked, Save removes them on closing.
-            Assert.Equal("sFTP credentials storage", Answer(() => next.cb_Store.Checked = false));
+            Assert.Equal("sFTP credentials storage", Ui.Answer(() => next.cb_Store.Checked = false));
             next.CloseTab();
             next.Dispose();
             Assert.All(new[] { "Url", "Username", "Password", "Path" }, v => Assert.Null(ClsRegistry.RegReadValue("FTP", v, null)));

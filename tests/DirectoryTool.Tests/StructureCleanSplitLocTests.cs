@@ -154,9 +154,20 @@ namespace DirectoryTool.Tests
             Assert.Equal(4, clean.ListView1.VirtualListSize);
 
             Handler(clean, "BtnClean_Click");
+            // No second Clean or Scan starts while the cleaning runs.
+            Assert.False(clean.BtnClean.Enabled || clean.BtnScan.Enabled);
             Ui.WaitFor(() => !clean.BtnCancel.Enabled);
             Assert.Empty(DirClean.virtual_items);
             Assert.Equal(new[] { "keep.txt", "sub" }, Directory.GetFileSystemEntries(dir.Path).Select(Path.GetFileName).OrderBy(n => n));
+            Assert.Empty(Directory.GetFileSystemEntries(dir["sub"]));
+
+            // Folders left empty go up to the scanned folder, which stays.
+            Directory.CreateDirectory(dir["sub\\a\\empty"]);
+            clean.DirTreeView1.SelectedFolder = dir["sub"];
+            CleanScan(clean);
+            Handler(clean, "BtnClean_Click");
+            Ui.WaitFor(() => !clean.BtnCancel.Enabled);
+            Assert.True(Directory.Exists(dir["sub"]));
             Assert.Empty(Directory.GetFileSystemEntries(dir["sub"]));
         }
 
@@ -208,9 +219,23 @@ namespace DirectoryTool.Tests
             // A row whose file is gone fails and stays: the list shows it, not the cleaned row.
             Assert.Equal("m", clean.ListView1.Items[0].Text);
             File.Delete(dir["k.bak"]);
+            // Its Delete fails too, and the list keeps both rows.
+            clean.ListView1.SelectedIndices.Clear();
+            clean.ListView1.SelectedIndices.Add(1);
+            Assert.Equal("Error deleting file", Ui.Answer(() => Handler(clean, "CmdDelete_Click")));
+            Assert.Equal(2, clean.ListView1.VirtualListSize);
             Handler(clean, "BtnClean_Click");
             Ui.WaitFor(() => !clean.BtnCancel.Enabled);
             Assert.Equal("k", clean.ListView1.Items[0].Text);
+
+            // The Delete of the last file leaves the scanned folder in place.
+            dir.File("z.bak");
+            CleanScan(clean);
+            clean.ListView1.SelectedIndices.Clear();
+            clean.ListView1.SelectedIndices.Add(0);
+            Handler(clean, "CmdDelete_Click");
+            Assert.Empty(DirClean.virtual_items);
+            Assert.True(Directory.Exists(dir.Path));
         }
 
         [Fact]
@@ -333,6 +358,13 @@ namespace DirectoryTool.Tests
             Assert.Equal(new[] { "Clean.flv", "It\u00b4s 3.mp4", "Song One.mp3", "cd1\\02 Two (Remastered).WAV", "notes.txt" }, Entries(dir.Path));
             // The list shows the row that stays, not the cached first row.
             Assert.Same(Assert.Single(DirSplitter.virtual_items), split.ListView1.Items[0].Tag);
+
+            // Its Delete, once its file is gone, fails and keeps the row.
+            File.Delete(dir["cd1\\02 Two (Remastered).WAV"]);
+            Assert.NotEqual(IntPtr.Zero, split.ListView1.Handle);
+            split.ListView1.SelectedIndices.Add(0);
+            Assert.Equal("Error deleting file", Ui.Answer(() => Handler(split, "CmdDelete_Click")));
+            Assert.Equal(1, split.ListView1.VirtualListSize);
         }
 
         [Fact]
@@ -383,6 +415,7 @@ namespace DirectoryTool.Tests
                 };
                 status.TextChanged += cancel;
                 Handler(split, button);
+                Assert.False(split.BtnScan.Enabled || split.BtnSplit.Enabled || split.BtnMerge.Enabled);
                 Ui.WaitFor(() => !split.BtnCancel.Enabled);
                 Assert.Equal(aborted, status.Text);
                 Assert.InRange(Left(), N / 2, before - 1);

@@ -344,6 +344,8 @@ namespace DirectoryTool.Clean
 
         private void BtnClean_Click(object sender, EventArgs e)
         {
+            BtnScan.Enabled = false;
+            BtnClean.Enabled = false;
             BtnCancel.Enabled = true;
             ListView1.VirtualListSize = 0;
             // Show progress
@@ -745,14 +747,15 @@ namespace DirectoryTool.Clean
             // Also check the parent
             int X = Path.LastIndexOf(@"\");
             // Stops climbing when the last backslash is at index 5 or lower, so short paths near
-            // the drive root are never passed on. For example, in "C:\Data\x" the backslash at
-            // index 7 gives the parent "C:\Data", which is then checked, while that parent's own
-            // backslash is at index 2, so the climb stops there.
-            if (X > 5)
+            // the drive root are never passed on, and at the scanned folder, which is never
+            // removed. For example, scanning "C:\Data", in "C:\Data\x\y" the backslash at index
+            // 9 gives the parent "C:\Data\x", which is then checked, while that parent's own
+            // backslash is at index 7, the length of "C:\Data", so the climb stops there.
+            if (X > 5 & X > CleanDir.Length)
             {
                 string ParPath = Path.Substring(0, X);
                 // Removing a folder can leave its parent empty; the parent is then removed as
-                // well, recursively upward.
+                // well, recursively upward within the scanned folder.
                 if (IsDirectoryEmpty(ParPath))
                     RemoveDirectory(ParPath);
             }
@@ -1105,14 +1108,26 @@ namespace DirectoryTool.Clean
                         TyCleaning Status = aCleanFile.GetCleanStatus();
                         string FSrc = aCleanFile.FullfilepathAndName();
                         if (Status == TyCleaning.FileWaste)
-                            Kill(FSrc);
+                        {
+                            try
+                            {
+                                Kill(FSrc);
+                            }
+                            catch (Exception ee)
+                            {
+                                // A file that is locked or already gone keeps its row.
+                                MsgBox(ee.Message, MsgBoxStyle.Exclamation, "Error deleting file");
+                                ListView1.VirtualListSize = virtual_items.Count;
+                                return;
+                            }
+                        }
                         else
                             FSrc += @"\";
                         // For a directory a trailing backslash is appended before it is handed to
                         // EraseDirectories.
                         EraseDirectories.AddDir(FSrc);
                         if (!EraseDirectories.ListEmpty())
-                            EraseDirectories.EraseDirs();
+                            EraseDirectories.EraseDirs(CleanDir);
                         // SelIndex indexes virtual_items directly, which holds only while the list
                         // shows the same order as the list.
                         virtual_items.RemoveAt(SelIndex);

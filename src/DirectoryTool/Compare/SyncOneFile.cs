@@ -92,7 +92,7 @@ namespace DirectoryTool.Compare
                     BtnErase.Enabled = false;
                     BtnOverwrite.Visible = true;
                     BtnCopy.Visible = false;
-                    BtnCompareFile.Enabled = File1.IsPathCompatible() && File2.IsPathCompatible();
+                    BtnCompareFile.Enabled &= File1.IsPathCompatible() && File2.IsPathCompatible();
                     BtnExplorer.Enabled = File1.IsPathCompatible() && File2.IsPathCompatible();
                     break;
             }

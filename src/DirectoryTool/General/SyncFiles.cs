@@ -245,7 +245,7 @@ namespace DirectoryTool.General
 
         /// <summary>
         /// Remembers each distinct folder of deleted files and later removes those that have become
-        /// empty, climbing up through parent folders.
+        /// empty, climbing up through parent folders, but not up to a given root folder.
         /// </summary>
         public class EraseDirectories
         {
@@ -279,7 +279,7 @@ namespace DirectoryTool.General
                     Dirs.Add(aDir);
             }
 
-            public static void EraseDirs()
+            public static void EraseDirs(string Root = "")
             {
                 var ADirs = Dirs.ToArray();
                 // Walks from the end so RemoveAt never shifts an index still to be visited. Every
@@ -287,16 +287,16 @@ namespace DirectoryTool.General
                 for (int i = ADirs.Length - 1, loopTo = 0, step = -1; i >= loopTo; i += step)
                 {
                     string ADir = ADirs[i];
-                    TryEraseDir( ref ADir);
+                    TryEraseDir( ref ADir, Root);
                     Dirs.RemoveAt(i);
                 }
             }
 
             /// <summary>
             /// Deletes the folder and then each parent in turn, stopping silently at the first one
-            /// that fails, for example because it still holds files.
+            /// that fails, for example because it still holds files, or at the root folder.
             /// </summary>
-            private static void TryEraseDir(ref string Target)
+            private static void TryEraseDir(ref string Target, string Root)
             {
                 string aDir = Target;
                 int Pos;
@@ -305,6 +305,8 @@ namespace DirectoryTool.General
                 {
                     do
                     {
+                        if (aDir.Length <= Root.Length)
+                            break;
                         // Not recursive, so only an empty folder is removed.
                         Directory.Delete(aDir, false);
                         Pos = aDir.LastIndexOf("\\");

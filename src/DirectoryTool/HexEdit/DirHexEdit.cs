@@ -129,7 +129,7 @@ namespace DirectoryTool.HexEdit
         {
             int tmp;
 
-            if (position < Blockbegin | position >= BlockEnd)
+            if (position < Blockbegin | position >= Blockbegin + BlockEnd)
             {
                 Blockbegin = position;
 
@@ -158,14 +158,15 @@ namespace DirectoryTool.HexEdit
 
         /// <summary>
         /// The edit is recorded in the change list and reaches the file only on Save. The window is
-        /// patched as well so the grid shows the new value without a reread. This relies on the
-        /// edited byte having just been supplied, so that it lies inside the current window.
+        /// patched as well so the grid shows the new value without a reread. The grids may have
+        /// moved the window since the edited byte was supplied, so it is supplied again first.
         /// </summary>
         public void StoreData(int Position, byte Data)
         {
             BtnSave.Enabled = true;
 
             ChangeList.Add(new HexFileChange(Position, Data));
+            _ = SupplyData(Position);
 
             int tmp = Position - Blockbegin;
             if (tmp >= 0 & tmp < BufSize)

@@ -130,6 +130,9 @@ namespace DirectoryTool.Splitter
         private void BtnSplit_Click(object sender, EventArgs e)
         {
 
+            BtnScan.Enabled = false;
+            BtnSplit.Enabled = false;
+            BtnMerge.Enabled = false;
             BtnCancel.Enabled = true;
             // The list is shrunk to zero before the worker starts, so the ListView does not ask
             // for rows the worker is removing. The size is restored in
@@ -494,6 +497,7 @@ namespace DirectoryTool.Splitter
             {
                 ModGlobal.MainForm.ShowProgress(100);
                 BtnSplit.Enabled = virtual_items.Count > 0;
+                BtnMerge.Enabled = virtual_items.Count > 0;
             }
             else
                 ModGlobal.MainForm.ShowMessage("Cleaning aborted");
@@ -713,14 +717,26 @@ namespace DirectoryTool.Splitter
                     // Files are deleted directly. Anything else gets a trailing backslash and goes
                     // through EraseDirectories instead.
                     if (Action == TySpliting.FileSplit)
-                        FileSystem.Kill(FilepathAndName);
+                    {
+                        try
+                        {
+                            FileSystem.Kill(FilepathAndName);
+                        }
+                        catch (Exception exc)
+                        {
+                            // A file that is locked or already gone keeps its row.
+                            Interaction.MsgBox(exc.Message, MsgBoxStyle.Exclamation, "Error deleting file");
+                            ListView1.VirtualListSize = virtual_items.Count;
+                            return;
+                        }
+                    }
                     else
                         FilepathAndName += "\\";
                     // The path is also queued for EraseDirectories and erased straight away.
                     SyncFiles.EraseDirectories.AddDir(FilepathAndName);
 
                     if (!SyncFiles.EraseDirectories.ListEmpty())
-                        SyncFiles.EraseDirectories.EraseDirs();
+                        SyncFiles.EraseDirectories.EraseDirs(SplitDir);
                     virtual_items.RemoveAt(Pointer);
                     DeleteListViewCache();
                     ListView1.VirtualListSize = virtual_items.Count;
@@ -793,6 +809,9 @@ namespace DirectoryTool.Splitter
 
         private void BtnMerge_Click(object sender, EventArgs e)
         {
+            BtnScan.Enabled = false;
+            BtnSplit.Enabled = false;
+            BtnMerge.Enabled = false;
             BtnCancel.Enabled = true;
             ListView1.VirtualListSize = 0;
             ModGlobal.MainForm.ShowProgress(0);
@@ -814,6 +833,7 @@ namespace DirectoryTool.Splitter
             if (!aborted)
             {
                 ModGlobal.MainForm.ShowProgress(100);
+                BtnSplit.Enabled = virtual_items.Count > 0;
                 BtnMerge.Enabled = virtual_items.Count > 0;
             }
             else
